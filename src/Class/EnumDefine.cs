@@ -1,0 +1,9 @@
+namespace TeldaRex.Class
+{
+    public class EnumDefine
+    {
+        public EnumDefine()
+        {
+        }
+    }
+}

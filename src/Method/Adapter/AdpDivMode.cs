@@ -1,0 +1,10 @@
+namespace TeldaRex.Method.Adapter
+{
+    public enum AdpDivMode
+    {
+        DivByWell = 1,
+        DivByLayer = 2,
+        DivByName = 3,
+        DivByConclusion = 4,
+    }
+}

@@ -1,0 +1,12 @@
+namespace TeldaRex.Method.Interface
+{
+    public enum AdapterType
+    {
+        Unknow,
+
+        Assembler,
+        Divider,
+        Filter,
+        Transform,
+    }
+}

@@ -1,0 +1,421 @@
+namespace TeldaRex.Mod
+{
+    partial class ModSelDSTrend_IPAS
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.panelTop = new DevExpress.XtraEditors.PanelControl();
+            this.cbxQuickGroup = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cbxRepValMode = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.labelQuickGroup = new DevExpress.XtraEditors.LabelControl();
+            this.cbxTableName = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.labelRepValue = new DevExpress.XtraEditors.LabelControl();
+            this.btnOK = new DevExpress.XtraEditors.SimpleButton();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.xtraTabDS = new DevExpress.XtraTab.XtraTabControl();
+            this.xtraTabPageLayer = new DevExpress.XtraTab.XtraTabPage();
+            this.gridCtrlLayer = new DevExpress.XtraGrid.GridControl();
+            this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.CopySelMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ParseSelMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ClearSelMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.gridViewLayer = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridColGuid = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColWellName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColColor = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repColorPick = new DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit();
+            this.gridColTopDepth = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColBottomDepth = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColConclution = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.xtraTabPageAxis = new DevExpress.XtraTab.XtraTabPage();
+            this.ucSelAxisTrend = new global::TeldaRex.Mod.ModSelAxisTrend();
+            this.menuRefresh = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            ((System.ComponentModel.ISupportInitialize)(this.panelTop)).BeginInit();
+            this.panelTop.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.cbxQuickGroup.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbxRepValMode.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbxTableName.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabDS)).BeginInit();
+            this.xtraTabDS.SuspendLayout();
+            this.xtraTabPageLayer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridCtrlLayer)).BeginInit();
+            this.contextMenuStrip.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewLayer)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repColorPick)).BeginInit();
+            this.xtraTabPageAxis.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panelTop
+            // 
+            this.panelTop.Controls.Add(this.cbxQuickGroup);
+            this.panelTop.Controls.Add(this.cbxRepValMode);
+            this.panelTop.Controls.Add(this.labelQuickGroup);
+            this.panelTop.Controls.Add(this.cbxTableName);
+            this.panelTop.Controls.Add(this.labelRepValue);
+            this.panelTop.Controls.Add(this.btnOK);
+            this.panelTop.Controls.Add(this.labelControl2);
+            this.panelTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelTop.Location = new System.Drawing.Point(0, 0);
+            this.panelTop.Name = "panelTop";
+            this.panelTop.Size = new System.Drawing.Size(239, 99);
+            this.panelTop.TabIndex = 1;
+            // 
+            // cbxQuickGroup
+            // 
+            this.cbxQuickGroup.EditValue = "深度";
+            this.cbxQuickGroup.Location = new System.Drawing.Point(81, 68);
+            this.cbxQuickGroup.Name = "cbxQuickGroup";
+            this.cbxQuickGroup.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cbxQuickGroup.Properties.Items.AddRange(new object[] {
+            "井名",
+            "深度",
+            "结论",
+            "深度+结论"});
+            this.cbxQuickGroup.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.cbxQuickGroup.Size = new System.Drawing.Size(136, 20);
+            this.cbxQuickGroup.TabIndex = 20;
+            // 
+            // cbxRepValMode
+            // 
+            this.cbxRepValMode.Location = new System.Drawing.Point(81, 42);
+            this.cbxRepValMode.Name = "cbxRepValMode";
+            this.cbxRepValMode.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cbxRepValMode.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.cbxRepValMode.Properties.CustomItemDisplayText += new DevExpress.XtraEditors.CustomItemDisplayTextEventHandler(this.cbxRepValMode_Properties_CustomItemDisplayText);
+            this.cbxRepValMode.Size = new System.Drawing.Size(136, 20);
+            this.cbxRepValMode.TabIndex = 20;
+            this.cbxRepValMode.SelectedIndexChanged += new System.EventHandler(this.cbxRepValMode_SelectedIndexChanged);
+            this.cbxRepValMode.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.cbxRepValMode_CustomDisplayText);
+            // 
+            // labelQuickGroup
+            // 
+            this.labelQuickGroup.Location = new System.Drawing.Point(15, 69);
+            this.labelQuickGroup.Name = "labelQuickGroup";
+            this.labelQuickGroup.Size = new System.Drawing.Size(60, 14);
+            this.labelQuickGroup.TabIndex = 21;
+            this.labelQuickGroup.Text = "分类方式：";
+            // 
+            // cbxTableName
+            // 
+            this.cbxTableName.Location = new System.Drawing.Point(57, 14);
+            this.cbxTableName.Name = "cbxTableName";
+            this.cbxTableName.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cbxTableName.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.cbxTableName.Properties.CustomItemDisplayText += new DevExpress.XtraEditors.CustomItemDisplayTextEventHandler(this.cbxTableName_Properties_CustomItemDisplayText);
+            this.cbxTableName.Size = new System.Drawing.Size(104, 20);
+            this.cbxTableName.TabIndex = 20;
+            this.cbxTableName.SelectedIndexChanged += new System.EventHandler(this.cbxTableName_SelectedIndexChanged);
+            this.cbxTableName.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.cbxTableName_CustomDisplayText);
+            // 
+            // labelRepValue
+            // 
+            this.labelRepValue.Location = new System.Drawing.Point(15, 43);
+            this.labelRepValue.Name = "labelRepValue";
+            this.labelRepValue.Size = new System.Drawing.Size(60, 14);
+            this.labelRepValue.TabIndex = 21;
+            this.labelRepValue.Text = "取值方式：";
+            // 
+            // btnOK
+            // 
+            this.btnOK.Location = new System.Drawing.Point(167, 13);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(50, 23);
+            this.btnOK.TabIndex = 22;
+            this.btnOK.Text = "绘制";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.Location = new System.Drawing.Point(15, 17);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(36, 14);
+            this.labelControl2.TabIndex = 21;
+            this.labelControl2.Text = "表名：";
+            // 
+            // xtraTabDS
+            // 
+            this.xtraTabDS.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.xtraTabDS.Location = new System.Drawing.Point(0, 99);
+            this.xtraTabDS.Name = "xtraTabDS";
+            this.xtraTabDS.SelectedTabPage = this.xtraTabPageLayer;
+            this.xtraTabDS.Size = new System.Drawing.Size(239, 567);
+            this.xtraTabDS.TabIndex = 2;
+            this.xtraTabDS.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
+            this.xtraTabPageLayer,
+            this.xtraTabPageAxis});
+            this.xtraTabDS.SelectedPageChanging += new DevExpress.XtraTab.TabPageChangingEventHandler(this.xtraTabDS_SelectedPageChanging);
+            // 
+            // xtraTabPageLayer
+            // 
+            this.xtraTabPageLayer.Controls.Add(this.gridCtrlLayer);
+            this.xtraTabPageLayer.Name = "xtraTabPageLayer";
+            this.xtraTabPageLayer.Size = new System.Drawing.Size(233, 538);
+            this.xtraTabPageLayer.Text = "层信息";
+            // 
+            // gridCtrlLayer
+            // 
+            this.gridCtrlLayer.ContextMenuStrip = this.contextMenuStrip;
+            this.gridCtrlLayer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridCtrlLayer.Location = new System.Drawing.Point(0, 0);
+            this.gridCtrlLayer.MainView = this.gridViewLayer;
+            this.gridCtrlLayer.Name = "gridCtrlLayer";
+            this.gridCtrlLayer.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repColorPick});
+            this.gridCtrlLayer.Size = new System.Drawing.Size(233, 538);
+            this.gridCtrlLayer.TabIndex = 6;
+            this.gridCtrlLayer.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridViewLayer});
+            // 
+            // contextMenuStrip
+            // 
+            this.contextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.CopySelMenu,
+            this.ParseSelMenu,
+            this.ClearSelMenu,
+            this.toolStripSeparator1,
+            this.menuRefresh});
+            this.contextMenuStrip.Name = "contextMenuStrip";
+            this.contextMenuStrip.Size = new System.Drawing.Size(153, 120);
+            this.contextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_Opening);
+            // 
+            // CopySelMenu
+            // 
+            this.CopySelMenu.Name = "CopySelMenu";
+            this.CopySelMenu.Size = new System.Drawing.Size(152, 22);
+            this.CopySelMenu.Text = "复制选择";
+            this.CopySelMenu.Click += new System.EventHandler(this.CopySelMenu_Click);
+            // 
+            // ParseSelMenu
+            // 
+            this.ParseSelMenu.Name = "ParseSelMenu";
+            this.ParseSelMenu.Size = new System.Drawing.Size(152, 22);
+            this.ParseSelMenu.Text = "粘贴选择";
+            this.ParseSelMenu.Click += new System.EventHandler(this.ParseSelMenu_Click);
+            // 
+            // ClearSelMenu
+            // 
+            this.ClearSelMenu.Name = "ClearSelMenu";
+            this.ClearSelMenu.Size = new System.Drawing.Size(152, 22);
+            this.ClearSelMenu.Text = "清空选择";
+            this.ClearSelMenu.Click += new System.EventHandler(this.ClearSelMenu_Click);
+            // 
+            // gridViewLayer
+            // 
+            this.gridViewLayer.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridColGuid,
+            this.gridColWellName,
+            this.gridColColor,
+            this.gridColTopDepth,
+            this.gridColBottomDepth,
+            this.gridColConclution});
+            this.gridViewLayer.GridControl = this.gridCtrlLayer;
+            this.gridViewLayer.GroupCount = 1;
+            this.gridViewLayer.Name = "gridViewLayer";
+            this.gridViewLayer.OptionsBehavior.EditingMode = DevExpress.XtraGrid.Views.Grid.GridEditingMode.EditForm;
+            this.gridViewLayer.OptionsCustomization.AllowColumnMoving = false;
+            this.gridViewLayer.OptionsMenu.EnableColumnMenu = false;
+            this.gridViewLayer.OptionsSelection.CheckBoxSelectorColumnWidth = 30;
+            this.gridViewLayer.OptionsSelection.MultiSelect = true;
+            this.gridViewLayer.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CheckBoxRowSelect;
+            this.gridViewLayer.OptionsSelection.ShowCheckBoxSelectorInGroupRow = DevExpress.Utils.DefaultBoolean.True;
+            this.gridViewLayer.OptionsView.ShowGroupPanel = false;
+            this.gridViewLayer.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
+            new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.gridColWellName, DevExpress.Data.ColumnSortOrder.Ascending)});
+            this.gridViewLayer.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridViewLayer_CustomDrawCell);
+            this.gridViewLayer.CustomDrawGroupRow += new DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventHandler(this.gridViewLayer_CustomDrawGroupRow);
+            this.gridViewLayer.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.gridViewLayer_SelectionChanged);
+            this.gridViewLayer.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridViewLayer_CellValueChanged);
+            this.gridViewLayer.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.gridViewLayer_ValidatingEditor);
+            this.gridViewLayer.OptionsSelection.UseIndicatorForSelection = false;
+            // 
+            // gridColGuid
+            // 
+            this.gridColGuid.Caption = "ID";
+            this.gridColGuid.FieldName = "Guid";
+            this.gridColGuid.Name = "gridColGuid";
+            this.gridColGuid.OptionsColumn.AllowEdit = false;
+            this.gridColGuid.OptionsColumn.ReadOnly = true;
+            // 
+            // gridColWellName
+            // 
+            this.gridColWellName.Caption = "井名";
+            this.gridColWellName.FieldName = "well_name";
+            this.gridColWellName.Name = "gridColWellName";
+            this.gridColWellName.OptionsColumn.AllowEdit = false;
+            this.gridColWellName.OptionsColumn.ReadOnly = true;
+            this.gridColWellName.OptionsEditForm.Visible = DevExpress.Utils.DefaultBoolean.False;
+            this.gridColWellName.Visible = true;
+            this.gridColWellName.VisibleIndex = 1;
+            this.gridColWellName.Width = 71;
+            // 
+            // gridColColor
+            // 
+            this.gridColColor.Caption = "颜色";
+            this.gridColColor.ColumnEdit = this.repColorPick;
+            this.gridColColor.FieldName = "Color";
+            this.gridColColor.MaxWidth = 32;
+            this.gridColColor.MinWidth = 32;
+            this.gridColColor.Name = "gridColColor";
+            this.gridColColor.OptionsEditForm.ColumnSpan = 2;
+            this.gridColColor.OptionsEditForm.UseEditorColRowSpan = false;
+            this.gridColColor.Visible = true;
+            this.gridColColor.VisibleIndex = 1;
+            this.gridColColor.Width = 32;
+            // 
+            // repColorPick
+            // 
+            this.repColorPick.AutoHeight = false;
+            this.repColorPick.AutomaticColor = System.Drawing.Color.Black;
+            this.repColorPick.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.repColorPick.Name = "repColorPick";
+            this.repColorPick.StoreColorAsInteger = true;
+            // 
+            // gridColTopDepth
+            // 
+            this.gridColTopDepth.Caption = "顶深";
+            this.gridColTopDepth.FieldName = "top_depth";
+            this.gridColTopDepth.Name = "gridColTopDepth";
+            this.gridColTopDepth.OptionsEditForm.StartNewRow = true;
+            this.gridColTopDepth.Visible = true;
+            this.gridColTopDepth.VisibleIndex = 2;
+            this.gridColTopDepth.Width = 42;
+            // 
+            // gridColBottomDepth
+            // 
+            this.gridColBottomDepth.Caption = "底深";
+            this.gridColBottomDepth.FieldName = "bottom_depth";
+            this.gridColBottomDepth.Name = "gridColBottomDepth";
+            this.gridColBottomDepth.OptionsEditForm.CaptionLocation = DevExpress.XtraGrid.EditForm.EditFormColumnCaptionLocation.Right;
+            this.gridColBottomDepth.Visible = true;
+            this.gridColBottomDepth.VisibleIndex = 3;
+            this.gridColBottomDepth.Width = 42;
+            // 
+            // gridColConclution
+            // 
+            this.gridColConclution.Caption = "结论";
+            this.gridColConclution.FieldName = "conclution";
+            this.gridColConclution.Name = "gridColConclution";
+            this.gridColConclution.OptionsEditForm.ColumnSpan = 2;
+            this.gridColConclution.OptionsEditForm.StartNewRow = true;
+            this.gridColConclution.OptionsEditForm.UseEditorColRowSpan = false;
+            this.gridColConclution.Visible = true;
+            this.gridColConclution.VisibleIndex = 4;
+            this.gridColConclution.Width = 65;
+            // 
+            // xtraTabPageAxis
+            // 
+            this.xtraTabPageAxis.Controls.Add(this.ucSelAxisTrend);
+            this.xtraTabPageAxis.Name = "xtraTabPageAxis";
+            this.xtraTabPageAxis.Size = new System.Drawing.Size(233, 538);
+            this.xtraTabPageAxis.Text = "轴信息";
+            // 
+            // ucSelAxisTrend
+            // 
+            this.ucSelAxisTrend.AttachUnit = null;
+            this.ucSelAxisTrend.AxisMaxCnt = 0;
+            this.ucSelAxisTrend.DataProxy = null;
+            this.ucSelAxisTrend.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ucSelAxisTrend.Location = new System.Drawing.Point(0, 0);
+            this.ucSelAxisTrend.Name = "ucSelAxisTrend";
+            this.ucSelAxisTrend.Size = new System.Drawing.Size(233, 538);
+            this.ucSelAxisTrend.TabIndex = 0;
+            // 
+            // menuRefresh
+            // 
+            this.menuRefresh.Name = "menuRefresh";
+            this.menuRefresh.Size = new System.Drawing.Size(152, 22);
+            this.menuRefresh.Text = "刷新";
+            this.menuRefresh.Click += new System.EventHandler(this.menuRefresh_Click);
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStripSeparator1.Size = new System.Drawing.Size(149, 6);
+            // 
+            // ModSelDSTrend
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.xtraTabDS);
+            this.Controls.Add(this.panelTop);
+            this.Name = "ModSelDSTrend";
+            this.Size = new System.Drawing.Size(239, 666);
+            ((System.ComponentModel.ISupportInitialize)(this.panelTop)).EndInit();
+            this.panelTop.ResumeLayout(false);
+            this.panelTop.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.cbxQuickGroup.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbxRepValMode.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbxTableName.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabDS)).EndInit();
+            this.xtraTabDS.ResumeLayout(false);
+            this.xtraTabPageLayer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridCtrlLayer)).EndInit();
+            this.contextMenuStrip.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewLayer)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repColorPick)).EndInit();
+            this.xtraTabPageAxis.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.PanelControl panelTop;
+        private DevExpress.XtraEditors.ComboBoxEdit cbxQuickGroup;
+        private DevExpress.XtraEditors.ComboBoxEdit cbxRepValMode;
+        private DevExpress.XtraEditors.LabelControl labelQuickGroup;
+        private DevExpress.XtraEditors.ComboBoxEdit cbxTableName;
+        private DevExpress.XtraEditors.LabelControl labelRepValue;
+        private DevExpress.XtraEditors.SimpleButton btnOK;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraTab.XtraTabControl xtraTabDS;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageLayer;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageAxis;
+        private DevExpress.XtraGrid.GridControl gridCtrlLayer;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewLayer;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColGuid;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColWellName;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColColor;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColTopDepth;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColBottomDepth;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColConclution;
+        private DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit repColorPick;
+        private ModSelAxisTrend ucSelAxisTrend;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem CopySelMenu;
+        private System.Windows.Forms.ToolStripMenuItem ParseSelMenu;
+        private System.Windows.Forms.ToolStripMenuItem ClearSelMenu;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem menuRefresh;
+    }
+}

@@ -1,0 +1,7 @@
+namespace TeldaRex.Proxy
+{
+    public class SerializationIProxy
+    {
+        public static IChartProxy SerializationProxy = null;
+    }
+}
