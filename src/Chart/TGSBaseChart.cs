@@ -6,9 +6,9 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using TGSChart.Chart;
-using TGSChart.Diagram;
-using TGSChart.Series;
+using BELNEZAChart.Chart;
+using BELNEZAChart.Diagram;
+using BELNEZAChart.Series;
 using TeldaRex.Constant;
 using TeldaRex.Form;
 using TeldaRex.Method.Adapter;
@@ -31,12 +31,12 @@ namespace TeldaRex.Chart
 
         protected String m_lastErr = "";
         protected String m_templatePath = "";
-        protected DotNetUtilites.MsgBox.TGSMsgBox m_msgBox = new DotNetUtilites.MsgBox.TGSMsgBox();
+        protected DotNetUtilites.MsgBox.BELNEZAMsgBox m_msgBox = new DotNetUtilites.MsgBox.BELNEZAMsgBox();
 
         #region 参数
 
         [DisplayName("焦点绑定的Chart控件")]
-        public virtual TGSChart.Chart.BaseChart AttachChart
+        public virtual BELNEZAChart.Chart.BaseChart AttachChart
         {
             get
             {
@@ -59,7 +59,7 @@ namespace TeldaRex.Chart
 
         #region 外部函数
 
-        public TGSBaseChart(IChartProxy dataProxy, DotNetUtilites.MsgBox.TGSMsgBox msgBox, String defTemplate = null)
+        public TGSBaseChart(IChartProxy dataProxy, DotNetUtilites.MsgBox.BELNEZAMsgBox msgBox, String defTemplate = null)
         {
             m_dataProxy = dataProxy;
             m_msgBox = msgBox;
@@ -412,7 +412,7 @@ namespace TeldaRex.Chart
             DiagramXY diag = chart.GetDiagram() as DiagramXY;
             if (diag == null)
                 return false;
-            Dictionary<String, CrossLine> xCrossLine = new Dictionary<string, TGSChart.Diagram.CrossLine>();
+            Dictionary<String, CrossLine> xCrossLine = new Dictionary<string, BELNEZAChart.Diagram.CrossLine>();
             xCrossLine.Add(xTitle, diag.yCrossLine);
             xCrossLine.Add(yTitle, diag.xCrossLine);
             CrossLineForm form = new CrossLineForm(xCrossLine, false);
@@ -444,7 +444,7 @@ namespace TeldaRex.Chart
             if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 return false;
             Guid resID = Guid.Empty;
-            if (!chart.Fitting2D(form.ResParam, out resID))
+            if (!chart.Fitting2D(form.ResParam, ref resID))
                 return false;
             return true;
         }
@@ -501,7 +501,7 @@ namespace TeldaRex.Chart
             return m_attachUnit.FocusUnit();
         }
 
-        public virtual BaseChart GetFocusedChart(TGSChart.ChartType chartType = TGSChart.ChartType.CT_ChartXY)
+        public virtual BaseChart GetFocusedChart(BELNEZAChart.ChartType chartType = BELNEZAChart.ChartType.CT_ChartXY)
         {
             if (m_attachUnit == null)
                 return null;
@@ -511,7 +511,7 @@ namespace TeldaRex.Chart
             return focusUnit.AttachChart;
         }
 
-        public virtual BaseChart GetSelectedChart(TGSChart.ChartType chartType = TGSChart.ChartType.CT_ChartXY)
+        public virtual BaseChart GetSelectedChart(BELNEZAChart.ChartType chartType = BELNEZAChart.ChartType.CT_ChartXY)
         {
             if (m_attachUnit == null)
                 return null;

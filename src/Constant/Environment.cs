@@ -4,16 +4,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using TeldaRex.DrawExceptionPoint;
-using TeldaRex.EvengMarkPoint;
 using TeldaRex.Form.PropertyForm;
-using TeldaRex.Property;
-using DevExpress.XtraTreeList.Menu;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using TGS.ChartEvent;
-using TeldaRex.Tools;
-using TGS.DrawLibrary;
+using BELNEZA.DrawLibrary;
 
 namespace TeldaRex.Constant
 {

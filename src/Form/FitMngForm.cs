@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BELNEZAChart.ChartCtrl;
 using BELNEZAChart.Fitting;
 
 using DevExpress.XtraEditors;

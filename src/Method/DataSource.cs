@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DotNetBaseUI;
-using TGS.DataInterface.DataModel;
-using TGSChart.Series;
+using BELNEZA.DataInterface.DataModel;
+using BELNEZAChart.Series;
 using TeldaRex.Method.Interface;
 
 namespace TeldaRex.Method
@@ -40,11 +40,11 @@ namespace TeldaRex.Method
 		/// <summary>
 		/// X索引指针
 		/// </summary>
-		public TGSCurveIndex XIndex;
+		public BELNEZACurveIndex XIndex;
 		/// <summary>
 		/// Y索引指针
 		/// </summary>
-		public TGSCurveIndex YIndex;
+		public BELNEZACurveIndex YIndex;
 
 		/// <param name="depth">深度</param>
 		/// <param name="radius">井径</param>
@@ -54,7 +54,7 @@ namespace TeldaRex.Method
 		/// <param name="xIndex">X索引指针</param>
 		/// <param name="yIndex">Y索引指针</param>
 		public DataValue(double depth, double radius, double xVal, double yVal,
-			BaseLayer sourceLayer, TGSCurveIndex xIndex, TGSCurveIndex yIndex) 
+			BaseLayer sourceLayer, BELNEZACurveIndex xIndex, BELNEZACurveIndex yIndex) 
 		{
 			this.Depth = depth;
 			this.Radius = radius;
@@ -128,19 +128,19 @@ namespace TeldaRex.Method
 		/// <summary>
 		/// 主值索引
 		/// </summary>
-		public TGSCurveIndex MainCurveIndex = null;
+		public BELNEZACurveIndex MainCurveIndex = null;
 		/// <summary>
 		/// 辅助值索引
 		/// </summary>
-		public TGSCurveIndex AssCurveIndex = null;
+		public BELNEZACurveIndex AssCurveIndex = null;
 		/// <summary>
 		/// X索引指针
 		/// </summary>
-		public TGSCurveIndex XIndex = null;
+		public BELNEZACurveIndex XIndex = null;
 		/// <summary>
 		/// Y索引指针
 		/// </summary>
-		public TGSCurveIndex YIndex = null;
+		public BELNEZACurveIndex YIndex = null;
 		/// <summary>
 		/// 层列表
 		/// </summary>
@@ -154,7 +154,7 @@ namespace TeldaRex.Method
 		/// 构造
 		/// </summary>
 		/// <param name="layerList">层列表</param>
-		public UnitDataSource(List<BaseLayer> layerList, TGSCurveIndex xIndex, TGSCurveIndex yIndex)
+		public UnitDataSource(List<BaseLayer> layerList, BELNEZACurveIndex xIndex, BELNEZACurveIndex yIndex)
 		{
 			this.LayerList = layerList;
 			this.XIndex = xIndex;

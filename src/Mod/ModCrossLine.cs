@@ -2,10 +2,9 @@ using DotNetBaseUI;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TGSChart;
-using TGSChart.Diagram;
-using TGSChart.Enum;
-using TGS.DataInterface;
+using BELNEZAChart;
+using BELNEZAChart.Diagram;
+using BELNEZA.DataInterface;
 
 namespace TeldaRex.Mod
 {
@@ -133,13 +132,13 @@ namespace TeldaRex.Mod
             switch (this.cbxAlignment.SelectedIndex)
             {
                 case 0:
-                    this.crossLine.lineTextPos = TGSChart.Alignment.Left;
+                    this.crossLine.lineTextPos = BELNEZAChart.Alignment.Left;
                     break;
                 case 1:
-                    this.crossLine.lineTextPos = TGSChart.Alignment.RightUP;
+                    this.crossLine.lineTextPos = BELNEZAChart.Alignment.RightUP;
                     break;
                 case 2:
-                    this.crossLine.lineTextPos = TGSChart.Alignment.MouseP;
+                    this.crossLine.lineTextPos = BELNEZAChart.Alignment.MouseP;
                     break;
                 default:
                     break;
@@ -189,13 +188,13 @@ namespace TeldaRex.Mod
             this.chkTextVisible.Checked = crossLine.isDisplayLineText;
             switch (crossLine.lineTextPos)
             {
-                case TGSChart.Alignment.Left:
+                case BELNEZAChart.Alignment.Left:
                     this.cbxAlignment.SelectedIndex = 0;
                     break;
-                case TGSChart.Alignment.RightUP:
+                case BELNEZAChart.Alignment.RightUP:
                     this.cbxAlignment.SelectedIndex = 1;
                     break;
-                case TGSChart.Alignment.MouseP:
+                case BELNEZAChart.Alignment.MouseP:
                     this.cbxAlignment.SelectedIndex = 2;
                     break;
                 default:

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using TeldaRex.Unit.RadarUnit;
 using DevExpress.XtraTreeList;
-using TeldaRex.Unit.RadarUnit.Renderer;
 using DevExpress.XtraEditors.Controls;
 using System.ComponentModel;
 using DevExpress.Utils;

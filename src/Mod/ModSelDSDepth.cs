@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using TeldaRex.Unit;
 using System.Data;
 using TeldaRex.Class;
-using TeldaRex.UserControls;
 using System.IO;
 
 namespace TeldaRex.Mod

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Linq;
 
 using BELNEZA.DrawLibrary;
-using BELNEZA.Utility;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

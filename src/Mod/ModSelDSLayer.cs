@@ -12,8 +12,8 @@ using TeldaRex.Proxy;
 using TeldaRex.Unit;
 using TeldaRex.Constant;
 using TeldaRex.Class;
-using TGS.DataInterface.DataModel;
-using TGS.DrawLibrary;
+using BELNEZA.DataInterface.DataModel;
+using BELNEZA.DrawLibrary;
 using Environment = TeldaRex.Constant.Environment;
 #endregion
 namespace TeldaRex.Mod

@@ -9,10 +9,8 @@ using System.IO;
 using DotNetBaseUI;
 
 using BELNEZA;
-using BELNEZA.Utility;
 using BELNEZA.DataInterface.DataModel;
 using BELNEZA.DataInterface;
-using BELNEZA.Rendering;
 using BELNEZA.DrawLibrary;
 
 using TeldaRex.Class;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Drawing;
-using BELNEZA.Algorithm.Common;
 using DevExpress.XtraGrid;
 using TeldaRex.Constant;
 using TeldaRex.Class;

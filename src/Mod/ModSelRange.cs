@@ -9,14 +9,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Menu;
 
 using DotNetBaseUI;
 using TeldaRex.Constant;
-using TeldaRex.Util;
 using TeldaRex.Class;
 using TeldaRex.Proxy;
-using TeldaRex.Control;
 using TeldaRex.Unit;
 using Environment = TeldaRex.Constant.Environment;
 

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using DotNetBaseUI;
 using BELNEZA.DataInterface;
-using BELNEZA.DataInterface.ExtendInterface;
 using BELNEZA.DataInterface.DataModel;
-using BELNEZA.Utility;
 
 namespace TeldaRex.Proxy
 {

@@ -3,14 +3,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using TGS.Algorithm.Tools;
-using TGS.Charts;
-using TGS.DataInterface;
-using TGS.DataInterface.DataModel;
-using TGS.DrawLibrary;
+using BELNEZA.DataInterface;
+using BELNEZA.DataInterface.DataModel;
+using BELNEZA.DrawLibrary;
 using TeldaRex.Class;
-using TeldaRex.Properties;
-using TeldaRex.Struct;
 using TeldaRex.Unit;
 
 namespace TeldaRex.Proxy
@@ -45,7 +41,7 @@ namespace TeldaRex.Proxy
         /// </summary>
         /// <param name="wellList"></param>
         /// <returns></returns>
-        List<TGSTableIndex> GetRangeTableIndexs(params string[] wellList);
+        List<BELNEZATableIndex> GetRangeTableIndexs(params string[] wellList);
 
         /// <summary>
         /// 获取所有的公共区块表,参数可选
@@ -202,7 +198,7 @@ namespace TeldaRex.Proxy
         /// <summary>
         /// 取得曲线的单位（有条件判断）
         /// </summary>
-        string GetCurveUnit(TGSCurveIndex curIdx);
+        string GetCurveUnit(BELNEZACurveIndex curIdx);
 
         /// <summary>
         /// 取得曲线的单位（无条件判断）
@@ -296,43 +292,43 @@ namespace TeldaRex.Proxy
         /// <summary>
         /// 计算拼接曲线的数据
         /// </summary>
-        bool GetSpellVal(TGSCurveIndex flaeIndex, TGSCurveIndex mainIndex, List<double> mainDepList, List<double> mainValIdxList, List<double> flaeValIdxList
+        bool GetSpellVal(BELNEZACurveIndex flaeIndex, BELNEZACurveIndex mainIndex, List<double> mainDepList, List<double> mainValIdxList, List<double> flaeValIdxList
                          , List<double> mainDepRadList, double rad, List<DepthRange> rangeIdxList, List<double> vailValList);
 
         /// <summary>
         /// 取一段深度中的某一列的数据
         /// </summary>
-        bool GetValueByIndex(double topDepth, double bottomDepth, TGSCurveIndex colIndex, List<double> depthList, List<double> depRadList, List<double> valueList);
+        bool GetValueByIndex(double topDepth, double bottomDepth, BELNEZACurveIndex colIndex, List<double> depthList, List<double> depRadList, List<double> valueList);
 
         /// <summary>
         /// 取一段深度中的某一列的数据
         /// </summary>
-        bool GetValueByIndex(double topDepth, double bottomDepth, TGSCurveIndex colIndex, List<double> depthList, List<double> depRadList, List<string> valueList);
+        bool GetValueByIndex(double topDepth, double bottomDepth, BELNEZACurveIndex colIndex, List<double> depthList, List<double> depRadList, List<string> valueList);
 
         /// <summary>
         /// 根据列获取某段时间的数据
         /// </summary>
-        bool AskRealTimeDataByIndex(double beginOADate, double endOADate, TGSColumnIndex colIndex, List<double> timeList, List<double> valueList);
+        bool AskRealTimeDataByIndex(double beginOADate, double endOADate, BELNEZAColumnIndex colIndex, List<double> timeList, List<double> valueList);
 
         /// <summary>
         /// 根据列获取某段时间和条件的数据
         /// </summary>
-        bool AskRealTimeDataByIndex(TGSColumnIndex askColIdx, double askMinVal, double askMaxValue, TGSColumnIndex colIndex, List<double> timeList, List<double> valueList);
+        bool AskRealTimeDataByIndex(BELNEZAColumnIndex askColIdx, double askMinVal, double askMaxValue, BELNEZAColumnIndex colIndex, List<double> timeList, List<double> valueList);
 
         /// <summary>
         /// 根据列获取某段时间的数据（获取时不进行单位转换，需要根据使用者的需求来处理）
         /// </summary>
-        bool AskRealTimeDataByIndexEx(double beginOADate, double endOADate, TGSColumnIndex colIndex, List<double> timeList, List<double> valueList);
+        bool AskRealTimeDataByIndexEx(double beginOADate, double endOADate, BELNEZAColumnIndex colIndex, List<double> timeList, List<double> valueList);
 
         /// <summary>
         /// 指定深度范围内的分段计算结果值 获得某口井一段区块内的区块值
         /// </summary>
-        double GetRapValueByIndex(double topDepth, double bottomDepth, TGSCurveIndex colIndex, RangeJoinMode calMode);
+        double GetRapValueByIndex(double topDepth, double bottomDepth, BELNEZACurveIndex colIndex, RangeJoinMode calMode);
 
         /// <summary>
         /// 取一段深度中的某一列的数据返回数据串
         /// </summary>
-        double[] GetValuesByIndex(double topDepth, double bottomDepth, TGSCurveIndex colIndex, out double[] outDepth, out double[] outRadius);
+        double[] GetValuesByIndex(double topDepth, double bottomDepth, BELNEZACurveIndex colIndex, out double[] outDepth, out double[] outRadius);
 
 
 
@@ -344,7 +340,7 @@ namespace TeldaRex.Proxy
 
         bool SaveRangeList(string wellCode, string rangeTableName);
 
-        bool SaveVirtualFitting(string fittingName, string fittingFormula, TGSCurveIndex X, TGSCurveIndex Y);
+        bool SaveVirtualFitting(string fittingName, string fittingFormula, BELNEZACurveIndex X, BELNEZACurveIndex Y);
 
         /// <summary>
         /// 图片中心(范围调)需要的井号列名 2015-4-6Add,方便图片中心自变化

@@ -5,8 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using TeldaRex.Class;
 using TeldaRex.Proxy;
-using TeldaRex.Struct;
-using TGS.Algorithm.Tools;
 
 namespace TeldaRex.Unit
 {

@@ -19,8 +19,6 @@ using System.Xml;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 
-using BELNEZAUtility.NameTable;
-using BELNEZAUtility.SysEnviroment;
 
 using BELNEZAChart.Diagram;
 using BELNEZAChart.Axis;
@@ -52,7 +50,7 @@ namespace TeldaRex.Chart.AssembelChart
     /// Nearly every action here casts m_attachUnit to BaseAssUnit and returns false when the cast
     /// fails, so the assembled unit must stay that type for the chart to do anything.
     /// </summary>
-    public class BELNEZAMultiChartV10 : BELNEZABaseChart
+    public class BELNEZAMultiChartV10 : TGSBaseChart
     {        
         /// <summary>
         /// Owns dpLeft, which InitializeComponent docks to the right edge as a tabbed container
@@ -420,7 +418,7 @@ namespace TeldaRex.Chart.AssembelChart
 
         /*******************************************************
          * [继承类接口][注意]
-         * [1] 下面的函数是所有继承至*BELNEZABaseChart*类的继承类的必须实现的接口
+         * [1] 下面的函数是所有继承至*TGSBaseChart*类的继承类的必须实现的接口
          *      例如：在需要继承自TGSBaseChart时，必须实现OnCreateAttachUnit和OnInitComponent
          *******************************************************/
         protected override BaseUnit OnCreateAttachUnit(IChartProxy dataProxy)

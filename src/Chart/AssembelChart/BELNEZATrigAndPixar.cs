@@ -33,7 +33,7 @@ using System.Xml;
 
 namespace TeldaRex.Chart.AssembelChart
 {
-    public class BELNEZATrigAndPixar : BELNEZABaseChart
+    public class BELNEZATrigAndPixar : TGSBaseChart
     {
         //控制面板
         private DockManager dockManager;

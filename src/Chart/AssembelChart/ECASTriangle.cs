@@ -30,7 +30,7 @@ namespace TeldaRex.Chart.AssembelChart
     /// <summary>
     /// 3阶图类
     /// </summary>
-    public class ECASTriangle : BELNEZABaseChart
+    public class ECASTriangle : TGSBaseChart
     {
         private DevExpress.XtraBars.Docking.DockManager dockManager;
         private DevExpress.XtraBars.Docking.DockPanel panelContainer1;

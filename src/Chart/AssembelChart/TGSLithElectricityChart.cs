@@ -22,22 +22,18 @@ using TeldaRex.Mod;
 using TeldaRex.Unit;
 using TeldaRex.Unit.AssembleUnit;
 using TeldaRex.Unit.XYUnit;
-using TGS.Algorithm.RegressionAnalysis;
+using BELNEZA.Algorithm.RegressionAnalysis;
 using TeldaRex.Class;
-using TGSChart;
-using TGSChart.Axis;
-using TGSChart.Diagram;
-using TGSChart.Fitting;
-using TGSChart.Page;
-using TGSChart.Series.XY;
-using TGSChart.Series.XY.Range;
+using BELNEZAChart;
+using BELNEZAChart.Axis;
+using BELNEZAChart.Diagram;
+using BELNEZAChart.Fitting;
 using TeldaRex.Chart.XYChart;
 using TeldaRex.Constant;
-using TeldaRex.PathTemplate;
 
 namespace TeldaRex.Chart.AssembelChart
 {
-    public class TGSLithElectricityChart : TGSPointV10
+    public class TGSLithElectricityChart : BELNEZAPointV10
     {
         #region variable
 
@@ -65,7 +61,7 @@ namespace TeldaRex.Chart.AssembelChart
         {
         }
 
-        public TGSLithElectricityChart(IChartProxy dataProxy, TGSMsgBox msgBox, string defTemplate)
+        public TGSLithElectricityChart(IChartProxy dataProxy, BELNEZAMsgBox msgBox, string defTemplate)
             : base(dataProxy, msgBox, defTemplate)
         { }
 

@@ -2,7 +2,6 @@ using System;
 using TeldaRex.Proxy;
 using TeldaRex.Mod;
 using TeldaRex.Unit;
-using TeldaRex.Chart.Basic;
 using TeldaRex.Chart.XYChart;
 using TeldaRex.Unit.AssembleUnit;
 using TeldaRex.Constant;

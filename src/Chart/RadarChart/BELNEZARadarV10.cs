@@ -29,7 +29,7 @@ namespace TeldaRex.Chart.RadarChart
     /// <summary>
     /// 雷达图图表工具类
     /// </summary>
-    public partial class BELNEZARadarV10 : BELNEZABaseChart
+    public partial class BELNEZARadarV10 : TGSBaseChart
     {
         #region 变量
         /// <summary>

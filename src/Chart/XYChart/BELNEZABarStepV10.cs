@@ -29,23 +29,17 @@ using TeldaRex.Form;
 using TeldaRex.Form.PropertyForm;
 using TeldaRex.Mod;
 using TeldaRex.Method.Adapter;
-using TeldaRex.Method.DynObj;
-using TeldaRex.Protocol;
-using TeldaRex.Protocol.Unit;
 using TeldaRex.Proxy;
-using TeldaRex.Render;
 using TeldaRex.Unit;
 using TeldaRex.Unit.AssembleUnit;
 using TeldaRex.Unit.XYUnit;
-using BELNEZARendering.Drawing;
-using BELNEZAUtility.RandID;
 
 namespace TeldaRex.Chart.XYChart
 {
     /// <summary>
     /// 直方图等级
     /// </summary>
-    public class BELNEZABarStepV10: BELNEZABaseChart
+    public class BELNEZABarStepV10: TGSBaseChart
     {
          #region 界面变量
         

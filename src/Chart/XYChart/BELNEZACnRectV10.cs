@@ -34,7 +34,7 @@ namespace TeldaRex.Chart.XYChart
     /// <summary>
     /// 四方形图
     /// </summary>
-    public class BELNEZACnRectV10 : BELNEZABaseChart
+    public class BELNEZACnRectV10 : TGSBaseChart
     {
         private DevExpress.XtraBars.Docking.DockManager dockManager;
         private DevExpress.XtraBars.Docking.DockPanel dpLeft;

@@ -34,7 +34,7 @@ namespace TeldaRex.Chart.XYChart
     /// <summary>
     /// 深度图版
     /// </summary>
-    public class BELNEZADepthV10 : BELNEZABaseChart
+    public class BELNEZADepthV10 : TGSBaseChart
     {
         /// <summary>
         /// 停靠视图

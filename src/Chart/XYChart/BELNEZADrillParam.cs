@@ -23,28 +23,19 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors;
 using TeldaRex.Constant;
-using BELNEZA.Charts;
-using TeldaRex.Method.ImportModule;
-using TeldaRex.Function.ChartFunction;
 using TeldaRex.Form;
 using DotNetUtilites.MsgBox;
 using DevExpress.XtraBars.Docking;
-using TeldaRex.Chart.XYChart.RepTimeV7;
 using DevExpress.XtraLayout;
-using TeldaRex.Unit.SubUnit;
 using TeldaRex.Unit.AssembleUnit;
 using TeldaRex.Method.Adapter;
-using TeldaRex.Bean;
-using DevExpress.XtraLayout.Customization;
-using TeldaRex.Constant.RealTime;
-using TeldaRex.Unit.SubUnit.RepTimeV10;
 
 namespace TeldaRex.Chart.XYChart
 {
     /// <summary>
     /// 挂接钻井参数表UNIT的容器类
     /// </summary>
-    public class BELNEZADrillParam : BELNEZABaseChart
+    public class BELNEZADrillParam : TGSBaseChart
     {
         #region UI事件定义
         /// <summary>

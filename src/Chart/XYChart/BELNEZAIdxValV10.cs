@@ -30,7 +30,7 @@ using DevExpress.XtraEditors;
 
 namespace TeldaRex.Chart.XYChart
 {
-    public class BELNEZAIdxValV10 : BELNEZABaseChart
+    public class BELNEZAIdxValV10 : TGSBaseChart
     {
         private DevExpress.XtraBars.Docking.DockManager dockManager;
         private DevExpress.XtraBars.Docking.DockPanel dpLeft;

@@ -17,12 +17,9 @@ using System.Windows.Forms;
 using BELNEZAChart.Axis;
 using BELNEZAChart.Diagram;
 using TeldaRex.Class;
-using TeldaRex.Comm;
 using TeldaRex.Constant;
-using TeldaRex.Event;
 using TeldaRex.Form;
 using TeldaRex.Form.PropertyForm;
-using TeldaRex.Method.Algorithm;
 using TeldaRex.Method.Interface;
 using TeldaRex.Method.Adapter;
 using TeldaRex.Mod;
@@ -32,11 +29,10 @@ using TeldaRex.Unit.AssembleUnit;
 using TeldaRex.Unit.XYUnit;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraBars.Docking;
-using TeldaRex.UIModule.Class;
 
 namespace TeldaRex.Chart.XYChart
 {
-    public class BELNEZAPointV10 : BELNEZABaseChart
+    public class BELNEZAPointV10 : TGSBaseChart
     {
         private DockManager dockManager;
         private DockPanel dpLeft;

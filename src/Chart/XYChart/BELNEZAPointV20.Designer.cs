@@ -3,7 +3,6 @@ using TeldaRex.Chart.XYChart;
 using TeldaRex.Mod;
 using TeldaRex.Unit;
 using TeldaRex.Unit.AssembleUnit;
-using TeldaRex.Unit.DSAdapter;
 
 namespace TeldaRex.Chart.XYChart
 {

@@ -17,12 +17,11 @@ using TeldaRex.Chart;
 using TeldaRex.Mod;
 using TeldaRex.Unit;
 using TeldaRex.Unit.AssembleUnit;
-using TeldaRex.Unit.DSAdapter;
 
 
 namespace TeldaRex.Chart.XYChart
 {
-    public partial class BELNEZAPointV20 : BELNEZABaseChart
+    public partial class BELNEZAPointV20 : TGSBaseChart
     {
         public BELNEZAPointV20()
         {

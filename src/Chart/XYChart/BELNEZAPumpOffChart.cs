@@ -31,7 +31,7 @@ namespace TeldaRex.Chart.XYChart
     /// <summary>
     /// 泵漏分析图版
     /// </summary>
-    public partial class BELNEZAPumpOff : BELNEZABaseChart
+    public partial class BELNEZAPumpOff : TGSBaseChart
     {
         /// <summary>
         /// 数据源控件

@@ -14,12 +14,9 @@ using System.Windows.Forms;
 
 using DevExpress.XtraBars.Docking;
 
-using TeldaRex.Chart.BaseForm;
 
-using DotNetBaseUI.ValueInput;
 using DotNetUtilites;
 using DotNetUtilites.MsgBox;
-using DotNetUtilites.NotifyProperty;
 
 using TeldaRex.Class;
 using TeldaRex.Proxy;
@@ -27,24 +24,14 @@ using TeldaRex.Mod;
 using TeldaRex.Constant;
 using TeldaRex.Form.PropertyForm;
 
-using DataInterface.Properties;
-using DataInterface.Values;
-using DataInterface.VarMarkTemplates;
 
-using TeldaRex.Data.DataCollection;
-using TeldaRex.Data.DataCollection.XYChart;
 
-using TeldaRex.Tool.Tools.DataView;
-using TeldaRex.Tool.Tools.Others;
 
 using TeldaRex.Unit;
 using TeldaRex.Unit.XYUnit;
 using TeldaRex.Unit.AssembleUnit;
-using TeldaRex.Unit.TableUnit;
-using TeldaRex.Unit.NoneCoordinateUnit;
 using DevExpress.XtraEditors;
 
-using TeldaRex.Chart.TableChart;
 
 namespace TeldaRex.Chart.XYChart
 {

@@ -25,7 +25,7 @@ using TeldaRex.Method.Adapter;
 
 namespace TeldaRex.Chart.XYChart
 {
-    public partial class TGSSED : BELNEZABaseChart
+    public partial class TGSSED : TGSBaseChart
     {
         /// <summary>
         /// Stays null until OnInitComponent runs; most members that use it return false while it is

@@ -13,24 +13,20 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
-using BELNEZA.Rendering;
 using DotNetUtilites.MsgBox;
 using System.Collections.Generic;
 using TeldaRex.Proxy;
 using TeldaRex.Unit;
 using TeldaRex.Method.Adapter;
 using TeldaRex.Method.Interface;
-using TeldaRex.Unit.LogUnit;
 using TeldaRex.Unit.AssembleUnit;
 using DevExpress.XtraTreeList.Nodes;
 using TeldaRex.Unit.IntegrateUnit;
 using TeldaRex.Mod.StartTimeMethod;
-using TeldaRex.DockPanelStruct;
 using TeldaRex.Constant;
-using TeldaRex.DataBase;
 namespace TeldaRex.Chart.XYChart
 {
-    public class TGSSEDStroke : BELNEZABaseChart
+    public class TGSSEDStroke : TGSBaseChart
     {
         private DockManager dockManager;
         private DockPanel dpLeft;

@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using TGS.Utility;
-using TGSChart.Chart;
-using TGSChart.Draw;
-using TGSChart.Axis;
-using TGSChart.Draw.Assist;
-using TGSChart.Data;
-using TGSChart;
-using TGSChart.Diagram;
+using BELNEZAChart.Chart;
+using BELNEZAChart.Axis;
+using BELNEZAChart;
+using BELNEZAChart.Diagram;
 using TeldaRex.Mod.PropertyTabPage;
 using TeldaRex.Unit;
 using TeldaRex.Unit.XYUnit;

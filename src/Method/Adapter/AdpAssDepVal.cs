@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using TGS.DataInterface;
-using TGS.DataInterface.DataModel;
+using BELNEZA.DataInterface;
+using BELNEZA.DataInterface.DataModel;
 using TeldaRex.Method.Interface;
 using TeldaRex.Proxy;
 using DotNetBaseUI;

@@ -2,10 +2,9 @@ using DotNetBaseUI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TGS.DataInterface;
-using TGS.DataInterface.DataModel;
-using TGS.Utility;
-using TGSChart.Series;
+using BELNEZA.DataInterface;
+using BELNEZA.DataInterface.DataModel;
+using BELNEZAChart.Series;
 using TeldaRex.Method;
 using TeldaRex.Method.Interface;
 using TeldaRex.Proxy;
@@ -26,7 +25,7 @@ namespace TeldaRex.Method.Adapter
 		/// <summary>
 		/// 地层轴
 		/// </summary>
-		public TGSCurveIndex StrAxis = null;	
+		public BELNEZACurveIndex StrAxis = null;	
 		
 		/// <summary>
 		/// 地层值所在深度
@@ -56,7 +55,7 @@ namespace TeldaRex.Method.Adapter
 		/// <param name="strIdx">地层索引指针</param>
 		/// <param name="isValXAxis">是否X值(重要值)为数值坐标</param>
 		public AdpAssStrVal(
-		TGSCurveIndex strIdx, List<TGSCurveIndex> valList, bool isValXAxis = true,
+		BELNEZACurveIndex strIdx, List<BELNEZACurveIndex> valList, bool isValXAxis = true,
 		int startIndex = 1, int indexInterval = 1)
 			: base(valList, RepValMode.AllValue, isValXAxis, startIndex, indexInterval)
 		{
@@ -146,7 +145,7 @@ namespace TeldaRex.Method.Adapter
 		/// <param name="valIndex"></param>
 		/// <returns></returns>
 		protected virtual bool AssXValue(IChartProxy proxy, UnitDataSource dataSouce,
-			Dictionary<string, List<BaseLayer>> wellLayerMap, TGSCurveIndex valIndex)
+			Dictionary<string, List<BaseLayer>> wellLayerMap, BELNEZACurveIndex valIndex)
 		{
 			var newSet = new BasDatSet();
 			newSet.Name = valIndex.NameAlias;
@@ -205,7 +204,7 @@ namespace TeldaRex.Method.Adapter
 		/// <param name="valIndex"></param>
 		/// <returns></returns>
 		protected virtual bool AssYValue(IChartProxy proxy, UnitDataSource dataSouce,
-			Dictionary<string, List<BaseLayer>> wellLayerMap, TGSCurveIndex valIndex)
+			Dictionary<string, List<BaseLayer>> wellLayerMap, BELNEZACurveIndex valIndex)
 		{
 			var newSet = new BasDatSet();
 			newSet.Name = valIndex.NameAlias;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using TGS.DataInterface;
-using TGS.DataInterface.DataModel;
+using BELNEZA.DataInterface;
+using BELNEZA.DataInterface.DataModel;
 using TeldaRex.Method.Interface;
 using TeldaRex.Proxy;
 using DotNetBaseUI;
@@ -36,7 +36,7 @@ namespace TeldaRex.Method.Adapter
 		/// <summary>
 		/// 栓钻深
 		/// </summary>
-		public TGSCurveIndex StrokeIndex = new TGSCurveIndex();
+		public BELNEZACurveIndex StrokeIndex = new BELNEZACurveIndex();
 
 		/// <summary>
 		/// 装配 时间-值

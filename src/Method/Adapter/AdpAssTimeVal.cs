@@ -4,7 +4,7 @@ using System.Linq;
 using DotNetBaseUI;
 using TeldaRex.Method.Interface;
 using TeldaRex.Proxy;
-using TGS.DataInterface;
+using BELNEZA.DataInterface;
 
 namespace TeldaRex.Method.Adapter
 {

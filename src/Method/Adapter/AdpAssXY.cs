@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using TeldaRex.Method.Interface;
 using TeldaRex.Proxy;
-using TeldaRex.Method.Collector;
-using TGS.DataInterface;
-using TGS.DataInterface.DataModel;
+using BELNEZA.DataInterface;
+using BELNEZA.DataInterface.DataModel;
 using TeldaRex.Unit;
 using DotNetBaseUI;
-using TGS.DrawLibrary;
+using BELNEZA.DrawLibrary;
 
 namespace TeldaRex.Method.Adapter
 {
@@ -76,8 +75,8 @@ namespace TeldaRex.Method.Adapter
                     valList, valRadList, depthRadList, PointAssRadius, layerRangeList, proxy.GetUnVaildList());
                  valListX = IsXMainAxis ? valList : valRadList;
                 valListY = IsXMainAxis ? valRadList : valList;
-                TGSCurveIndex xIndex = IsXMainAxis ? dataSouce.MainCurveIndex : dataSouce.AssCurveIndex;
-                TGSCurveIndex yIndex = IsXMainAxis ? dataSouce.AssCurveIndex : dataSouce.MainCurveIndex;
+                BELNEZACurveIndex xIndex = IsXMainAxis ? dataSouce.MainCurveIndex : dataSouce.AssCurveIndex;
+                BELNEZACurveIndex yIndex = IsXMainAxis ? dataSouce.AssCurveIndex : dataSouce.MainCurveIndex;
 
                 //形成自定义数据集 
                 for (int i = 0; i < valList.Count && i < valRadList.Count && i < depthList.Count && i < depthRadList.Count; i++)

@@ -2,15 +2,14 @@ using System;
 
 using System.Drawing;
 using TeldaRex.Proxy;
-using TeldaRex.Method.Collector;
-using TGS.DataInterface;
+using BELNEZA.DataInterface;
 using TeldaRex.Method.Interface;
 using TeldaRex.Unit;
 using DotNetBaseUI;
-using TGS.DataInterface.DataModel;
+using BELNEZA.DataInterface.DataModel;
 using TeldaRex.Class;
-using TGS.DrawLibrary;
-using TGS.Algorithm;
+using BELNEZA.DrawLibrary;
+using BELNEZA.Algorithm;
 
 namespace TeldaRex.Method.Adapter
 {

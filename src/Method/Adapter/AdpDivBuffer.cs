@@ -3,15 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 
 using TeldaRex.Proxy;
-using TeldaRex.Method.Collector;
-using TGS.DataInterface;
+using BELNEZA.DataInterface;
 using TeldaRex.Method.Interface;
 using TeldaRex.Unit;
 using DotNetBaseUI;
-using TGS.DataInterface.DataModel;
+using BELNEZA.DataInterface.DataModel;
 using TeldaRex.Class;
 using System.Drawing;
-using TGS.DrawLibrary;
+using BELNEZA.DrawLibrary;
 
 namespace TeldaRex.Method.Adapter
 {

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using TGS.DataInterface.DataModel;
-using TGS.DataInterface;
-using TGS.Rendering;
-using TGS;
+using BELNEZA.DataInterface.DataModel;
+using BELNEZA.DataInterface;
+using BELNEZA;
 using DotNetBaseUI;
 using TeldaRex.Method.Interface;
 using TeldaRex.Class;
@@ -12,8 +11,8 @@ namespace TeldaRex.Method.Adapter
 {
     public class AdpDivTable : AdpDivBase
     {
-        private TGS.DrawLibrary.ColorGroup m_conclusionClrGroup = null;
-        private TGS.DrawLibrary.DotSymbolGroup m_conclusionSymGroup = null;
+        private BELNEZA.DrawLibrary.ColorGroup m_conclusionClrGroup = null;
+        private BELNEZA.DrawLibrary.DotSymbolGroup m_conclusionSymGroup = null;
 
         public string m_tableName = "";
         public string m_conclusionField = "";

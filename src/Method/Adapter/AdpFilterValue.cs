@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using TGS.Rendering;
 using TeldaRex.Proxy;
-using TGS.DataInterface.DataModel;
-using TGS.DataInterface;
+using BELNEZA.DataInterface.DataModel;
+using BELNEZA.DataInterface;
 using System.Data;
 using TeldaRex.Class;
 using TeldaRex.Method.Interface;
@@ -17,7 +16,7 @@ namespace TeldaRex.Method.Adapter
     [Serializable]
     public class AdpFilterValue : IAdpFilter
     {
-        public AdpFilterValue(TGSCurveIndex zAxisIndex, AssZIdxMode zIdxDSMode)
+        public AdpFilterValue(BELNEZACurveIndex zAxisIndex, AssZIdxMode zIdxDSMode)
         {
             this.ZIdxDSMode = zIdxDSMode;
             if (zAxisIndex == null) return;
@@ -26,7 +25,7 @@ namespace TeldaRex.Method.Adapter
         // 匹配值所代表的深度范围
         public double MatchRange = 10.0;
 
-        private double m_unVaildValue = TGS.DataInterface.UnValidDatMng.getInstance().DefUnValidData;
+        private double m_unVaildValue = BELNEZA.DataInterface.UnValidDatMng.getInstance().DefUnValidData;
         
 #region // 序列化方法
         [System.Security.Permissions.SecurityPermission(System.Security.Permissions.SecurityAction.Demand, SerializationFormatter = true)]
@@ -45,7 +44,7 @@ namespace TeldaRex.Method.Adapter
             sRetMode = info.GetString(key + "ExpressionMode");
             Enum.TryParse(sRetMode, out this.ExpressionMode);
             // 取出过滤索引
-            this.ZAxisIndex = (TGSCurveIndex)TGSChart.Serialize.SerializeUtility.StringToClass(info.GetString(key + "ZAxisIndex"));
+            this.ZAxisIndex = (BELNEZACurveIndex)BELNEZAChart.Serialize.SerializeUtility.StringToClass(info.GetString(key + "ZAxisIndex"));
         }
 
         public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
@@ -58,7 +57,7 @@ namespace TeldaRex.Method.Adapter
             info.AddValue(key + "StrMatchKey", this.StrMatchKey);
             info.AddValue(key + "ZIdxDSMode", this.ZIdxDSMode.ToString());
             info.AddValue(key + "ExpressionMode", this.ExpressionMode.ToString());
-            info.AddValue(key + "ZAxisIndex", TGSChart.Serialize.SerializeUtility.ClassToString(this.ZAxisIndex));
+            info.AddValue(key + "ZAxisIndex", BELNEZAChart.Serialize.SerializeUtility.ClassToString(this.ZAxisIndex));
         }
 #endregion
 
@@ -251,7 +250,7 @@ namespace TeldaRex.Method.Adapter
         #endregion
 
         #region // 参数信息
-        public TGSCurveIndex ZAxisIndex = new TGSCurveIndex();
+        public BELNEZACurveIndex ZAxisIndex = new BELNEZACurveIndex();
         public AssZIdxMode ZIdxDSMode = AssZIdxMode.Depth;
         public ExpressionType ExpressionMode = ExpressionType.GTR;
         public double FstValParam = 0.0;
@@ -306,7 +305,7 @@ namespace TeldaRex.Method.Adapter
             return false;
         }
 
-        private bool ExecuteByCurve(IChartProxy proxy, List<DataValue> assSrcWellDat, TGSCurveIndex zAxisIndex, Dictionary<DataValue, double> zAttachVal)
+        private bool ExecuteByCurve(IChartProxy proxy, List<DataValue> assSrcWellDat, BELNEZACurveIndex zAxisIndex, Dictionary<DataValue, double> zAttachVal)
         {
             // 获取曲线列表
             ICurveList curveList=proxy.GetCurveList(zAxisIndex.WellName, zAxisIndex.TableName);
@@ -323,7 +322,7 @@ namespace TeldaRex.Method.Adapter
             return true;
         }
 
-        private bool ExecuteByPoint(IChartProxy proxy, List<DataValue> assSrcWellDat, TGSColumnIndex zAxisIndex, Dictionary<DataValue, double> zAttachVal, Dictionary<DataValue, string> zAttachStrMap)
+        private bool ExecuteByPoint(IChartProxy proxy, List<DataValue> assSrcWellDat, BELNEZAColumnIndex zAxisIndex, Dictionary<DataValue, double> zAttachVal, Dictionary<DataValue, string> zAttachStrMap)
         {
             // 获取曲线列表
             IPointList curveList = proxy.GetPointList(zAxisIndex.WellName, zAxisIndex.TableName);
@@ -338,7 +337,7 @@ namespace TeldaRex.Method.Adapter
                 foreach (DataValue datVal in assSrcWellDat)
                 {
                     tmpVal = m_unVaildValue;
-                    curveList.tryGetValueByDepth(datVal.Depth, MatchRange, zAxisIndex.Name, out tmpVal);
+                    curveList.tryGetValueByDepth(datVal.Depth, MatchRange, zAxisIndex.Name, ref tmpVal);
                     zAttachVal.Add(datVal, tmpVal);
                 }
             }
@@ -355,7 +354,7 @@ namespace TeldaRex.Method.Adapter
             return true;
         }
 
-        private bool ExecuteByRange(IChartProxy proxy, List<DataValue> assSrcWellDat, TGSColumnIndex zAxisIndex, Dictionary<DataValue, double> zAttachVal, Dictionary<DataValue, string> zAttachStrMap)
+        private bool ExecuteByRange(IChartProxy proxy, List<DataValue> assSrcWellDat, BELNEZAColumnIndex zAxisIndex, Dictionary<DataValue, double> zAttachVal, Dictionary<DataValue, string> zAttachStrMap)
         {
             // 获取曲线列表
             IRangeList rangeList = proxy.GetRangeList(zAxisIndex.WellName, zAxisIndex.TableName);
@@ -370,7 +369,7 @@ namespace TeldaRex.Method.Adapter
                 foreach (DataValue datVal in assSrcWellDat)
                 {
                     tmpVal = m_unVaildValue;
-                    rangeList.tryGetValueByDepth(datVal.Depth, MatchRange, zAxisIndex.Name, out tmpVal);
+                    rangeList.tryGetValueByDepth(datVal.Depth, MatchRange, zAxisIndex.Name, ref tmpVal);
                     zAttachVal.Add(datVal, tmpVal);
                 }
             }

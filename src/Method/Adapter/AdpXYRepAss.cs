@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using TeldaRex.Method.Interface;
 using TeldaRex.Proxy;
-using TeldaRex.Method.Collector;
-using TGS.DataInterface;
-using TGS.DataInterface.DataModel;
+using BELNEZA.DataInterface;
+using BELNEZA.DataInterface.DataModel;
 using TeldaRex.Unit;
 using DotNetBaseUI;
 

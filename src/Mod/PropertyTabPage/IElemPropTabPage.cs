@@ -1,4 +1,3 @@
-using BELNEZA.Utility;
 using TeldaRex.Proxy;
 using BELNEZAChart.Series;
 

@@ -5,10 +5,10 @@ using DevExpress.XtraGrid.Views.Grid;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using TGSChart.Axis;
-using TGSChart.Chart;
-using TGSChart.Diagram;
-using TGSChart.Series;
+using BELNEZAChart.Axis;
+using BELNEZAChart.Chart;
+using BELNEZAChart.Diagram;
+using BELNEZAChart.Series;
 using TeldaRex.Unit;
 
 namespace TeldaRex.Mod.PropertyTabPage {

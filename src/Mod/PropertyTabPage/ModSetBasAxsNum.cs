@@ -1,4 +1,3 @@
-using TeldaRex.InfDefine;
 using System;
 using System.ComponentModel;
 using System.Drawing;

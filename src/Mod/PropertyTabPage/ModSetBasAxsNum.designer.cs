@@ -1,6 +1,4 @@
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking2010.Customization;
-using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraLayout;
 using System;
 using System.Windows.Forms;

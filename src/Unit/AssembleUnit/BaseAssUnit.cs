@@ -6,15 +6,11 @@ using System.Xml;
 using BELNEZAChart.Serialize;
 using System.Windows.Forms.VisualStyles;
 using DevExpress.XtraEditors;
-using BELNEZAChart.CoreObj;
-using TeldaRex.Manager;
-using TeldaRex.Unit.Additional;
 using TeldaRex.Class;
 using System.Drawing;
 using DotNetUtilites.MsgBox;
 using System.IO;
 using System.Drawing.Imaging;
-using TeldaRex.Dock;
 using DotNetBaseUI;
 
 using DevExpress.XtraTreeList.Nodes;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Xml;
-using BELNEZAChart.CoreObj;
 using TeldaRex.Class;
 using DotNetUtilites.MsgBox;
 using DotNetBaseUI;

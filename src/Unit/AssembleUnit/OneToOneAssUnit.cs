@@ -5,8 +5,6 @@ using DotNetUtilites.MsgBox;
 using TeldaRex.Proxy;
 using TeldaRex.Unit;
 using TeldaRex.Class;
-using TeldaRex.Dlg;
-using TeldaRex.Image;
 
 namespace TeldaRex.Unit.AssembleUnit
 {

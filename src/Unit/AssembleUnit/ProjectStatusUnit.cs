@@ -5,22 +5,16 @@ using System.Drawing;
 
 using DotNetBaseUI;
 using BELNEZA.DataInterface;
-using BELNEZA.DataInterface.ExtendInterface;
 using BELNEZA.DataInterface.DataModel;
-using BELNEZA.Utility;
 using BELNEZA.Algorithm;
 using DotNetUtilites.MsgBox;
 using BELNEZAChart;
 using BELNEZAChart.Axis;
 using BELNEZAChart.Diagram;
 using BELNEZAChart.Legend;
-using TeldaRex.Serialization;
 using TeldaRex.Proxy;
 using TeldaRex.Unit;
-using TeldaRex.Diagrams;
 using TeldaRex.Class;
-using TeldaRex.SeriesFactory;
-using TeldaRex.Rendering;
 
 
 namespace TeldaRex.Unit.AssembleUnit

@@ -8,12 +8,7 @@ using BELNEZAChart;
 using TeldaRex.Proxy;
 using TeldaRex.Unit;
 using TeldaRex.Unit.XYUnit;
-using TeldaRex.Diagrams;
 using TeldaRex.Class;
-using TeldaRex.SeriesFactory;
-using TeldaRex.Dlg;
-using TeldaRex.Rendering;
-using TeldaRex.Image;
 
 namespace TeldaRex.Unit.AssembleUnit
 {

@@ -1,22 +1,20 @@
 using System;
 using System.Collections.Generic;
-using TGS.DataInterface.DataModel;
+using BELNEZA.DataInterface.DataModel;
 using TeldaRex.Proxy;
-using TGSChart.Series;
+using BELNEZAChart.Series;
 using DotNetUtilites.MsgBox;
 using TeldaRex.Method;
-using TGS.DrawLibrary;
+using BELNEZA.DrawLibrary;
 using System.Drawing;
 using System.Xml;
-using TGSChart;
-using TGSChart.Diagram;
-using TGSChart.Const;
-using TGSChart.Title;
-using TGSChart.Axis;
-using TGSChart.Chart;
-using TGSChart.Legend;
-using TGSChart.Serialize;
-using TGSChart.BaseObject.Label;
+using BELNEZAChart;
+using BELNEZAChart.Diagram;
+using BELNEZAChart.Title;
+using BELNEZAChart.Axis;
+using BELNEZAChart.Chart;
+using BELNEZAChart.Legend;
+using BELNEZAChart.Serialize;
 using DotNetBaseUI;
 using TeldaRex.Method.Adapter;
 using TeldaRex.Class;
@@ -27,18 +25,18 @@ namespace TeldaRex.Unit.IntegrateUnit
     public class PumpOffGasUnit : XYUnit.XYUnit
     {
         #region 序列索引
-        protected TGSCurveIndex ECDIndex = null;
-        protected TGSCurveIndex MWinIndex = null;
-        protected TGSCurveIndex PeakGas = null;
-        protected TGSCurveIndex Background = null;
-        protected TGSCurveIndex Mudgas = null;
-        protected TGSCurveIndex PumpOff = null;
+        protected BELNEZACurveIndex ECDIndex = null;
+        protected BELNEZACurveIndex MWinIndex = null;
+        protected BELNEZACurveIndex PeakGas = null;
+        protected BELNEZACurveIndex Background = null;
+        protected BELNEZACurveIndex Mudgas = null;
+        protected BELNEZACurveIndex PumpOff = null;
         #endregion
 
         protected int m_viewIndex = 0;
         protected Dictionary<string, BaseElemView> m_viewMap = new Dictionary<string, BaseElemView>();
 
-        public PumpOffGasUnit(IChartProxy dataProxy, TGSMsgBox msgBox)
+        public PumpOffGasUnit(IChartProxy dataProxy, BELNEZAMsgBox msgBox)
             : base(dataProxy, msgBox, ChartType.PumpOffGasChart)
         {
             m_unitType = UnitType.PumpOff;
@@ -185,37 +183,37 @@ namespace TeldaRex.Unit.IntegrateUnit
         private bool InitEmptyTemplateDataSource()
         {
             XAxisIndexList.Clear();
-            ECDIndex = new TGSCurveIndex();
+            ECDIndex = new BELNEZACurveIndex();
             ECDIndex.TableName = "TGS_T_D_EventLog";
             ECDIndex.TableAlias = "161_EventLog";
             ECDIndex.Name = "ECD";
             ECDIndex.NameAlias = "ECD";
             XAxisIndexList.Add(ECDIndex);
-            MWinIndex = new TGSCurveIndex();
+            MWinIndex = new BELNEZACurveIndex();
             MWinIndex.TableName = "TGS_T_D_EventLog";
             MWinIndex.TableAlias = "161_EventLog";
             MWinIndex.Name = "Mwin";
             MWinIndex.NameAlias = "MWin";
             XAxisIndexList.Add(MWinIndex);
-            PeakGas = new TGSCurveIndex();
+            PeakGas = new BELNEZACurveIndex();
             PeakGas.TableName = "TGS_T_D_EventLog";
             PeakGas.TableAlias = "161_EventLog";
             PeakGas.Name = "peak_gas";
             PeakGas.NameAlias = "Peak Gas";
             XAxisIndexList.Add(PeakGas);
-            Background = new TGSCurveIndex();
+            Background = new BELNEZACurveIndex();
             Background.TableName = "TGS_T_D_EventLog";
             Background.TableAlias = "161_EventLog";
             Background.Name = "background_gas";
             Background.NameAlias = "Background Gas";
             XAxisIndexList.Add(Background);
-            Mudgas = new TGSCurveIndex();
+            Mudgas = new BELNEZACurveIndex();
             Mudgas.TableName = "TGS_T_D_EventLog";
             Mudgas.TableAlias = "161_EventLog";
             Mudgas.Name = "mud_gas";
             Mudgas.NameAlias = "Mud Gas";
             XAxisIndexList.Add(Mudgas);
-            PumpOff = new TGSCurveIndex();
+            PumpOff = new BELNEZACurveIndex();
             PumpOff.TableName = "TGS_T_D_EventLog";
             PumpOff.TableAlias = "161_EventLog";
             PumpOff.Name = "pumps_off_time";
@@ -306,7 +304,7 @@ namespace TeldaRex.Unit.IntegrateUnit
             }
 
             //计算气测数据
-            List<TGSCurveIndex> lstIdx = new List<TGSCurveIndex>();
+            List<BELNEZACurveIndex> lstIdx = new List<BELNEZACurveIndex>();
             lstIdx.Add(ECDIndex);
             lstIdx.Add(MWinIndex);
             lstIdx.Add(PeakGas);

@@ -13,16 +13,11 @@ using DotNetUtilites.MsgBox;
 using DotNetBaseUI;
 
 using BELNEZA.DataInterface.DataModel;
-using BELNEZA.DataInterface.Method.Interface;
 using BELNEZA.DataInterface;
-using BELNEZA.DataInterface.DataBase.Helpers;
-using BELNEZA.DataInterface.DataBase;
 
 using BELNEZAChart;
 using BELNEZAChart.Axis;
 using BELNEZAChart.Diagram;
-using BELNEZAChart.DiagramContainerXY;
-using BELNEZAChart.EventPara;
 using BELNEZAChart.Series;
 
 using TeldaRex.Class;

@@ -6,10 +6,7 @@ using System.Windows.Forms;
 
 using DotNetBaseUI;
 using DotNetUtilites.MsgBox;
-using BELNEZA.DataInterface.DataBase;
-using BELNEZA.DataInterface.DataBase.Helpers;
 using BELNEZA.DataInterface.DataModel;
-using BELNEZA.DataInterface.Method.Interface;
 using BELNEZAChart.Series;
 using DevExpress.XtraEditors;
 using System.Xml;
@@ -19,7 +16,6 @@ using System.Xml.Serialization;
 using BELNEZAChart;
 using BELNEZAChart.Axis;
 using BELNEZAChart.Diagram;
-using BELNEZAChart.EventPara;
 
 using TeldaRex.Proxy;
 using TeldaRex.Unit.AssembleUnit;
@@ -29,7 +25,6 @@ using TeldaRex.Method.Adapter;
 using TeldaRex.Method.Interface;
 using TeldaRex.Unit.XYUnit;
 using TeldaRex.Constant;
-using TeldaRex.Unit.ParaProc;
 
 namespace TeldaRex.Unit.IntegrateUnit
 {

@@ -1,13 +1,9 @@
 using System.Drawing.Drawing2D;
-using TGS.Algorithm.Tools;
-using TGS.DataInterface;
-using TGS.DataInterface.DataModel;
-using TGS.DrawLibrary;
+using BELNEZA.DataInterface;
+using BELNEZA.DataInterface.DataModel;
+using BELNEZA.DrawLibrary;
 using TeldaRex.Class;
-using TeldaRex.Enum;
 using TeldaRex.Proxy;
-using TeldaRex.Struct;
-using TeldaRex.UI.Forms.HelpForms;
 using System.Windows.Forms;
 
 /*

@@ -9,11 +9,10 @@ using TeldaRex.Method.Adapter;
 using TeldaRex.Method.Interface;
 using TeldaRex.Proxy;
 
+using BELNEZAChart;
 using DotNetBaseUI;
-using DotNetUtilites.Msg;
 using DotNetUtilites.MsgBox;
 using BELNEZA.DrawLibrary;
-using BELNEZACepInter.Parameter;
 using BELNEZAChart.Chart;
 using BELNEZAChart.Diagram;
 using BELNEZAChart.Axis;

@@ -11,7 +11,6 @@ using BELNEZAChart.Series;
 using BELNEZAChart.Diagram;
 using BELNEZAChart.Title;
 using BELNEZAChart.Axis;
-using BELNEZAChart.Common;
 using BELNEZAChart.Legend;
 using BELNEZA.DataInterface.DataModel;
 using TeldaRex.Class;

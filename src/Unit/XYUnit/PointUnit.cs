@@ -4,7 +4,6 @@ using System.Linq;
 using DotNetBaseUI;
 using BELNEZA.DataInterface.DataModel;
 using BELNEZA.DrawLibrary;
-using BELNEZA.Rendering;
 using BELNEZAChart.Series;
 using BELNEZAChart.Serialize;
 using TeldaRex.Class;
@@ -13,8 +12,6 @@ using TeldaRex.Method;
 using TeldaRex.Method.Adapter;
 using TeldaRex.Method.Interface;
 using TeldaRex.Proxy;
-using TeldaRex.Proxy.Model;
-using TeldaRex.Unit.Class;
 
 namespace TeldaRex.Unit.XYUnit
 {

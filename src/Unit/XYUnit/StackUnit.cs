@@ -7,20 +7,17 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using DotNetBaseUI;
-using DotNetBaseUI.TGSTypeConv;
 using DotNetUtilites.MsgBox;
-using TGSChart;
-using TGSChart.Axis;
-using TGSChart.Diagram;
-using TGSChart.Series;
-using TGSChart.Aid;
-using TGSChart.Serialize;
+using BELNEZAChart;
+using BELNEZAChart.Axis;
+using BELNEZAChart.Diagram;
+using BELNEZAChart.Series;
+using BELNEZAChart.Serialize;
 
 using TeldaRex.Class;
 using TeldaRex.Form;
 using TeldaRex.Proxy;
 using TeldaRex.Unit;
-using TeldaRex.Unit.Eumn;
 using TeldaRex.Unit.XYUnit;
 using TeldaRex.Method;
 using TeldaRex.Method.Interface;
@@ -68,7 +65,7 @@ namespace TeldaRex.Unit.XYUnit
         /// <summary>
         /// 构造函数
         /// </summary>
-        public StackUnit(IChartProxy dataProxy, TGSMsgBox msgBox)
+        public StackUnit(IChartProxy dataProxy, BELNEZAMsgBox msgBox)
             : base(dataProxy, msgBox)
         {
             m_unitType = UnitType.StackBar;

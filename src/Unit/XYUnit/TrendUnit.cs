@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Xml;
-using DevExpress.Skins;
 using DotNetBaseUI;
 using BELNEZAChart.Series;
 using BELNEZAChart.Serialize;

@@ -5,25 +5,21 @@ using System.Drawing;
 using System.Xml;
 
 using DotNetUtilites.MsgBox;
-using TGS.DataInterface.DataModel;
+using BELNEZA.DataInterface.DataModel;
 
-using TGSChart;
-using TGSChart.Title;
-using TGSChart.Diagram;
-using TGSChart.Axis;
-using TGSChart.Series;
-using TGSChart.Legend;
-using TGSChart.Serialize;
-using TGSChart.Colormap;
-using TGSChart.Annotation;
+using BELNEZAChart;
+using BELNEZAChart.Title;
+using BELNEZAChart.Diagram;
+using BELNEZAChart.Axis;
+using BELNEZAChart.Series;
+using BELNEZAChart.Legend;
+using BELNEZAChart.Serialize;
 
 using TeldaRex.Class;
 using TeldaRex.Proxy;
 using TeldaRex.Method;
 using TeldaRex.Method.Interface;
 using TeldaRex.Method.Adapter;
-using TeldaRex.Method.Mapper;
-using TeldaRex.Method.Filter;
 
 namespace TeldaRex.Unit.XYUnit
 {
@@ -38,12 +34,12 @@ namespace TeldaRex.Unit.XYUnit
         public bool IsXMainAxis = true;
         public bool IsXAutoRange = false;
         public bool IsYAutoRange = false;
-        public List<TGSCurveIndex> XAxisIndexList = new List<TGSCurveIndex>();
-        public List<TGSCurveIndex> YAxisIndexList = new List<TGSCurveIndex>();
-        public List<TGSCurveIndex> ZAxisIndexList = new List<TGSCurveIndex>();
+        public List<BELNEZACurveIndex> XAxisIndexList = new List<BELNEZACurveIndex>();
+        public List<BELNEZACurveIndex> YAxisIndexList = new List<BELNEZACurveIndex>();
+        public List<BELNEZACurveIndex> ZAxisIndexList = new List<BELNEZACurveIndex>();
         public AssZIdxMode ZIdxDSMode = AssZIdxMode.None;   // 索引或分量
 
-        public XYUnit(IChartProxy dataProxy, TGSMsgBox msgBox, TGSChart.ChartType chartType = TGSChart.ChartType.Composite_X_Y_Area)
+        public XYUnit(IChartProxy dataProxy, BELNEZAMsgBox msgBox, BELNEZAChart.ChartType chartType = BELNEZAChart.ChartType.Composite_X_Y_Area)
             : base(dataProxy, msgBox, chartType)
         {
             m_unitType = UnitType.XY;
@@ -145,7 +141,7 @@ namespace TeldaRex.Unit.XYUnit
             return false;
         }
 
-        protected virtual bool AutoAxisRange(BaseAxis axis, List<TGSCurveIndex> axisIndexList)
+        protected virtual bool AutoAxisRange(BaseAxis axis, List<BELNEZACurveIndex> axisIndexList)
         {
             if (axisIndexList.Count < 1) return false;
             bool assignedAxis = false, isLog = false;
@@ -153,7 +149,7 @@ namespace TeldaRex.Unit.XYUnit
             double MinVal = 0, MaxVal = 100;
 
             StringBuilder sb = new StringBuilder();
-            foreach (TGSCurveIndex item in axisIndexList)
+            foreach (BELNEZACurveIndex item in axisIndexList)
             {
                 sb.Append("\\"); sb.Append(item.NameAlias);
                 if (assignedAxis) continue;
@@ -171,7 +167,7 @@ namespace TeldaRex.Unit.XYUnit
             return true;
         }
 
-        protected virtual bool AutoAxisRange(BaseAxis axis, TGSCurveIndex axisIndex)
+        protected virtual bool AutoAxisRange(BaseAxis axis, BELNEZACurveIndex axisIndex)
         {
             if (axisIndex == null) return false;
             return AutoAxisRange(axis, axisIndex.Name);
@@ -345,7 +341,7 @@ namespace TeldaRex.Unit.XYUnit
 
         protected virtual bool RotatedXYDataIndex()
         {
-            List<TGSCurveIndex> tmp_dsi_list = new List<TGSCurveIndex>();
+            List<BELNEZACurveIndex> tmp_dsi_list = new List<BELNEZACurveIndex>();
             tmp_dsi_list.AddRange(YAxisIndexList);
             YAxisIndexList.Clear();
             YAxisIndexList.AddRange(XAxisIndexList);
@@ -384,11 +380,11 @@ namespace TeldaRex.Unit.XYUnit
             axisDSIndexNode.AppendChild(yNode);
             axisDSIndexNode.AppendChild(zNode);
 
-            foreach (TGSCurveIndex dataIndex in XAxisIndexList)
+            foreach (BELNEZACurveIndex dataIndex in XAxisIndexList)
                 xNode.AppendChild(dataIndex.CreateNode(xmlDoc, "AxisIndex"));
-            foreach (TGSCurveIndex dataIndex in YAxisIndexList)
+            foreach (BELNEZACurveIndex dataIndex in YAxisIndexList)
                 yNode.AppendChild(dataIndex.CreateNode(xmlDoc, "AxisIndex"));
-            foreach (TGSCurveIndex dataIndex in ZAxisIndexList)
+            foreach (BELNEZACurveIndex dataIndex in ZAxisIndexList)
                 zNode.AppendChild(dataIndex.CreateNode(xmlDoc, "AxisIndex"));
 
             return true;
@@ -430,7 +426,7 @@ namespace TeldaRex.Unit.XYUnit
                             foreach (XmlNode n in axisNode.ChildNodes)
                             {
                                 if (!n.Name.Equals("AxisIndex")) continue;
-                                TGSCurveIndex dataIndex = new TGSCurveIndex();
+                                BELNEZACurveIndex dataIndex = new BELNEZACurveIndex();
                                 dataIndex.InitByNode(n);
                                 XAxisIndexList.Add(dataIndex);
                             }
@@ -441,7 +437,7 @@ namespace TeldaRex.Unit.XYUnit
                             foreach (XmlNode n in axisNode.ChildNodes)
                             {
                                 if (!n.Name.Equals("AxisIndex")) continue;
-                                TGSCurveIndex dataIndex = new TGSCurveIndex();
+                                BELNEZACurveIndex dataIndex = new BELNEZACurveIndex();
                                 dataIndex.InitByNode(n);
                                 YAxisIndexList.Add(dataIndex);
                             }
@@ -451,7 +447,7 @@ namespace TeldaRex.Unit.XYUnit
                             foreach (XmlNode n in axisNode.ChildNodes)
                             {
                                 if (!n.Name.Equals("AxisIndex")) continue;
-                                TGSCurveIndex dataIndex = new TGSCurveIndex();
+                                BELNEZACurveIndex dataIndex = new BELNEZACurveIndex();
                                 dataIndex.InitByNode(n);
                                 ZAxisIndexList.Add(dataIndex);
                             }
