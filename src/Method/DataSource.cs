@@ -154,7 +154,7 @@ namespace TeldaRex.Method
 		/// 构造
 		/// </summary>
 		/// <param name="layerList">层列表</param>
-		public UnitDataSource(List<BaseLayer> layerList, BELNEZACurveIndex xIndex, BELNEZACurveIndex yIndex)
+		public UnitDataSource(List<BaseLayer> layerList, BELNEZACurveIndex xIndex = null, BELNEZACurveIndex yIndex = null)
 		{
 			this.LayerList = layerList;
 			this.XIndex = xIndex;

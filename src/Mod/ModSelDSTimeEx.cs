@@ -13,7 +13,19 @@ namespace TeldaRex.Mod
 {
     public class ModSelDSTimeEx : DevExpress.XtraEditors.XtraUserControl
     {
+        #region 事件定义
+        /// <summary>
+        /// 绘制完成
+        /// </summary>
+        public delegate bool OnDrawedChart();
+        public event OnDrawedChart OnDrawedChartEvent;
 
+        /// <summary>
+        /// 实时监测启动或暂停
+        /// </summary>
+        public delegate bool OnMonitorStatusChanged(bool isMonitor);
+        public event OnMonitorStatusChanged OnMonitorStatusChangedEvent;
+        #endregion
 
         #region 变量
 
@@ -25,6 +37,7 @@ namespace TeldaRex.Mod
         List<DateTime> m_startList = null;
 
         BindingList<STInfo> m_uiStartList = new BindingList<STInfo>();
+        bool m_isMonitor = false;
         #endregion
 
         #region 控件
@@ -35,6 +48,7 @@ namespace TeldaRex.Mod
         private ModSelAxisTime ucSelXYAxis;
         private DevExpress.XtraEditors.CheckedListBoxControl chkListWell;
         private DevExpress.XtraEditors.SimpleButton btnDraw;
+        private DevExpress.XtraEditors.SimpleButton btnMonitor;
         private DevExpress.XtraTab.XtraTabControl xtraTabDS;
         private DevExpress.XtraTab.XtraTabPage xtraTabPageDS;
         private DevExpress.XtraTab.XtraTabPage xtraTabPageStartTime;
@@ -57,6 +71,14 @@ namespace TeldaRex.Mod
         #endregion
 
         #region 构造
+        /// <summary>
+        /// 实时时间集（VerticalTimeUnit）的数据源面板：无开始时间方法
+        /// </summary>
+        public ModSelDSTimeEx(BaseUnit selUnit, BaseAssUnit assUnit, IChartProxy IProxy)
+            : this(selUnit, assUnit, true, new List<IAutoSTControl>(), IProxy)
+        {
+        }
+
         public ModSelDSTimeEx(BaseUnit selUnit, BaseAssUnit assUnit, bool dsSelVisible, List<IAutoSTControl> methodList, IChartProxy IProxy)
         {
             InitializeComponent();
@@ -77,6 +99,9 @@ namespace TeldaRex.Mod
                 var ass = m_assUnit as VerticalTimeUnitEx;
                 if (ass != null) m_startList = ass.StartTimes;
             }
+            //时间范围只用于VerticalTimeUnitEx，实时监测只用于VerticalTimeUnit
+            labelFreg.Visible = timeFreg.Visible = m_assUnit is VerticalTimeUnitEx;
+            btnMonitor.Visible = m_assUnit is VerticalTimeUnit;
             ucSelXYAxis.Visible = dsSelVisible;
             splitterControl.Visible = dsSelVisible;
             if (!dsSelVisible) chkListWell.Dock = DockStyle.Fill;
@@ -330,6 +355,26 @@ namespace TeldaRex.Mod
             //清打断，刷新按钮功能
             UpdateAdapterByUI();
             m_assUnit.RefreshData();
+            if (OnDrawedChartEvent != null) OnDrawedChartEvent();
+        }
+
+        /// <summary>
+        /// 启动或暂停实时监测
+        /// </summary>
+        private void btnMonitor_Click(object sender, EventArgs e)
+        {
+            var timeUnit = m_assUnit as VerticalTimeUnit;
+            if (timeUnit == null) return;
+            m_isMonitor = !m_isMonitor;
+            if (m_isMonitor)
+            {
+                UpdateAdapterByUI();
+                timeUnit.Start();
+            }
+            else timeUnit.Stop();
+            btnMonitor.Text = m_isMonitor ? "停止监测" : "开始监测";
+            btnDraw.Enabled = !m_isMonitor;
+            if (OnMonitorStatusChangedEvent != null) OnMonitorStatusChangedEvent(m_isMonitor);
         }
 
         private void cbxMethod_SelectedIndexChanged(object sender, EventArgs e)
@@ -357,6 +402,7 @@ namespace TeldaRex.Mod
         {
             this.panelMonitor = new DevExpress.XtraEditors.PanelControl();
             this.btnDraw = new DevExpress.XtraEditors.SimpleButton();
+            this.btnMonitor = new DevExpress.XtraEditors.SimpleButton();
             this.timeFreg = new DevExpress.XtraEditors.TimeSpanEdit();
             this.labelFreg = new DevExpress.XtraEditors.LabelControl();
             this.splitterControl = new DevExpress.XtraEditors.SplitterControl();
@@ -407,6 +453,7 @@ namespace TeldaRex.Mod
             // panelMonitor
             // 
             this.panelMonitor.Controls.Add(this.btnDraw);
+            this.panelMonitor.Controls.Add(this.btnMonitor);
             this.panelMonitor.Controls.Add(this.timeFreg);
             this.panelMonitor.Controls.Add(this.labelFreg);
             this.panelMonitor.Dock = System.Windows.Forms.DockStyle.Top;
@@ -425,6 +472,16 @@ namespace TeldaRex.Mod
             this.btnDraw.TabIndex = 3;
             this.btnDraw.Text = "绘制";
             this.btnDraw.Click += new System.EventHandler(this.btnDraw_Click);
+            // 
+            // btnMonitor
+            // 
+            this.btnMonitor.Location = new System.Drawing.Point(14, 8);
+            this.btnMonitor.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+            this.btnMonitor.Name = "btnMonitor";
+            this.btnMonitor.Size = new System.Drawing.Size(75, 22);
+            this.btnMonitor.TabIndex = 4;
+            this.btnMonitor.Text = "开始监测";
+            this.btnMonitor.Click += new System.EventHandler(this.btnMonitor_Click);
             // 
             // timeFreg
             // 

@@ -305,7 +305,7 @@ namespace TeldaRex.Unit
         /// <summary>
         /// 构造函数
         /// </summary>
-        public BaseUnit( IChartProxy dataProxy, BELNEZAMsgBox msgBox, ChartType chartType)
+        public BaseUnit( IChartProxy dataProxy, BELNEZAMsgBox msgBox, ChartType chartType = ChartType.NormalChart)
         {
             // 初始化组件
             this.InitializeComponent();        
@@ -1349,6 +1349,14 @@ namespace TeldaRex.Unit
         protected virtual void menuItemSeriesData_Click(object sender, EventArgs e)
         {
             ShowSeriesData();
+        }
+        private void menuItemSeriesProp_Click(object sender, EventArgs e)
+        {
+            ShowSeriesData();
+        }
+        private void menuItemFittingLine_Click(object sender, EventArgs e)
+        {
+            menuItemEditFitting_Click(sender, e);
         }
         protected virtual void ShowSeriesData()
         {

@@ -313,10 +313,10 @@ namespace TeldaRex.Chart.AssembelChart
                 // copying fields one by one.
                 XmlNode node = unitCopy.SaveTemplate(xDoc);
                 pixarUnit.ApplyTemplate(node, m_dataProxy);
-                // The CnRatio type follows the pixel parameters: Reserval maps to EBR and anything
-                // else to CBR. The CnRatio background is then redrawn to match before the whole
+                // The CnRatio type follows the pixel parameters: Reserval maps to Reserval and anything
+                // else to Flair. The CnRatio background is then redrawn to match before the whole
                 // unit refreshes.
-                cnRatioUnit.CnRatioParamType = (pixarUnit.PixarParamsType == PixarType.Reserval) ? CnRatioType.EBR : CnRatioType.CBR;
+                cnRatioUnit.CnRatioParamType = (pixarUnit.PixarParamsType == PixarType.Reserval) ? CnRatioType.Reserval : CnRatioType.Flair;
                 cnRatioUnit.RefreshBGByCnRatioType(false);
                 unit.RefreshData();
                 return true;

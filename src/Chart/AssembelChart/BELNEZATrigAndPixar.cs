@@ -30,6 +30,7 @@ using DevExpress.XtraTreeList.Nodes;
 using DotNetUtilites;
 using DotNetUtilites.MsgBox;
 using System.Xml;
+using Environment = TeldaRex.Constant.Environment;
 
 namespace TeldaRex.Chart.AssembelChart
 {
@@ -140,9 +141,9 @@ namespace TeldaRex.Chart.AssembelChart
             XmlNode node = copyUnit.SaveTemplate(doc);
             //应用模板
             pixarUnit.ApplyTemplate(node, m_dataProxy);
-            // The CnRatio mode follows the Pixar type: Reserval gives Revolution, and any other
-            // type gives Multiple.
-            cnRatioUnit.CnRatioParamType = pixarUnit.PixarParamsType == TeldaRex.Unit.XYUnit.PixarType.Reserval ? CnRatioType.Revolution : CnRatioType.Multiple;
+            // The CnRatio mode follows the Pixar type: Reserval gives Reserval, and any other
+            // type gives Flair.
+            cnRatioUnit.CnRatioParamType = pixarUnit.PixarParamsType == TeldaRex.Unit.XYUnit.PixarType.Reserval ? CnRatioType.Reserval : CnRatioType.Flair;
             CnRatioType type = cnRatioUnit.CnRatioParamType;
 
             List<BaseUnit> pixarUnitList = new List<BaseUnit>();

@@ -53,7 +53,7 @@ namespace TeldaRex.Chart.XYChart
         /// Built in step 4 of OnInitComponent and null until then, which is why most callers check
         /// it first.
         /// </summary>
-        private TeldaRex.Mod.ModSelDSTime m_ucDSInfo = null;
+        private TeldaRex.Mod.ModSelDSTimeEx m_ucDSInfo = null;
         /// <summary>
         /// Its Enabled flag follows the monitoring state, so templates cannot be switched while
         /// live data is followed.
@@ -238,7 +238,7 @@ namespace TeldaRex.Chart.XYChart
             panelUnit.Controls.Add(m_attachUnit);
             m_attachUnit.Dock = DockStyle.Fill;
             //4.创建数据源控件
-            m_ucDSInfo = new TeldaRex.Mod.ModSelDSTime(m_attachUnit.GetSelected(false), (m_attachUnit as BaseAssUnit), dataProxy);
+            m_ucDSInfo = new TeldaRex.Mod.ModSelDSTimeEx(m_attachUnit.GetSelected(false), (m_attachUnit as BaseAssUnit), dataProxy);
             panelDS.Controls.Clear();
             panelDS.Controls.Add(m_ucDSInfo);
             m_ucDSInfo.Dock = DockStyle.Fill;

@@ -31,6 +31,7 @@ using TeldaRex.Unit;
 using TeldaRex.Unit.XYUnit;
 using TeldaRex.Unit.AssembleUnit;
 using DevExpress.XtraEditors;
+using Environment = TeldaRex.Constant.Environment;
 
 
 namespace TeldaRex.Chart.XYChart
