@@ -1,0 +1,29 @@
+using System;
+using System.IO;
+using DotNetUtilites.MsgBox;
+using TeldaRex.Chart;
+using WellData;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TeldaRex.Tests
+{
+    /// <summary>
+    /// The host's part, as the example does it: a chart made with the well-data proxy on its sample file.
+    /// </summary>
+    static class Host
+    {
+        public static readonly WellDataProxy Proxy = new WellDataProxy();
+
+        public static T Create<T>() where T : TGSBaseChart
+        {
+            return (T)Activator.CreateInstance(typeof(T), Proxy, new BELNEZAMsgBox(), null);
+        }
+
+        public static string TempFile(string ext)
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
+        }
+    }
+}
