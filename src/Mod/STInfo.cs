@@ -12,6 +12,13 @@ namespace TeldaRex.Mod
         /// </summary>
         public DateTime StartTime { get; set; }
 
+        /// <summary>
+        /// 表格新增行时使用
+        /// </summary>
+        public STInfo()
+        {
+        }
+
         public STInfo(DateTime startTime)
         {
             StartTime = startTime;
