@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using DotNetUtilites.MsgBox;
 using TeldaRex.Chart;
 using WellData;
@@ -14,7 +15,18 @@ namespace TeldaRex.Tests
     /// </summary>
     static class Host
     {
-        public static readonly WellDataProxy Proxy = new WellDataProxy();
+        public static readonly WellDataProxy Proxy;
+
+        static Host()
+        {
+            // The library joins its config paths to the base directory with no separator, as a program's
+            // own base directory ends with one; the test host's does not, so it is given one here.
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy",
+                BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+            if (!setup.ApplicationBase.EndsWith("/"))
+                setup.ApplicationBase += "/";
+            Proxy = new WellDataProxy();
+        }
 
         public static T Create<T>() where T : TGSBaseChart
         {
