@@ -357,6 +357,8 @@ namespace BELNEZAChart.Axis
             List<KeyValuePair<double, string>> ticks = new List<KeyValuePair<double, string>>();
             double min = Math.Min(visualRange.minValue, visualRange.maxValue);
             double max = Math.Max(visualRange.minValue, visualRange.maxValue);
+            if (double.IsNaN(min) || double.IsNaN(max) || double.IsInfinity(min) || double.IsInfinity(max))
+                return ticks;
             if (IsCustomTick)
             {
                 foreach (KeyValuePair<object, string> item in m_customTicks)
@@ -404,10 +406,10 @@ namespace BELNEZAChart.Axis
         internal List<double> GetMinorTicks()
         {
             List<double> minors = new List<double>();
-            if (IsCustomTick)
-                return minors;
             double min = Math.Min(visualRange.minValue, visualRange.maxValue);
             double max = Math.Max(visualRange.minValue, visualRange.maxValue);
+            if (IsCustomTick || double.IsNaN(min) || double.IsNaN(max) || double.IsInfinity(min) || double.IsInfinity(max))
+                return minors;
             if (isLogAxis)
             {
                 double b = LogBase;

@@ -1,5 +1,5 @@
 // Stand-in for the chart engine (BELNEZAChart.Fitting): fitting lines. Fitting2D fits a linear, logarithmic,
-// exponential or power curve by least squares (MathNet.Numerics) to the points of the chosen series and adds it to the chart.
+// exponential or power curve by least squares to the points of the chosen series and adds it to the chart.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

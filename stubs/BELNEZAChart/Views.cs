@@ -21,7 +21,7 @@ namespace BELNEZAChart.Series
         public RectangleF Plot;
         public BaseDiagram Diagram;
         public List<BaseSeries> AllSeries = new List<BaseSeries>();
-        public Font LabelFont = new Font(FontFamily.GenericSansSerif, 8f);
+        public static readonly Font LabelFont = new Font(FontFamily.GenericSansSerif, 8f);
 
         /// <summary>
         /// 值转屏幕点；不可绘制时返回 false
@@ -163,21 +163,21 @@ namespace BELNEZAChart.Series
             if (series.AnnotateAxis != 0)
             {
                 string text = series.FormatAnnotate(series.AnnotateAxis == 1 ? av.x : av.y);
-                SizeF s = ctx.G.MeasureString(text, ctx.LabelFont);
+                SizeF s = ctx.G.MeasureString(text, DrawContext.LabelFont);
                 using (SolidBrush b = new SolidBrush(PenColor))
-                    ctx.G.DrawString(text, ctx.LabelFont, b, p.X - s.Width / 2, p.Y - s.Height - 4);
+                    ctx.G.DrawString(text, DrawContext.LabelFont, b, p.X - s.Width / 2, p.Y - s.Height - 4);
             }
             if (SampleLabel != null && SampleLabel.visible)
             {
                 string text = Math.Round(av.Z, 2).ToString("0.##", CultureInfo.CurrentCulture);
-                SizeF s = ctx.G.MeasureString(text, ctx.LabelFont);
+                SizeF s = ctx.G.MeasureString(text, DrawContext.LabelFont);
                 RectangleF r = new RectangleF(p.X + SampleLabel.deltaX - s.Width / 2, p.Y + SampleLabel.deltaY - s.Height / 2, s.Width, s.Height);
                 if (SampleLabel.fillVisible && SampleLabel.fillBrush != null)
                     ctx.G.FillRectangle(SampleLabel.fillBrush, r);
                 if (SampleLabel.borderVisible && SampleLabel.borderPen != null)
                     ctx.G.DrawRectangle(SampleLabel.borderPen, r.X, r.Y, r.Width, r.Height);
                 using (SolidBrush b = new SolidBrush(PenColor))
-                    ctx.G.DrawString(text, ctx.LabelFont, b, r.X, r.Y);
+                    ctx.G.DrawString(text, DrawContext.LabelFont, b, r.X, r.Y);
             }
         }
 
@@ -447,9 +447,9 @@ namespace BELNEZAChart.Series
         {
             if (string.IsNullOrEmpty(text))
                 return;
-            SizeF s = ctx.G.MeasureString(text, ctx.LabelFont);
+            SizeF s = ctx.G.MeasureString(text, DrawContext.LabelFont);
             using (SolidBrush b = new SolidBrush(color))
-                ctx.G.DrawString(text, ctx.LabelFont, b, rect.X + (rect.Width - s.Width) / 2, rect.Y + (rect.Height - s.Height) / 2);
+                ctx.G.DrawString(text, DrawContext.LabelFont, b, rect.X + (rect.Width - s.Width) / 2, rect.Y + (rect.Height - s.Height) / 2);
         }
     }
 
@@ -473,7 +473,8 @@ namespace BELNEZAChart.Series
     /// </summary>
     public class ElemViewBar : BaseElemView
     {
-        public float barScale = 0.6f;
+        // 柱宽占相邻柱间距的比例
+        private const float BarScale = 0.6f;
 
         private float BarWidth(BaseSeries series, DrawContext ctx)
         {
@@ -493,7 +494,7 @@ namespace BELNEZAChart.Series
             }
             if (gap == float.MaxValue)
                 gap = 20;
-            return Math.Max(1f, gap * (barScale > 0 ? barScale : 0.6f));
+            return Math.Max(1f, gap * BarScale);
         }
 
         private bool GetBar(BaseSeries series, DrawContext ctx, int i, float width, out RectangleF rect)
@@ -623,13 +624,13 @@ namespace BELNEZAChart.Series
                     if (series.AnnotateAxis != 0)
                     {
                         string text = series.FormatAnnotate(heights[k]);
-                        SizeF s = ctx.G.MeasureString(text, ctx.LabelFont);
+                        SizeF s = ctx.G.MeasureString(text, DrawContext.LabelFont);
                         using (SolidBrush b = new SolidBrush(PenColor))
                         {
                             if (ValueOnX)
-                                ctx.G.DrawString(text, ctx.LabelFont, b, r.X + (r.Width - s.Width) / 2, r.Y - s.Height);
+                                ctx.G.DrawString(text, DrawContext.LabelFont, b, r.X + (r.Width - s.Width) / 2, r.Y - s.Height);
                             else
-                                ctx.G.DrawString(text, ctx.LabelFont, b, r.Right + 2, r.Y + (r.Height - s.Height) / 2);
+                                ctx.G.DrawString(text, DrawContext.LabelFont, b, r.Right + 2, r.Y + (r.Height - s.Height) / 2);
                         }
                     }
                 }
@@ -691,7 +692,8 @@ namespace BELNEZAChart.Series
     {
         public BarDirect barDirect = BarDirect.Vertical;
         public bool isDispCaption = false;
-        public float barScale = 0.6f;
+        // 柱宽（类别轴上的单位长度）
+        private const double BarWidth = 0.6;
 
         // 值在X轴上时类别在Y轴上，柱横向延伸
         private bool ValueOnX
@@ -741,7 +743,7 @@ namespace BELNEZAChart.Series
 
         private bool GetBar(DrawContext ctx, double[] seg, out RectangleF rect)
         {
-            double half = (barScale > 0 && barScale <= 1 ? barScale : 0.6) / 2;
+            double half = BarWidth / 2;
             return BarHelper.BarRect(this, ctx, ValueOnX, seg[1], seg[2], seg[0] - half, seg[0] + half, out rect);
         }
 
@@ -920,11 +922,11 @@ namespace BELNEZAChart.Series
             if (name.Length > 0)
             {
                 PointF end = pts[pts.Count - 1];
-                SizeF s = ctx.G.MeasureString(name, ctx.LabelFont);
+                SizeF s = ctx.G.MeasureString(name, DrawContext.LabelFont);
                 float x = Math.Min(end.X, ctx.Plot.Right - s.Width);
                 float y = Math.Max(ctx.Plot.Top, Math.Min(end.Y - s.Height, ctx.Plot.Bottom - s.Height));
                 using (SolidBrush b = new SolidBrush(PenColor))
-                    ctx.G.DrawString(name, ctx.LabelFont, b, x, y);
+                    ctx.G.DrawString(name, DrawContext.LabelFont, b, x, y);
             }
         }
 

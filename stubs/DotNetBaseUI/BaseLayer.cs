@@ -6,7 +6,7 @@ using System.Xml;
 namespace DotNetBaseUI
 {
     /// <summary>
-    /// 层：井、层表、层列、层名与顶底深度
+    /// 层：井、层表、层列、层名与顶底深度（缺省为全井）
     /// XML：&lt;Layer well_code="" well_type="" layer_table="" layer_column="" layer_name="" top_depth="" bottom_depth=""/&gt;
     /// </summary>
     [Serializable]
@@ -17,8 +17,8 @@ namespace DotNetBaseUI
         public string LayerTable { get; set; } = "";
         public string LayerColumn { get; set; } = "";
         public string LayerName { get; set; } = "";
-        public double TopDepth { get; set; }
-        public double BottomDepth { get; set; }
+        public double TopDepth { get; set; } = double.NegativeInfinity;
+        public double BottomDepth { get; set; } = double.PositiveInfinity;
 
         public BaseLayer()
         {
