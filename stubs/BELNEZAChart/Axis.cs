@@ -29,7 +29,16 @@ namespace BELNEZAChart.Axis
         public int roundDegree = 2;
         public int minorCount = 0;
         public int majorCount = 5;
-        public float majorStep = 0;
+        private float m_majorStep = 0;
+
+        /// <summary>
+        /// 主刻度步长；未设置时为按当前范围自动取的步长
+        /// </summary>
+        public float majorStep
+        {
+            get { return m_majorStep > 0 ? m_majorStep : (float)GetLinearStep(); }
+            set { m_majorStep = value; }
+        }
         public AxisSetMode setMode = AxisSetMode.DataMaxMin;
         public string templateName = "";
         public Font titleFont = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold);
@@ -181,7 +190,7 @@ namespace BELNEZAChart.Axis
             roundDegree = src.roundDegree;
             minorCount = src.minorCount;
             majorCount = src.majorCount;
-            majorStep = src.majorStep;
+            m_majorStep = src.m_majorStep;
             setMode = src.setMode;
             templateName = src.templateName;
             titleFont = (Font)src.titleFont.Clone();
@@ -336,8 +345,8 @@ namespace BELNEZAChart.Axis
             double span = Math.Abs(visualRange.maxValue - visualRange.minValue);
             if (span <= 0)
                 span = 1;
-            if (majorStep > 0 && span / majorStep <= 200)
-                return majorStep;
+            if (m_majorStep > 0 && span / m_majorStep <= 200)
+                return m_majorStep;
             return NiceStep(span / (majorCount > 0 ? majorCount : 5));
         }
 

@@ -801,17 +801,18 @@ namespace BELNEZAChart.Series
     }
 
     /// <summary>
-    /// 多边形（雷达图）：点依次相连并闭合；序号回落时另起一个多边形
+    /// 多边形：点依次相连并闭合；雷达图中序号回落时另起一个多边形
     /// </summary>
     public class ElemViewPolygon : BaseElemView
     {
         public HitTestMode hitMode = HitTestMode.BOTH;
 
         /// <summary>
-        /// 按Y（雷达图中为轴序号）回落分段
+        /// 雷达图中按Y（轴序号）回落分段；其余图中全部点为一个多边形
         /// </summary>
-        private List<List<int>> Rings(BaseSeries series)
+        private List<List<int>> Rings(BaseSeries series, DrawContext ctx)
         {
+            bool isRadar = ctx.Diagram is DiagramRadar;
             List<List<int>> rings = new List<List<int>>();
             List<int> ring = null;
             double last = double.MaxValue;
@@ -820,7 +821,7 @@ namespace BELNEZAChart.Series
                 AxisValue av = series.Data[i];
                 if (av == null || !av.Enable)
                     continue;
-                if (ring == null || av.y <= last)
+                if (ring == null || (isRadar && av.y <= last))
                 {
                     ring = new List<int>();
                     rings.Add(ring);
@@ -847,7 +848,7 @@ namespace BELNEZAChart.Series
         {
             using (Pen pen = CreatePen())
             {
-                foreach (List<int> ring in Rings(series))
+                foreach (List<int> ring in Rings(series, ctx))
                 {
                     PointF[] pts = RingPoints(series, ctx, ring);
                     if (pts.Length > 2)
@@ -859,10 +860,13 @@ namespace BELNEZAChart.Series
                     }
                     else if (pts.Length == 2)
                         ctx.G.DrawLines(pen, pts);
-                    using (SolidBrush b = new SolidBrush(PenColor))
+                    if (ctx.Diagram is DiagramRadar)
                     {
-                        foreach (PointF p in pts)
-                            ctx.G.FillEllipse(b, p.X - 2.5f, p.Y - 2.5f, 5, 5);
+                        using (SolidBrush b = new SolidBrush(PenColor))
+                        {
+                            foreach (PointF p in pts)
+                                ctx.G.FillEllipse(b, p.X - 2.5f, p.Y - 2.5f, 5, 5);
+                        }
                     }
                     for (int k = 0; k < ring.Count && k < pts.Length; k++)
                         DrawPointTexts(series, ctx, ring[k], pts[k]);
@@ -875,7 +879,7 @@ namespace BELNEZAChart.Series
             int hit = base.HitTest(series, ctx, p);
             if (hit >= 0)
                 return hit;
-            foreach (List<int> ring in Rings(series))
+            foreach (List<int> ring in Rings(series, ctx))
             {
                 PointF[] pts = RingPoints(series, ctx, ring);
                 for (int k = 0; k < pts.Length; k++)
