@@ -1037,11 +1037,15 @@ namespace WellData
         }
 
         /// <summary>
-        /// 同 AskRealTimeDataByIndex：数据文件中的值已是显示单位，不做单位换算
+        /// 同 AskRealTimeDataByIndex（不做单位换算），但时间为从开始时刻起的秒数
         /// </summary>
         public bool AskRealTimeDataByIndexEx(double beginOADate, double endOADate, BELNEZAColumnIndex colIndex, List<double> timeList, List<double> valueList)
         {
-            return AskRealTimeDataByIndex(beginOADate, endOADate, colIndex, timeList, valueList);
+            int first = timeList.Count;
+            if (!AskRealTimeDataByIndex(beginOADate, endOADate, colIndex, timeList, valueList)) return false;
+            for (int i = first; i < timeList.Count; i++)
+                timeList[i] = (timeList[i] - beginOADate) * 86400;
+            return true;
         }
 
         #endregion

@@ -1,0 +1,538 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using BELNEZA.DataInterface.DataModel;
+using BELNEZAChart.Diagram;
+using BELNEZAChart.Series;
+using DevExpress.XtraEditors;
+using DotNetBaseUI;
+using TeldaRex.Chart;
+using TeldaRex.Chart.AssembelChart;
+using TeldaRex.Chart.IntegrateChart;
+using TeldaRex.Chart.RadarChart;
+using TeldaRex.Chart.XYChart;
+using TeldaRex.Class;
+using TeldaRex.Unit;
+using TeldaRex.Unit.AssembleUnit;
+using TeldaRex.Unit.RadarUnit;
+using TeldaRex.Unit.XYUnit;
+using Xunit;
+
+namespace TeldaRex.Tests
+{
+    /// <summary>
+    /// One test a chart class: the chart is made as the example makes it, given its data the way the program gives it,
+    /// and its series are compared with the points worked out here from the sample file.
+    /// </summary>
+    public class ChartTests
+    {
+        private const string LOG = "T_D_Log";
+        private const string GAS = "BELNEZA_T_D_GasSurvey";
+        private const string CORE = "T_D_Core";
+        private const string RT = "1_GENERAL TIME-BASED";
+
+        [Fact]
+        public void PointV10DrawsTheMaximumOfEachLayerAsOneDot()
+        {
+            var chart = Host.Create<BELNEZAPointV10>();
+            var unit = Selected<PointUnit>(chart);
+            unit.XAxisIndexList.Add(Index(LOG, "GR"));
+            unit.YAxisIndexList.Add(Index(LOG, "RT"));
+            unit.RepValueMode = RepValMode.MaxValue;
+
+            Assert.True(chart.SetSeleteUnitLayer(LayerRows("W001")));
+
+            var expected = LayerRows("W001").Select(l => Pair(Max(LOG, l, "GR"), Max(LOG, l, "RT")));
+            Assert.Equal(expected, Points(unit));
+        }
+
+        [Fact]
+        public void PointV20DrawsTheCorePointsOfEachSpanBetweenFormationMarks()
+        {
+            var chart = Host.Create<BELNEZAPointV20>();
+            var unit = Selected<PointUnit>(chart);
+            unit.XAxisIndexList.Add(Index(CORE, "POR"));
+            unit.YAxisIndexList.Add(Index(CORE, "PERM"));
+
+            Assert.True(chart.SetSeleteUnitLayer(MarkSpans("W001")));
+
+            var expected = MarkSpans("W001").SelectMany(l => In(CORE, l).Select(r => Pair(r["POR"], r["PERM"])));
+            Assert.Equal(expected, Points(unit));
+        }
+
+        [Fact]
+        public void StackV10StacksTheCurvesOfEachLayerInOneBarDeepestFirst()
+        {
+            var chart = Host.Create<BELNEZAStackV10>();
+            var unit = Selected<StackUnit>(chart);
+            string[] curves = { "GR", "AC", "CNL" };
+            foreach (string curve in curves)
+                unit.XAxisIndexList.Add(Index(LOG, curve));
+            unit.RepValueMode = RepValMode.MaxValue;
+
+            Assert.True(chart.SetSeleteUnitLayer(LayerRows("W001")));
+
+            List<BaseLayer> deepestFirst = LayerRows("W001").OrderByDescending(l => l.TopDepth).ToList();
+            Assert.Equal(curves, unit.AttachChart.GetAllSeries().Select(s => s.Name));
+            foreach (string curve in curves)
+                Assert.Equal(deepestFirst.Select((l, i) => Pair(i, Max(LOG, l, curve))), Points(unit.AttachChart.GetSeries(curve)));
+        }
+
+        [Fact]
+        public void StackV20StacksTheAverageCurvesOfEachMarkSpan()
+        {
+            var chart = Host.Create<BELNEZAStackV20>();
+            var unit = Selected<StackUnit>(chart);
+            unit.XAxisIndexList.Add(Index(LOG, "GR"));
+            unit.XAxisIndexList.Add(Index(LOG, "DEN"));
+            unit.RepValueMode = RepValMode.AveValue;
+
+            Assert.True(chart.SetSeleteUnitLayer(MarkSpans("W002")));
+
+            List<BaseLayer> deepestFirst = MarkSpans("W002").OrderByDescending(l => l.TopDepth).ToList();
+            foreach (string curve in new[] { "GR", "DEN" })
+                Assert.Equal(deepestFirst.Select((l, i) => Pair(i, Ave(LOG, l, curve))), Points(unit.AttachChart.GetSeries(curve)));
+        }
+
+        [Fact]
+        public void TrendV10DrawsOneLineALayerThroughItsCurveMaxima()
+        {
+            var chart = Host.Create<BELNEZATrendV10>();
+            var unit = Selected<TrendUnit>(chart);
+            string[] curves = { "GR", "AC", "CNL" };
+            foreach (string curve in curves)
+                unit.XAxisIndexList.Add(Index(LOG, curve));
+            unit.RepValueMode = RepValMode.MaxValue;
+
+            Assert.True(chart.SetSeleteUnitLayer(LayerRows("W001")));
+
+            var expected = LayerRows("W001").Select(l => curves.Select((c, i) => Pair(i, Max(LOG, l, c))));
+            Assert.Equal(expected, LayerLines(unit));
+        }
+
+        [Fact]
+        public void BarStepTakesEveryValueOfTheCheckedWellForItsHistogram()
+        {
+            var chart = Host.Create<BELNEZABarStepV10>();
+            var unit = Selected<BarStepUnit>(chart);
+            unit.XAxisIndexList.Add(Index(LOG, "GR"));
+            var panel = Field<Control>(chart, "m_ucDSInfo");
+            var wells = Field<CheckedListBoxControl>(panel, "chkListWell");
+
+            wells.SetItemChecked(((List<string>)wells.DataSource).IndexOf("W002"), true);
+            Click(panel, "btnOK");
+
+            var expected = Rows(LOG, "W002").Where(r => r["GR"] != -9999).Select(r => Pair(r["GR"], r["DEPTH"]));
+            Assert.Equal(expected, Points(unit));
+        }
+
+        [Fact]
+        public void DepthV10DrawsTheCurveAgainstDepthInsideTheRange()
+        {
+            var chart = Host.Create<BELNEZADepthV10>();
+            var unit = Selected<DepthUnit>(chart);
+            unit.YAxisIndexList.Add(Index(LOG, "AC"));
+            var range = new BaseLayer { WellCode = "W003", TopDepth = 2030, BottomDepth = 2060 };
+
+            Assert.True(chart.SetSeleteUnitRange(new List<BaseLayer> { range }));
+
+            Assert.Equal(In(LOG, range).Select(r => Pair(r["DEPTH"], r["AC"])), Points(unit));
+        }
+
+        [Fact]
+        public void IdxValNumbersTheCorePointsAndLabelsThemWithTheirLithology()
+        {
+            var chart = Host.Create<BELNEZAIdxValV10>();
+            var unit = Selected<IdxValUnit>(chart);
+            unit.XAxisIndexList.Add(Index(CORE, "LITH"));
+            unit.YAxisIndexList.Add(Index(CORE, "POR"));
+            var range = new BaseLayer { WellCode = "W002", TopDepth = 2040, BottomDepth = 2080 };
+
+            Assert.True(chart.SetSeleteUnitRange(new List<BaseLayer> { range }));
+
+            List<Dictionary<string, string>> rows = TextRows(CORE, "W002").Where(r => Inside(Num(r["DEPTH"]), range)).ToList();
+            Assert.Equal(rows.Select((r, i) => Pair(i + 1, Num(r["POR"]))), Points(unit));
+            var ticks = ((DiagramXY)unit.AttachChart.GetDiagram()).GetMainAxisByIndex(0).GetCustomTicks();
+            Assert.Equal(rows.Select(r => r["LITH"]), ticks.Select(t => t.Value));
+        }
+
+        [Fact]
+        public void CnRectDrawsOneQuadrangleOfTheGasShareForEachChosenLayer()
+        {
+            var chart = Host.Create<BELNEZACnRectV10>();
+            var all = Attached<OneToAllAssUnit>(chart);
+
+            all.DataSource = LayerRows("W001");
+            all.RefreshData();
+
+            Assert.Equal(LayerRows("W001").Count, all.UnitList.Count);
+            for (int i = 0; i < all.UnitList.Count; i++)
+            {
+                double[] s = GasMaxima(LayerRows("W001")[i]);
+                double c1 = s[0] / s.Sum(), c2 = s[1] / s.Sum(), c3 = s[2] / s.Sum(), c4 = (s[3] + s[4]) / s.Sum();
+                var expected = new[] { Pair(c1, c1), Pair(-c2, c2), Pair(-c3, -c3), Pair(c4, -c4), Pair(c1, c1) };
+                Assert.Equal(expected, Points(all.UnitList[i].AttachChart.GetSeries("内四边形")));
+            }
+        }
+
+        [Fact]
+        public void DrillParamDrawsTheLastHoursOfTheRealTimeCurve()
+        {
+            var chart = Host.Create<BELNEZADrillParam>();
+            var unit = (TimeUnit)Attached<DrillParamUnit>(chart).UnitList[0];
+            unit.YAxisIndexList.Add(Index(RT, "ROPA"));
+
+            Assert.True(chart.SetSeleteUnitWell(new List<string> { "W001" }));
+
+            AssertLiveTail(Rows(RT, "W001").Select(r => r["ROPA"]).ToList(), unit);
+        }
+
+        [Fact]
+        public void ProjectStatusTitlesItselfWithTheWellNameAndDrawsTheLiveHookLoad()
+        {
+            var chart = Host.Create<BELNEZAProjectStatus>();
+            var status = Attached<ProjectStatusUnit>(chart);
+            var unit = (TimeUnit)status.UnitList[0];
+            unit.YAxisIndexList.Add(Index(RT, "HKLA"));
+
+            Assert.True(chart.SetSeleteUnitWell(new List<string> { "W002" }));
+
+            Assert.Equal("示例2井", status.TitleCaption);
+            AssertLiveTail(Rows(RT, "W002").Select(r => r["HKLA"]).ToList(), unit);
+        }
+
+        [Fact]
+        public void PumpOffDrawsTheEventLogOfTheLayerOneEventAnIndex()
+        {
+            var chart = Host.Create<BELNEZAPumpOff>();
+            var unit = Selected<BaseUnit>(chart);
+            var range = new BaseLayer { WellCode = "W002", TopDepth = 2050, BottomDepth = 2110 };
+
+            Assert.True(chart.SetSeleteUnitRange(new List<BaseLayer> { range }));
+
+            List<Dictionary<string, double>> events = In("TGS_T_D_EventLog", range).ToList();
+            Assert.Equal(events.Select((r, i) => Pair(i + 1, r["ECD"])), Points(unit.AttachChart.GetSeries("ECD")));
+            Assert.Equal(events.Select((r, i) => Pair(i + 1, r["peak_gas"])), Points(unit.AttachChart.GetSeries("Peak Gas")));
+            BaseSeries pumpsOff = unit.AttachChart.GetSeries("Pumps Off time");
+            Assert.Equal(events.Select(r => r["pumps_off_time"]), pumpsOff.Data.Select(v => v.Z));
+            Assert.Equal(events.Select(r => r["DEPTH"]), pumpsOff.Data.Select(v => (double)v.Tag));
+        }
+
+        [Fact]
+        public void SEDDrawsTheGasOfEachPumpStartOverMinutesFromThatStart()
+        {
+            var chart = Host.Create<TGSSED>();
+            var sed = Attached<VerticalTimeUnitEx>(chart);
+            var panel = Field<Control>(chart, "m_ucDSInfo");
+
+            Assert.True(chart.SetSeleteUnitWell(new List<string> { "W001" }));
+            Click(panel, "btnAutoCal");
+            Click(panel, "btnDraw");
+
+            List<Dictionary<string, double>> rows = Rows(RT, "W001");
+            var expected = PumpStarts(rows).Select(s => rows.Where(r => r["TIME"] >= rows[s]["TIME"] && r["TIME"] <= rows[s]["TIME"] + 300)
+                .Select(r => Pair(r["TIME"] - rows[s]["TIME"], r["GASA"])));
+            Assert.Equal(expected, sed.UnitList[0].AttachChart.GetAllSeries().Select(Points));
+        }
+
+        [Fact]
+        public void SEDStrokeDrawsTheGasOfEachPumpStartOverTheNextStrokes()
+        {
+            var chart = Host.Create<TGSSEDStroke>();
+            var sed = Attached<VerticalUnit>(chart);
+            var panel = Field<Control>(chart, "m_ucDSInfo");
+
+            Assert.True(chart.SetSeleteUnitWell(new List<string> { "W001" }));
+            Click(panel, "btnAutoCal");
+            Click(panel, "btnDraw");
+
+            List<Dictionary<string, double>> rows = Rows(RT, "W001");
+            var expected = PumpStarts(rows).Select(s => rows.Skip(s).TakeWhile(r => r["STKC"] <= rows[s]["STKC"] + 5000)
+                .Select(r => Pair(r["STKC"] - rows[s]["STKC"], r["GASA"])));
+            Assert.Equal(expected, sed.UnitList[0].AttachChart.GetAllSeries().Select(Points));
+        }
+
+        [Fact]
+        public void RadarDrawsOnePolygonALayerWithOneCornerAnAxis()
+        {
+            var chart = Host.Create<BELNEZARadarV10>();
+            var unit = Selected<RadarUnit>(chart);
+            string[] curves = { "GR", "AC", "CNL", "POR" };
+            foreach (string curve in curves)
+                unit.AddDataItem(Index(LOG, curve), 0, 300);
+            unit.RepValueMode = RepValMode.MinValue;
+
+            Assert.True(chart.SetSeleteUnitLayer(LayerRows("W003")));
+
+            var expected = LayerRows("W003").Select(l => curves.Select((c, i) => Pair(Min(LOG, l, c), i)));
+            Assert.Equal(expected, unit.AttachChart.GetAllSeries().Select(Points));
+        }
+
+        [Fact]
+        public void MultiChartAddsASubUnitOfTheAskedTypeAndDrawsItFromItsPanel()
+        {
+            var chart = Host.Create<BELNEZAMultiChartV10>();
+
+            Assert.True(chart.AddSubUnit(UnitType.TrendLine));
+
+            var unit = Selected<TrendUnit>(chart);
+            unit.XAxisIndexList.Add(Index(LOG, "POR"));
+            unit.XAxisIndexList.Add(Index(LOG, "SW"));
+            unit.RepValueMode = RepValMode.AveValue;
+            Assert.True(chart.SetSeleteUnitLayer(LayerRows("W002")));
+
+            var expected = LayerRows("W002").Select(l => new List<double[]> { Pair(0, Ave(LOG, l, "POR")), Pair(1, Ave(LOG, l, "SW")) });
+            Assert.Equal(expected, LayerLines(unit));
+        }
+
+        [Fact]
+        public void TrigAndPixarDrawsTheGasTriangleAndThePixarRatiosOfEachLayer()
+        {
+            var chart = Host.Create<BELNEZATrigAndPixar>();
+            var all = Attached<OneToAllAssUnit>(chart);
+
+            all.DataSource = LayerRows("W002");
+            all.RefreshData();
+
+            for (int i = 0; i < all.UnitList.Count; i++)
+            {
+                BaseLayer layer = LayerRows("W002")[i];
+                var pair = (TrigAndPixarUnit)all.UnitList[i];
+                Assert.Equal(Triangle(GasMaxima(layer)), Points(pair.GetCnRatioUnit().AttachChart.GetSeries("内三角形")));
+                Dictionary<string, double> top = In(GAS, layer).OrderByDescending(r => r["C1"]).First();
+                var ratios = new[] { top["C2"], top["C3"], top["IC4"] + top["NC4"], top["IC5"] + top["NC5"] }.Select((c, k) => Pair(k + 1, top["C1"] / c));
+                Assert.Equal(ratios, Points(pair.GetPixarUnit().AttachChart.GetAllSeries()[0]));
+            }
+            Assert.Equal(LayerRows("W002").Count, all.UnitList.Count);
+        }
+
+        [Fact]
+        public void TriangleDrawsTheGasTriangleAndItsCentreForEachLayer()
+        {
+            var chart = Host.Create<ECASTriangle>();
+            var all = Attached<OneToAllAssUnit>(chart);
+
+            all.DataSource = LayerRows("W003");
+            all.RefreshData();
+
+            Assert.Equal(LayerRows("W003").Count, all.UnitList.Count);
+            for (int i = 0; i < all.UnitList.Count; i++)
+            {
+                double[] s = GasMaxima(LayerRows("W003")[i]);
+                double a = s[1] / s.Sum(), b = s[2] / s.Sum(), c = s[4] / s.Sum();
+                Assert.Equal(Triangle(s), Points(all.UnitList[i].AttachChart.GetSeries("内三角形")));
+                Assert.Equal(new[] { Pair((2 * a + 1 - c - b) / 3, (2 * b + 1 - c - a) / 3) }, Points(all.UnitList[i].AttachChart.GetSeries("中心点")));
+            }
+        }
+
+        [Fact]
+        public void LithElectricityDrawsFormationFactorAndResistivityIndexOnLogAxes()
+        {
+            var chart = Host.Create<TGSLithElectricityChart>();
+            var units = Attached<OneToOneAssUnit>(chart).UnitList.Cast<PointUnit>().ToList();
+            Assert.True(chart.OnInitXY());
+            var well = new List<BaseLayer> { new ConclusionLayer { WellCode = "W001", LayerName = "全井", TopDepth = double.NegativeInfinity, BottomDepth = double.PositiveInfinity } };
+            string[][] axes = { new[] { "POR", "F" }, new[] { "SW", "I" } };
+
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.True(units[i].FocusUnit());
+                units[i].XAxisIndexList.Add(Index(CORE, axes[i][0]));
+                units[i].YAxisIndexList.Add(Index(CORE, axes[i][1]));
+                Assert.True(chart.SetSeleteUnitLayer(well));
+            }
+
+            for (int i = 0; i < 2; i++)
+            {
+                var diagram = (DiagramXY)units[i].AttachChart.GetDiagram();
+                Assert.True(diagram.GetMainAxisByIndex(0).IsLog && diagram.GetMainAxisByIndex(1).IsLog);
+                Assert.Equal(Rows(CORE, "W001").Select(r => Pair(r[axes[i][0]], r[axes[i][1]])), Points(units[i]));
+            }
+        }
+
+        #region Helpers
+
+        /// <summary>
+        /// A live curve shows the end of the feed: as many of the last samples as its window of some six hours holds,
+        /// in order, five minutes apart.
+        /// </summary>
+        private static void AssertLiveTail(List<double> column, TimeUnit unit)
+        {
+            List<AxisValue> drawn = unit.AttachChart.GetAllSeries().Single().Data;
+            Assert.InRange(drawn.Count, 5 * 12, column.Count);
+            Assert.Equal(column.Skip(column.Count - drawn.Count).Select(Round), drawn.Select(v => Round(v.y)));
+            Assert.All(drawn.Skip(1).Select((v, i) => (v.x - drawn[i].x) * 24 * 60), step => Assert.Equal(5, step, 3));
+        }
+
+        /// <summary>
+        /// The rows where the pumps start again: flow and stand-pipe pressure both back at 100 or more after both fell
+        /// below it (the start-time method's default thresholds).
+        /// </summary>
+        private static List<int> PumpStarts(List<Dictionary<string, double>> rows)
+        {
+            var starts = new List<int>();
+            bool on = true;
+            for (int i = 0; i < rows.Count; i++)
+            {
+                bool up = rows[i]["MFIA"] >= 100 && rows[i]["SPPA"] >= 100;
+                if (on && rows[i]["MFIA"] < 100 && rows[i]["SPPA"] < 100)
+                    on = false;
+                else if (!on && up)
+                {
+                    on = true;
+                    starts.Add(i);
+                }
+            }
+            return starts;
+        }
+
+        /// <summary>The lines of a trend unit other than its standard lines.</summary>
+        private static IEnumerable<List<double[]>> LayerLines(TrendUnit unit)
+        {
+            return unit.AttachChart.GetAllSeries().Where(s => !unit.StandardLine.ContainsKey(s.Name)).Select(Points);
+        }
+
+        /// <summary>The gas triangle of the component maxima C1, C2, C3, IC4, NC4, IC5, NC5 of a layer.</summary>
+        private static double[][] Triangle(double[] s)
+        {
+            double a = s[1] / s.Sum(), b = s[2] / s.Sum(), c = s[4] / s.Sum();
+            return new[] { Pair(a, b), Pair(a, 1 - c - a), Pair(1 - c - b, b), Pair(a, b) };
+        }
+
+        private static double[] GasMaxima(BaseLayer layer)
+        {
+            return new[] { "C1", "C2", "C3", "IC4", "NC4", "IC5", "NC5" }.Select(c => Max(GAS, layer, c)).ToArray();
+        }
+
+        private static double Max(string table, BaseLayer layer, string col)
+        {
+            return In(table, layer).Select(r => r[col]).Where(v => v != -9999).Max();
+        }
+
+        private static double Min(string table, BaseLayer layer, string col)
+        {
+            return In(table, layer).Select(r => r[col]).Where(v => v != -9999).Min();
+        }
+
+        private static double Ave(string table, BaseLayer layer, string col)
+        {
+            return In(table, layer).Select(r => r[col]).Where(v => v != -9999).Average();
+        }
+
+        /// <summary>The layers of a well in the layer table, as the data-source panel makes them from its rows.</summary>
+        private static List<BaseLayer> LayerRows(string well)
+        {
+            return TextRows("T_D_Layer", well).Select(r => (BaseLayer)new ConclusionLayer
+            {
+                WellCode = well, LayerTable = "T_D_Layer", LayerColumn = "CONCLUSION", LayerName = r["CONCLUSION"], Conclusion = r["CONCLUSION"],
+                TopDepth = Num(r["TOP"]), BottomDepth = Num(r["BOTTOM"]), RepColor = Color.Red
+            }).ToList();
+        }
+
+        /// <summary>The spans between a well's consecutive formation marks, as the mark panels make them.</summary>
+        private static List<BaseLayer> MarkSpans(string well)
+        {
+            List<Dictionary<string, string>> marks = TextRows("T_D_Mark", well);
+            return marks.Take(marks.Count - 1).Select((m, i) => (BaseLayer)new ConclusionLayer
+            {
+                WellCode = well, LayerTable = "T_D_Mark", LayerName = m["name"], Conclusion = m["name"],
+                TopDepth = Num(m["DEPTH"]), BottomDepth = Num(marks[i + 1]["DEPTH"]), RepColor = Color.Blue
+            }).ToList();
+        }
+
+        /// <summary>The numeric rows of a table whose depth lies inside a layer.</summary>
+        private static IEnumerable<Dictionary<string, double>> In(string table, BaseLayer layer)
+        {
+            return Rows(table, layer.WellCode).Where(r => Inside(r["DEPTH"], layer));
+        }
+
+        private static bool Inside(double depth, BaseLayer layer)
+        {
+            return depth >= layer.TopDepth && depth <= layer.BottomDepth;
+        }
+
+        private static List<Dictionary<string, double>> Rows(string table, string well)
+        {
+            return TextRows(table, well).Select(r => r.Where(c => double.TryParse(c.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out _))
+                .ToDictionary(c => c.Key, c => Num(c.Value))).ToList();
+        }
+
+        /// <summary>The rows of a well in a table of the sample file, column name to text.</summary>
+        private static List<Dictionary<string, string>> TextRows(string table, string well)
+        {
+            XElement t = XElement.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WellData.xml"))
+                .Elements("Table").Single(e => (string)e.Attribute("name") == table);
+            List<string> cols = t.Elements("Column").Select(c => (string)c.Attribute("name")).ToList();
+            string text = t.Elements("Rows").Single(e => (string)e.Attribute("well") == well).Value;
+            return text.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0)
+                .Select(l => l.Split(',').Select((v, i) => new { v, i }).ToDictionary(c => cols[c.i], c => c.v)).ToList();
+        }
+
+        private static double Num(string text)
+        {
+            return double.Parse(text, CultureInfo.InvariantCulture);
+        }
+
+        private static double Round(double v)
+        {
+            return Math.Round(v, 6);
+        }
+
+        private static double[] Pair(double x, double y)
+        {
+            return new[] { Round(x), Round(y) };
+        }
+
+        private static List<double[]> Points(BaseSeries series)
+        {
+            return series.Data.Select(v => Pair(v.x, v.y)).ToList();
+        }
+
+        /// <summary>Every drawn point of a unit, series after series.</summary>
+        private static List<double[]> Points(BaseUnit unit)
+        {
+            return unit.AttachChart.GetAllSeries().SelectMany(Points).ToList();
+        }
+
+        private static BELNEZACurveIndex Index(string table, string col)
+        {
+            return new BELNEZACurveIndex { TableName = table, TableAlias = table, Name = col, NameAlias = col };
+        }
+
+        private static T Attached<T>(TGSBaseChart chart) where T : BaseUnit
+        {
+            return (T)Field<BaseUnit>(chart, "m_attachUnit");
+        }
+
+        private static T Selected<T>(TGSBaseChart chart) where T : BaseUnit
+        {
+            return (T)Field<BaseUnit>(chart, "m_attachUnit").GetSelected(false);
+        }
+
+        /// <summary>A field the code keeps to itself; the first one of that name, from the chart class down, that is set.</summary>
+        private static T Field<T>(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                object value = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)?.GetValue(target);
+                if (value != null)
+                    return (T)value;
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        /// <summary>Presses a button of a panel: raises its Click as a user's click does.</summary>
+        private static void Click(Control owner, string button)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(owner, button), new object[] { EventArgs.Empty });
+        }
+
+        #endregion
+    }
+}
