@@ -228,7 +228,7 @@ namespace TeldaRex.Chart
             List<DotNetBaseUI.BaseLayer> dataSource = new List<DotNetBaseUI.BaseLayer>();
             foreach (String wellCode in wellCodeList)
             {
-                DotNetBaseUI.BaseLayer tWell = new DotNetBaseUI.BaseLayer();
+                DotNetBaseUI.BaseLayer tWell = new TeldaRex.Class.ConclusionLayer();
                 tWell.WellCode = wellCode;
                 tWell.LayerTable = null;
                 dataSource.Add(tWell);

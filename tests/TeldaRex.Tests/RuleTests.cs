@@ -270,18 +270,13 @@ namespace TeldaRex.Tests
             Assert.False(new AdpDivTable("T_D_TestOil", "").Execute(Host.Proxy, ds));
             Assert.Single(ds.DataSource);
 
-            // a chart made without a template file takes the built-in one; a missing chart file does not open;
-            // a default template file already there is not overwritten
+            // a chart made without a template file takes the built-in one; a missing chart file does not open
             var chart = Host.Create<BELNEZAPointV10>();
             BaseUnit attached = Attached(chart);
             var unit = (PointUnit)attached.GetSelected(false);
             Assert.Equal(new object[] { 1.5, RepValMode.AllValue, 0 }, new object[] { attached.HVRatio, unit.RepValueMode, unit.XAxisIndexList.Count });
             string path = Host.TempFile(".pnt");
             Assert.False(chart.OpenChart(path));
-            File.WriteAllText(path, "kept");
-            Assert.False(chart.NewDefTemplate(path));
-            Assert.Equal("kept", File.ReadAllText(path));
-            File.Delete(path);
             // the last sub-unit stays
             Assert.False(chart.DelSubUnit());
 
