@@ -62,7 +62,7 @@ namespace TeldaRex.Proxy
             if (curveData == null) { return false; }
 
             int curTopInd = (int)Math.Ceiling((topDepth - curveStartDepth) / curveInterval);
-            int curBottomInd = (int)Math.Floor((bottomDepth - curveStartDepth) / curveInterval);
+            int curBottomInd = (int)Math.Floor((Math.Min(bottomDepth, curveStopDepth) - curveStartDepth) / curveInterval);
             curTopInd = curTopInd < 0 ? 0 : curTopInd;
             curBottomInd = curBottomInd > curveData.Length - 1 ? curveData.Length - 1 : curBottomInd;
             if (curBottomInd < 0 || curTopInd > curveData.Length - 1) { return false; }
@@ -109,7 +109,7 @@ namespace TeldaRex.Proxy
             if (curveData == null) { return false; }
 
             int curTopInd = (int)Math.Ceiling((topDepth - curveStartDepth) / curveInterval);
-            int curBottomInd = (int)Math.Floor((bottomDepth - curveStartDepth) / curveInterval);
+            int curBottomInd = (int)Math.Floor((Math.Min(bottomDepth, curveStopDepth) - curveStartDepth) / curveInterval);
             curTopInd = curTopInd < 0 ? 0 : curTopInd;
             curBottomInd = curBottomInd > curveData.Length - 1 ? curveData.Length - 1 : curBottomInd;
             if (curBottomInd < 0 || curTopInd > curveData.Length - 1) { return false; }

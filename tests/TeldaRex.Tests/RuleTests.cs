@@ -184,6 +184,10 @@ namespace TeldaRex.Tests
             Assert.True(converter.GetCrvMinValDep("GR", curves, L1.TopDepth, L1.BottomDepth, out depth, out value));
             Assert.Equal(new[] { depths[Array.IndexOf(gr, gr.Min())], gr.Min() }, new[] { depth, value });
             Assert.False(converter.GetCrvMaxValDep("XX", curves, L1.TopDepth, L1.BottomDepth, out depth, out value));
+            // a whole well (the well list's layers run from -inf to +inf) takes the whole curve
+            double[] wholeGr = curves.getCurve("GR").getData() as double[];
+            Assert.True(converter.GetCrvMaxValDep("GR", curves, double.NegativeInfinity, double.PositiveInfinity, out depth, out value));
+            Assert.Equal(wholeGr.Max(), value);
 
             // names match without regard to case; the no-value mark reads as NaN, or as 0 in the Ex forms
             Assert.Equal(gr[1], converter.GetValByDepth(depths[1], "gr", curves));
