@@ -188,6 +188,11 @@ namespace TeldaRex.Tests
             Assert.True(pixar.ApplyTemplate(copy.SaveTemplate(new System.Xml.XmlDocument()), Host.Proxy));
 
             Assert.Equal(1.5, pixar.PixParams.VariableList["C1/C2"].ConclusionList[LayerType.Oil].MinValue);
+
+            // the Flair bands come from their own config file
+            pixar.PixarParamsType = PixarType.Flair;
+            Assert.True(pixar.ApplyEmptyTemplate(Host.Proxy));
+            Assert.Equal("FLAIR皮克斯勒图版", pixar.PixParams.Name);
         }
 
         [Fact]

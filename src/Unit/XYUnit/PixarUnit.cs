@@ -351,7 +351,7 @@ namespace TeldaRex.Unit.XYUnit
             if (PixarParamsType == PixarType.Reserval)
                 PixParams.InitByXmlNode(LoadBackParamPixar("PixarAnalyConfig.xml", "PixarAnalyParam"));
             else if (PixarParamsType == PixarType.Flair)
-                PixParams.InitByXmlNode(LoadBackParamPixar("FlairPixarAnalyConfig.xml", "FlairPixarAnalyParam"));
+                PixParams.InitByXmlNode(LoadBackParamPixar("FlairPixarAnalyConfig.xml", "PixarAnalyParam"));
             FillPixarLineData(PixParams, m_chart);
 
             if (PixarParamsType == PixarType.Reserval)
