@@ -20,22 +20,13 @@ namespace DevExpress.XtraLayout.Utils
     {
         public Padding(int left, int right, int top, int bottom)
         {
-            Left = left;
-            Right = right;
-            Top = top;
-            Bottom = bottom;
         }
-
-        public int Left { get; }
-        public int Right { get; }
-        public int Top { get; }
-        public int Bottom { get; }
     }
 }
 
 namespace DevExpress.XtraLayout
 {
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+    public enum SizeConstraintsType { Default, Custom }
 
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
 

@@ -49,7 +49,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
-    public enum BorderStyles { Default, NoBorder, Simple }
+    public enum BorderStyles { Default, NoBorder }
 
     [Flags]
     public enum CheckStyles { Standard = 0, Radio = 1, UserDefined = 2 }
@@ -83,7 +83,6 @@ namespace DevExpress.XtraEditors.Controls
             Visible = visible;
             IsLeft = isLeft;
             ImageOptions = imageOptions;
-            ToolTip = toolTip;
             Tag = tag;
         }
 
@@ -94,7 +93,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Visible { get; } = true;
         public bool IsLeft { get; }
         public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
-        public string ToolTip { get; } = "";
         public object Tag { get; set; }
     }
 
@@ -136,12 +134,10 @@ namespace DevExpress.XtraEditors.Controls
         {
             Description = description;
             Value = value;
-            ImageIndex = imageIndex;
         }
 
         public string Description { get; }
         public object Value { get; }
-        public int ImageIndex { get; }
 
         public override string ToString() { return Description; }
     }
@@ -239,7 +235,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public enum CalendarView { Default, Classic, Vista, TouchUI }
+    public enum CalendarView { Default, TouchUI }
 
     /// <summary>The settings and events of an editor, shared by a standalone editor and by the cells of a
     /// grid or tree list column that edit through it.</summary>
@@ -250,13 +246,11 @@ namespace DevExpress.XtraEditors.Repository
         public bool ReadOnly { get; set; }
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
         public event CustomDisplayTextEventHandler CustomDisplayText;
         public event CancelEventHandler Validating;
         public event EventHandler Click;
 
         internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
-        internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); }
         internal void RaiseValidating(object sender, CancelEventArgs e) { Validating?.Invoke(sender, e); }
         internal void RaiseClick(object sender) { Click?.Invoke(sender, EventArgs.Empty); }
 

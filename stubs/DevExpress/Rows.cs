@@ -46,7 +46,6 @@ namespace DevExpress.Utils
         internal virtual int LeadWidth => 0;
         internal virtual int HeaderHeight => 22;
         internal virtual int RowHeight => 20;
-        internal bool IsEditing => editor != null;
 
         internal abstract void PaintRow(Graphics g, int row, Rectangle bounds, Rectangle[] cells);
         internal abstract void RowMouseDown(int row, int column, MouseEventArgs e, Rectangle[] cells);

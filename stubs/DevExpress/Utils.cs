@@ -11,11 +11,11 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { Default, True, False }
 
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { None, Numeric, Custom }
 
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Default, Center, Far }
 
-    public enum Locations { Default, Left, Top, Right, Bottom }
+    public enum Locations { Default, Left, Top }
 
     /// <summary>How a value is turned into display text.</summary>
     public class FormatInfo
@@ -95,8 +95,7 @@ namespace DevExpress.Utils
 
     public struct KeyShortcut
     {
-        public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
+        public KeyShortcut(Keys key) { }
         public static KeyShortcut Empty => new KeyShortcut(Keys.None);
     }
 
