@@ -95,17 +95,6 @@ namespace BELNEZAChart.Diagram
         }
 
         /// <summary>
-        /// 全部坐标轴
-        /// </summary>
-        internal IEnumerable<BaseAxis> AllAxes()
-        {
-            if (m_axisX != null) yield return m_axisX;
-            if (m_axisY != null) yield return m_axisY;
-            foreach (BaseAxis a in m_subAxisX) yield return a;
-            foreach (BaseAxis a in m_subAxisY) yield return a;
-        }
-
-        /// <summary>
         /// 值转屏幕点
         /// </summary>
         internal abstract PointF MapPoint(BaseElemView view, double x, double y);

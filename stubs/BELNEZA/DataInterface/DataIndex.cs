@@ -1,4 +1,4 @@
-// Stand-in for the maker's data-interface library (BELNEZA.DataInterface): column, curve and table indexes kept in template XML, depth ranges, join modes and the invalid-value list.
+// Stand-in for the maker's data-interface library (BELNEZA.DataInterface): column and curve indexes kept in template XML, the table index type, depth ranges, join modes and the invalid-value list.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -115,32 +115,10 @@ namespace BELNEZA.DataInterface.DataModel
     }
 
     /// <summary>
-    /// 表索引：井与表（及其别名）
+    /// 表索引（只出现在无人调用的接口签名中）
     /// </summary>
     public class BELNEZATableIndex
     {
-        public string WellName { get; set; } = "";
-        public string TableName { get; set; } = "";
-        public string TableAlias { get; set; } = "";
-
-        public XmlNode CreateNode(XmlDocument doc, string nodeName)
-        {
-            XmlElement node = doc.CreateElement(nodeName);
-            node.SetAttribute("WellName", WellName ?? "");
-            node.SetAttribute("TableName", TableName ?? "");
-            node.SetAttribute("TableAlias", TableAlias ?? "");
-            return node;
-        }
-
-        public bool InitByNode(XmlNode node)
-        {
-            XmlElement e = node as XmlElement;
-            if (e == null) return false;
-            WellName = e.GetAttribute("WellName");
-            TableName = e.GetAttribute("TableName");
-            TableAlias = e.GetAttribute("TableAlias");
-            return true;
-        }
     }
 
     /// <summary>

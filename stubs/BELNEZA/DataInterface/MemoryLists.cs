@@ -88,11 +88,6 @@ namespace BELNEZA.DataInterface.DataModel
     {
         private readonly List<CurveData> m_curves = new List<CurveData>();
 
-        public CurveDataList(IEnumerable<CurveData> curves)
-        {
-            m_curves.AddRange(curves);
-        }
-
         /// <summary>
         /// 由深度列等间隔的表建立：深度列以外的每个数值列为一条曲线，空值记为缺省无效值
         /// </summary>
