@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Globalization;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using BELNEZA.DataInterface.DataModel;
 using BELNEZAChart.Diagram;
 using BELNEZAChart.Series;
@@ -23,6 +19,7 @@ using TeldaRex.Unit.AssembleUnit;
 using TeldaRex.Unit.RadarUnit;
 using TeldaRex.Unit.XYUnit;
 using Xunit;
+using static TeldaRex.Tests.Drive;
 
 namespace TeldaRex.Tests
 {
@@ -82,6 +79,24 @@ namespace TeldaRex.Tests
             Assert.Equal(curves, unit.AttachChart.GetAllSeries().Select(s => s.Name));
             foreach (string curve in curves)
                 Assert.Equal(deepestFirst.Select((l, i) => Pair(i, Max(LOG, l, curve))), Points(unit.AttachChart.GetSeries(curve)));
+        }
+
+        [Fact]
+        public void StackV10FullModeStretchesEachBarToAHundredAndRotatedTurnsTheBars()
+        {
+            var chart = Host.Create<BELNEZAStackV10>();
+            var unit = Selected<StackUnit>(chart);
+            unit.XAxisIndexList.Add(Index(LOG, "GR"));
+            unit.XAxisIndexList.Add(Index(LOG, "AC"));
+            Assert.True(chart.SetSeleteUnitLayer(LayerRows("W001")));
+
+            Assert.True(chart.FullMode());
+            var bars = unit.AttachChart.GetAllSeries().SelectMany(s => s.Data).GroupBy(v => v.x);
+            Assert.All(bars, bar => Assert.Equal(100, bar.Sum(v => v.y), 1));
+
+            List<double[]> upright = Points(unit);
+            Assert.True(chart.Rotated());
+            Assert.Equal(upright.Select(p => Pair(p[1], p[0])), Points(unit));
         }
 
         [Fact]
@@ -166,7 +181,7 @@ namespace TeldaRex.Tests
         public void CnRectDrawsOneQuadrangleOfTheGasShareForEachChosenLayer()
         {
             var chart = Host.Create<BELNEZACnRectV10>();
-            var all = Attached<OneToAllAssUnit>(chart);
+            var all = (OneToAllAssUnit)Attach(chart);
 
             all.DataSource = LayerRows("W001");
             all.RefreshData();
@@ -185,7 +200,7 @@ namespace TeldaRex.Tests
         public void DrillParamDrawsTheLastHoursOfTheRealTimeCurve()
         {
             var chart = Host.Create<BELNEZADrillParam>();
-            var unit = (TimeUnit)Attached<DrillParamUnit>(chart).UnitList[0];
+            var unit = (TimeUnit)Attach(chart).UnitList[0];
             unit.YAxisIndexList.Add(Index(RT, "ROPA"));
 
             Assert.True(chart.SetSeleteUnitWell(new List<string> { "W001" }));
@@ -197,7 +212,7 @@ namespace TeldaRex.Tests
         public void ProjectStatusTitlesItselfWithTheWellNameAndDrawsTheLiveHookLoad()
         {
             var chart = Host.Create<BELNEZAProjectStatus>();
-            var status = Attached<ProjectStatusUnit>(chart);
+            var status = (ProjectStatusUnit)Attach(chart);
             var unit = (TimeUnit)status.UnitList[0];
             unit.YAxisIndexList.Add(Index(RT, "HKLA"));
 
@@ -228,7 +243,7 @@ namespace TeldaRex.Tests
         public void SEDDrawsTheGasOfEachPumpStartOverMinutesFromThatStart()
         {
             var chart = Host.Create<TGSSED>();
-            var sed = Attached<VerticalTimeUnitEx>(chart);
+            var sed = (VerticalTimeUnitEx)Attach(chart);
             var panel = Field<Control>(chart, "m_ucDSInfo");
 
             Assert.True(chart.SetSeleteUnitWell(new List<string> { "W001" }));
@@ -245,7 +260,7 @@ namespace TeldaRex.Tests
         public void SEDStrokeDrawsTheGasOfEachPumpStartOverTheNextStrokes()
         {
             var chart = Host.Create<TGSSEDStroke>();
-            var sed = Attached<VerticalUnit>(chart);
+            var sed = (VerticalUnit)Attach(chart);
             var panel = Field<Control>(chart, "m_ucDSInfo");
 
             Assert.True(chart.SetSeleteUnitWell(new List<string> { "W001" }));
@@ -295,7 +310,7 @@ namespace TeldaRex.Tests
         public void TrigAndPixarDrawsTheGasTriangleAndThePixarRatiosOfEachLayer()
         {
             var chart = Host.Create<BELNEZATrigAndPixar>();
-            var all = Attached<OneToAllAssUnit>(chart);
+            var all = (OneToAllAssUnit)Attach(chart);
 
             all.DataSource = LayerRows("W002");
             all.RefreshData();
@@ -316,7 +331,7 @@ namespace TeldaRex.Tests
         public void TriangleDrawsTheGasTriangleAndItsCentreForEachLayer()
         {
             var chart = Host.Create<ECASTriangle>();
-            var all = Attached<OneToAllAssUnit>(chart);
+            var all = (OneToAllAssUnit)Attach(chart);
 
             all.DataSource = LayerRows("W003");
             all.RefreshData();
@@ -335,7 +350,7 @@ namespace TeldaRex.Tests
         public void LithElectricityDrawsFormationFactorAndResistivityIndexOnLogAxes()
         {
             var chart = Host.Create<TGSLithElectricityChart>();
-            var units = Attached<OneToOneAssUnit>(chart).UnitList.Cast<PointUnit>().ToList();
+            var units = Attach(chart).UnitList.Cast<PointUnit>().ToList();
             Assert.True(chart.OnInitXY());
             var well = new List<BaseLayer> { new ConclusionLayer { WellCode = "W001", LayerName = "全井", TopDepth = double.NegativeInfinity, BottomDepth = double.PositiveInfinity } };
             string[][] axes = { new[] { "POR", "F" }, new[] { "SW", "I" } };
@@ -457,28 +472,6 @@ namespace TeldaRex.Tests
             return depth >= layer.TopDepth && depth <= layer.BottomDepth;
         }
 
-        private static List<Dictionary<string, double>> Rows(string table, string well)
-        {
-            return TextRows(table, well).Select(r => r.Where(c => double.TryParse(c.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out _))
-                .ToDictionary(c => c.Key, c => Num(c.Value))).ToList();
-        }
-
-        /// <summary>The rows of a well in a table of the sample file, column name to text.</summary>
-        private static List<Dictionary<string, string>> TextRows(string table, string well)
-        {
-            XElement t = XElement.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WellData.xml"))
-                .Elements("Table").Single(e => (string)e.Attribute("name") == table);
-            List<string> cols = t.Elements("Column").Select(c => (string)c.Attribute("name")).ToList();
-            string text = t.Elements("Rows").Single(e => (string)e.Attribute("well") == well).Value;
-            return text.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0)
-                .Select(l => l.Split(',').Select((v, i) => new { v, i }).ToDictionary(c => cols[c.i], c => c.v)).ToList();
-        }
-
-        private static double Num(string text)
-        {
-            return double.Parse(text, CultureInfo.InvariantCulture);
-        }
-
         private static double Round(double v)
         {
             return Math.Round(v, 6);
@@ -498,39 +491,6 @@ namespace TeldaRex.Tests
         private static List<double[]> Points(BaseUnit unit)
         {
             return unit.AttachChart.GetAllSeries().SelectMany(Points).ToList();
-        }
-
-        private static BELNEZACurveIndex Index(string table, string col)
-        {
-            return new BELNEZACurveIndex { TableName = table, TableAlias = table, Name = col, NameAlias = col };
-        }
-
-        private static T Attached<T>(TGSBaseChart chart) where T : BaseUnit
-        {
-            return (T)Field<BaseUnit>(chart, "m_attachUnit");
-        }
-
-        private static T Selected<T>(TGSBaseChart chart) where T : BaseUnit
-        {
-            return (T)Field<BaseUnit>(chart, "m_attachUnit").GetSelected(false);
-        }
-
-        /// <summary>A field the code keeps to itself; the first one of that name, from the chart class down, that is set.</summary>
-        private static T Field<T>(object target, string name)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                object value = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)?.GetValue(target);
-                if (value != null)
-                    return (T)value;
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
-        }
-
-        /// <summary>Presses a button of a panel: raises its Click as a user's click does.</summary>
-        private static void Click(Control owner, string button)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(owner, button), new object[] { EventArgs.Empty });
         }
 
         #endregion

@@ -295,7 +295,7 @@ namespace TeldaRex.Tests
         [Fact]
         public void FittingManagerDeletesTheFocusedFittingLine()
         {
-            var chart = ChartWithFittingLine(out Guid id);
+            var chart = Drive.ChartWithFittingLine(out Guid id);
             var form = new FitMngForm(chart.AttachChart.GetAllFittingLine());
 
             Drive.Call(form, "repositoryItemDel_ButtonClick", null, null);
@@ -306,7 +306,7 @@ namespace TeldaRex.Tests
         [Fact]
         public void FittingEditFormOkRedrawsTheLineWithTheNewFormula()
         {
-            var chart = ChartWithFittingLine(out Guid id);
+            var chart = Drive.ChartWithFittingLine(out Guid id);
             var line = chart.AttachChart.GetFittingLine(id);
 
             // As the fitting line's 公式编辑 menu does it.
@@ -370,8 +370,8 @@ namespace TeldaRex.Tests
         {
             var chart = Host.Create<BELNEZAPointV10>();
             var unit = Drive.Selected<PointUnit>(chart);
-            unit.XAxisIndexList.Add(new BELNEZACurveIndex { TableName = "T_D_Log", Name = "POR" });
-            unit.YAxisIndexList.Add(new BELNEZACurveIndex { TableName = "T_D_Log", Name = "SW" });
+            unit.XAxisIndexList.Add(Drive.Index("T_D_Log", "POR"));
+            unit.YAxisIndexList.Add(Drive.Index("T_D_Log", "SW"));
             int told = 0;
             chart.OnRefreshChartEvent += () => { told++; return true; };
             var panel = Drive.Field<ModSelDSXY>(chart, "m_ucDSInfo");
@@ -399,16 +399,6 @@ namespace TeldaRex.Tests
         private static TreeListNode TemplateNode(TGSBaseChart chart, string name)
         {
             return Drive.Field<TreeList>(Drive.Field<ModSelTemplate>(chart, "m_ucSelTemplate"), "treeTemplate").Nodes.First().Nodes.Single(n => (string)n.GetValue(0) == name);
-        }
-
-        /// <summary>A point chart with made-up points on y = 2x + 3 and a linear fitting line through them.</summary>
-        private static BELNEZAPointV10 ChartWithFittingLine(out Guid id)
-        {
-            var chart = Host.Create<BELNEZAPointV10>();
-            Drive.AddMadeUpSeries(chart.AttachChart, "made-up", x => 2 * x + 3);
-            id = Guid.Empty;
-            Assert.True(chart.AttachChart.Fitting2D(new FittingParam { Name = "fit" }, ref id));
-            return chart;
         }
 
         /// <summary>Shows a property form without blocking, wires it to the chart's apply handler as the chart does, and presses OK.</summary>

@@ -24,7 +24,6 @@ using TeldaRex.Method.Interface;
 using TeldaRex.Proxy;
 using TeldaRex.Unit;
 using TeldaRex.Unit.XYUnit;
-using WellData;
 using Xunit;
 
 namespace TeldaRex.Tests
@@ -228,9 +227,8 @@ namespace TeldaRex.Tests
         {
             var unit = (PointUnit)UnitManager.CreateUnit(Host.Proxy, UnitType.Point, null);
             unit.XAxisIndexList.Add(Index("T_D_Log", "GR"));
-            MethodInfo saveFormula = typeof(BaseUnit).GetMethod("menuItemSaveFitting_Click", BindingFlags.NonPublic | BindingFlags.Instance);
             FieldInfo selSeries = typeof(BaseUnit).GetField("m_selSeries", BindingFlags.NonPublic | BindingFlags.Instance);
-            var stored = (IDictionary)typeof(WellDataProxy).GetField("m_virtualFittings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Host.Proxy);
+            var stored = Drive.Field<IDictionary>(Host.Proxy, "m_virtualFittings");
             var cases = new (FittingType type, Func<double, double> f, string pattern, double a, double b)[]
             {
                 (FittingType.Linear, x => 2 * x - 3, @"^(.+)\*X-(.+)$", 2, 3),
@@ -249,7 +247,7 @@ namespace TeldaRex.Tests
                 Guid id = Guid.Empty;
                 Assert.True(unit.AttachChart.Fitting2D(param, ref id));
                 selSeries.SetValue(unit, unit.AttachChart.GetFittingLine(id).FittingLine);
-                saveFormula.Invoke(unit, new object[] { null, EventArgs.Empty });
+                Drive.Call(unit, "menuItemSaveFitting_Click", null, EventArgs.Empty);
                 string formula = ((KeyValuePair<string, BELNEZACurveIndex>)stored[param.Name]).Key;
                 Match m = Regex.Match(formula, c.pattern);
                 Assert.True(m.Success, formula);
@@ -276,7 +274,7 @@ namespace TeldaRex.Tests
 
             // a chart made without a template file takes the built-in one; a missing chart file does not open
             var chart = Host.Create<BELNEZAPointV10>();
-            BaseUnit attached = Attached(chart);
+            BaseUnit attached = Drive.Attach(chart);
             var unit = (PointUnit)attached.GetSelected(false);
             Assert.Equal(new object[] { 1.5, RepValMode.AllValue, 0 }, new object[] { attached.HVRatio, unit.RepValueMode, unit.XAxisIndexList.Count });
             string path = Host.TempFile(".pnt");
@@ -344,11 +342,6 @@ namespace TeldaRex.Tests
         private static void Near(IEnumerable<double> expected, IEnumerable<double> actual)
         {
             Assert.Equal(expected.Select(v => Math.Round(v, 6)), actual.Select(v => Math.Round(v, 6)));
-        }
-
-        private static BaseUnit Attached(TGSBaseChart chart)
-        {
-            return (BaseUnit)typeof(TGSBaseChart).GetField("m_attachUnit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(chart);
         }
     }
 }
