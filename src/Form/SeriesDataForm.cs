@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BELNEZAChart.Chart;
 using BELNEZAChart.Series;
 using DevExpress.XtraEditors;
-using TeldaRex.Mod.PropertyTabPage;
 using TeldaRex.Unit;
 
 namespace TeldaRex.Form.PropertyForm

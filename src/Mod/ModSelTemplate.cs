@@ -36,7 +36,6 @@ namespace TeldaRex.Mod
         private string m_templateDir = "";      //模板目录
         private string m_templateExt = "";      //模板扩展名
         private string m_chartTitle = "";       //图版名称，作为根节点
-        private string m_activeName = "";       //当前应用的模板名称
         #endregion
 
         /// <summary>
@@ -88,8 +87,7 @@ namespace TeldaRex.Mod
         /// </summary>
         public void UpdateActiveTemplateName(string templateName)
         {
-            m_activeName = templateName == null ? "" : templateName;
-            labelActive.Text = "当前模板：" + m_activeName;
+            labelActive.Text = "当前模板：" + templateName;
         }
         #endregion
 

@@ -6,7 +6,6 @@ using BELNEZA.DataInterface;
 using BELNEZA.DataInterface.DataModel;
 using BELNEZA.DrawLibrary;
 using BELNEZAChart;
-using BELNEZAChart.Axis;
 using BELNEZAChart.Diagram;
 using BELNEZAChart.Legend;
 using DotNetBaseUI;
