@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BELNEZA.DataInterface.DataModel;
+using BELNEZAChart;
 using BELNEZAChart.Diagram;
 using BELNEZAChart.Series;
 using DevExpress.XtraEditors;
@@ -132,6 +133,23 @@ namespace TeldaRex.Tests
         }
 
         [Fact]
+        public void TrendPercentModeTurnsEachLineIntoPercentagesOfItsSum()
+        {
+            var chart = Host.Create<BELNEZATrendV10>();
+            var unit = Selected<TrendUnit>(chart);
+            string[] curves = { "GR", "AC", "CNL" };
+            foreach (string curve in curves)
+                unit.XAxisIndexList.Add(Index(LOG, curve));
+            unit.RepValueMode = RepValMode.MaxValue;
+            Assert.True(chart.SetSeleteUnitLayer(LayerRows("W001")));
+
+            Assert.True(chart.PercentMode());
+
+            var expected = LayerRows("W001").Select(l => curves.Select((c, i) => Pair(i, Percent(Max(LOG, l, c), curves.Sum(k => Max(LOG, l, k))))));
+            Assert.Equal(expected, LayerLines(unit));
+        }
+
+        [Fact]
         public void BarStepTakesEveryValueOfTheCheckedWellForItsHistogram()
         {
             var chart = Host.Create<BELNEZABarStepV10>();
@@ -145,6 +163,24 @@ namespace TeldaRex.Tests
 
             var expected = Rows(LOG, "W002").Where(r => r["GR"] != -9999).Select(r => Pair(r["GR"], r["DEPTH"]));
             Assert.Equal(expected, Points(unit));
+        }
+
+        [Fact]
+        public void BarStepRotatedTurnsTheBarsAndFullModeTurnsThePercentagesOff()
+        {
+            var chart = Host.Create<BELNEZABarStepV10>();
+            var unit = Selected<BarStepUnit>(chart);
+            unit.XAxisIndexList.Add(Index(LOG, "GR"));
+            Assert.True(chart.SetSeleteUnitWell(new List<string> { "W002" }));
+            List<double[]> upright = Points(unit);
+
+            Assert.True(chart.Rotated());
+            Assert.Equal(upright.Select(p => Pair(p[1], p[0])), Points(unit));
+            Assert.All(unit.AttachChart.GetAllSeries(), s => Assert.Equal(BarDirect.Row, ((ElemViewStatBar)s.View).barDirect));
+
+            Assert.True(chart.FullMode());
+            Assert.All(unit.AttachChart.GetAllSeries(), s => Assert.False(((ElemViewStatBar)s.View).IsFullMode));
+            Assert.Equal("数值", ((DiagramXY)unit.AttachChart.GetDiagram()).GetMainAxisByIndex(0).title);
         }
 
         [Fact]
@@ -290,6 +326,22 @@ namespace TeldaRex.Tests
         }
 
         [Fact]
+        public void RadarPercentModeTurnsEachPolygonIntoPercentagesOfItsSum()
+        {
+            var chart = Host.Create<BELNEZARadarV10>();
+            var unit = Selected<RadarUnit>(chart);
+            string[] curves = { "GR", "AC", "CNL" };
+            foreach (string curve in curves)
+                unit.AddDataItem(Index(LOG, curve), 0, 300);
+            Assert.True(chart.SetSeleteUnitLayer(LayerRows("W003")));
+
+            Assert.True(chart.PercentMode());
+
+            var expected = LayerRows("W003").Select(l => curves.Select((c, i) => Pair(Percent(Max(LOG, l, c), curves.Sum(k => Max(LOG, l, k))), i)));
+            Assert.Equal(expected, unit.AttachChart.GetAllSeries().Select(Points));
+        }
+
+        [Fact]
         public void MultiChartAddsASubUnitOfTheAskedTypeAndDrawsItFromItsPanel()
         {
             var chart = Host.Create<BELNEZAMultiChartV10>();
@@ -369,6 +421,25 @@ namespace TeldaRex.Tests
                 Assert.True(diagram.GetMainAxisByIndex(0).IsLog && diagram.GetMainAxisByIndex(1).IsLog);
                 Assert.Equal(Rows(CORE, "W001").Select(r => Pair(r[axes[i][0]], r[axes[i][1]])), Points(units[i]));
             }
+        }
+
+        [Fact]
+        public void LithElectricityGivesThePowerFitsOfBothPlotsAsItsParameters()
+        {
+            var chart = Host.Create<TGSLithElectricityChart>();
+            var units = Attach(chart).UnitList;
+            AddMadeUpSeries(units[0].AttachChart, "F", x => 1.2 * Math.Pow(x, -1.8));
+            AddMadeUpSeries(units[1].AttachChart, "I", x => 0.9 * Math.Pow(x, -2.1));
+            foreach (BaseUnit unit in units)
+            {
+                Guid id = Guid.Empty;
+                Assert.True(unit.AttachChart.Fitting2D(new FittingParam { Name = "power", RegressionType = FittingType.Power }, ref id));
+            }
+
+            double a = 0, m = 0, b = 0, n = 0;
+            chart.GetFittingParams(ref a, ref m, ref b, ref n);
+
+            Assert.Equal(new[] { 1.2, -1.8, 0.9, -2.1 }, new[] { a, m, b, n }.Select(Round));
         }
 
         #region Helpers
@@ -470,6 +541,12 @@ namespace TeldaRex.Tests
         private static bool Inside(double depth, BaseLayer layer)
         {
             return depth >= layer.TopDepth && depth <= layer.BottomDepth;
+        }
+
+        /// <summary>A value as the percent mode shows it: its share of the sum, in percent, to two places.</summary>
+        private static double Percent(double value, double sum)
+        {
+            return Math.Round(value * 100 / sum, 2);
         }
 
         private static double Round(double v)

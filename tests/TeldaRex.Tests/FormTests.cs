@@ -27,6 +27,7 @@ using TeldaRex.Mod;
 using TeldaRex.Mod.PropertyTabPage;
 using TeldaRex.Unit;
 using TeldaRex.Unit.AssembleUnit;
+using TeldaRex.Unit.IntegrateUnit;
 using TeldaRex.Unit.TrigUnit;
 using TeldaRex.Unit.XYUnit;
 using Xunit;
@@ -92,6 +93,129 @@ namespace TeldaRex.Tests
             BaseAxis axis = ((DiagramXY)unit.AttachChart.GetDiagram()).GetAxisY(-1);
             Assert.Equal(2000, axis.wholeRange.minValue);
             Assert.Equal(2100, axis.wholeRange.maxValue);
+        }
+
+        [Fact]
+        public void PointV20PropertyFormOkAppliesTheAxisTitle()
+        {
+            var chart = Host.Create<BELNEZAPointV20>();
+            var unit = Drive.Selected<PointUnit>(chart);
+            var form = new PointV10Form(unit);
+            var page = Drive.Field<List<IChartPropTabPage>>(form, "m_ucYAxisList")[0];
+            Drive.Field<ButtonEdit>(page, "btnEdit2").Text = "渗透率";
+
+            PressOk(chart, form);
+
+            Assert.Equal("渗透率", ((DiagramXY)unit.AttachChart.GetDiagram()).GetAxisY(-1).title);
+        }
+
+        [Fact]
+        public void TrendPropertyFormOkAppliesTheValueAxisRange()
+        {
+            var chart = Host.Create<BELNEZATrendV10>();
+            var unit = Drive.Selected<TrendUnit>(chart);
+            var form = new TrendV10Form(unit);
+            var page = Drive.Field<ModSetBasAxsNum>(form, unit.IsXAxisValue ? "m_ucXAxis" : "m_ucYAxis");
+            Drive.Field<ComboBoxEdit>(page, "cbxSetMode").SelectedItem = AxisSetMode.DataMaxMin;
+            Drive.Field<TextEdit>(page, "txt1").Text = "10";
+            Drive.Field<TextEdit>(page, "txt2").Text = "90";
+
+            PressOk(chart, form);
+
+            var diagram = (DiagramXY)unit.AttachChart.GetDiagram();
+            BaseAxis axis = unit.IsXAxisValue ? diagram.GetAxisX(-1) : diagram.GetAxisY(-1);
+            Assert.Equal(10, axis.wholeRange.minValue);
+            Assert.Equal(90, axis.wholeRange.maxValue);
+        }
+
+        [Fact]
+        public void BarStepPropertyFormOkAppliesTheDistributionAxisTitle()
+        {
+            var chart = Host.Create<BELNEZABarStepV10>();
+            var unit = Drive.Selected<BarStepUnit>(chart);
+            var form = new BarStepV10Form(unit);
+            Drive.Field<ButtonEdit>(Drive.Field<ModSetBasAxsNum>(form, "m_ucXAxis"), "btnEdit2").Text = "自然伽马";
+
+            PressOk(chart, form);
+
+            Assert.Equal("自然伽马", ((DiagramXY)unit.AttachChart.GetDiagram()).GetAxisX(-1).title);
+        }
+
+        [Fact]
+        public void CnRectPropertyFormOkReachesEveryCnRectUnit()
+        {
+            var chart = Host.Create<BELNEZACnRectV10>();
+            var attach = WholeWells(chart, "W001", "W002");
+            var sample = (CnRectUnit)attach.SampleUnit;
+            var form = new CnRectV10Form(sample);
+            Drive.Field<ButtonEdit>(Drive.Field<ModSetBasOther>(form, "m_ucOther"), "btnEdit1").Text = "四方形";
+
+            PressOk(chart, form);
+
+            var units = new List<BaseUnit>();
+            attach.GetAllUnit(units, UnitType.CnRect, true);
+            Assert.Equal(2, units.Count);
+            Assert.All(units, u => Assert.Equal("四方形", ((BaseTitle2D)u.AttachChart.GetTitle()).title));
+        }
+
+        [Fact]
+        public void CnRectBackgroundFormOkBringsTheDrawnShapeToEveryCnRectUnit()
+        {
+            var chart = Host.Create<BELNEZACnRectV10>();
+            var attach = WholeWells(chart, "W001", "W002");
+            var sample = (CnRectUnit)attach.SampleUnit;
+            int drawn = sample.AttachChart.GetAllMasterPageShape().Count;
+
+            // As ShowBGEditForm does it: the form edits a copy, and OK's copy is applied to the sample and every unit as a template.
+            var copy = (CnRectUnit)sample.Copy();
+            var form = new CnRectBGForm(copy);
+            var editor = Drive.Field<ModBGEditor>(form, "m_ucBGEditor");
+            Drive.Call(editor, "btnDot_ButtonClick", null, EventArgs.Empty);
+            Drive.Call(editor, "chart_MouseDown", copy.AttachChart, new MouseEventArgs(MouseButtons.Left, 1, 40, 40, 0));
+            Drive.Click(form, "btnSure");
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            System.Xml.XmlNode template = copy.SaveTemplate(new System.Xml.XmlDocument());
+            var units = new List<BaseUnit> { sample };
+            attach.GetAllUnit(units, UnitType.CnRect, true);
+            Assert.All(units, u => Assert.True(u.ApplyTemplate(template, Host.Proxy)));
+
+            Assert.Equal(3, units.Count);
+            Assert.All(units, u => Assert.Equal(drawn + 1, u.AttachChart.GetAllMasterPageShape().Count));
+        }
+
+        [Fact]
+        public void DrillParamPropertyFormOkAppliesTheValueAxisRangeOfTheSelectedPlot()
+        {
+            var chart = Host.Create<BELNEZADrillParam>();
+            var vertical = (VerticalUnit)Drive.Attach(chart);
+            var unit = (TimeUnit)vertical.GetSelected(false);
+            var form = new RepTimeV10Form(vertical, unit);
+            var page = Drive.Field<ModSetBasAxsNum>(form, unit.IsXMainAxis ? "m_ucXAxis" : "m_ucYAxis");
+            Drive.Field<ComboBoxEdit>(page, "cbxSetMode").SelectedItem = AxisSetMode.DataMaxMin;
+            Drive.Field<TextEdit>(page, "txt1").Text = "0";
+            Drive.Field<TextEdit>(page, "txt2").Text = "80";
+
+            PressOk(chart, form);
+
+            var diagram = (DiagramXY)unit.AttachChart.GetDiagram();
+            BaseAxis axis = unit.IsXMainAxis ? diagram.GetAxisX(-1) : diagram.GetAxisY(-1);
+            Assert.Equal(0, axis.wholeRange.minValue);
+            Assert.Equal(80, axis.wholeRange.maxValue);
+        }
+
+        [Fact]
+        public void SEDStrokePropertyFormOkAppliesTheValueAxisTitle()
+        {
+            var chart = Host.Create<TGSSEDStroke>();
+            var stroke = (SEDStrokeUnit)Drive.Attach(chart);
+            var unit = (XYUnit)stroke.GetSelected(false);
+            var form = new SEDStrokeV10Form(stroke, unit);
+            Drive.Field<ButtonEdit>(Drive.Field<ModSetBasAxsNum>(form, unit.IsXMainAxis ? "m_ucXAxis" : "m_ucYAxis"), "btnEdit2").Text = "全烃";
+
+            PressOk(chart, form);
+
+            var diagram = (DiagramXY)unit.AttachChart.GetDiagram();
+            Assert.Equal("全烃", (unit.IsXMainAxis ? diagram.GetAxisX(-1) : diagram.GetAxisY(-1)).title);
         }
 
         [Fact]
@@ -399,6 +523,15 @@ namespace TeldaRex.Tests
         private static TreeListNode TemplateNode(TGSBaseChart chart, string name)
         {
             return Drive.Field<TreeList>(Drive.Field<ModSelTemplate>(chart, "m_ucSelTemplate"), "treeTemplate").Nodes.First().Nodes.Single(n => (string)n.GetValue(0) == name);
+        }
+
+        /// <summary>Gives a one-unit-a-layer chart one whole-well layer for each well, so that it holds a unit for each.</summary>
+        private static OneToAllAssUnit WholeWells(TGSBaseChart chart, params string[] wells)
+        {
+            var attach = (OneToAllAssUnit)Drive.Attach(chart);
+            attach.DataSource = wells.Select(w => (DotNetBaseUI.BaseLayer)new ConclusionLayer { WellCode = w, LayerName = "全井", TopDepth = double.NegativeInfinity, BottomDepth = double.PositiveInfinity }).ToList();
+            attach.RefreshData();
+            return attach;
         }
 
         /// <summary>Shows a property form without blocking, wires it to the chart's apply handler as the chart does, and presses OK.</summary>
