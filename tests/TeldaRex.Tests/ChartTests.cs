@@ -31,6 +31,7 @@ namespace TeldaRex.Tests
     public class ChartTests
     {
         private const string LOG = "T_D_Log";
+        private static readonly string[] CURVES = { "GR", "AC", "CNL" };
         private const string GAS = "BELNEZA_T_D_GasSurvey";
         private const string CORE = "T_D_Core";
         private const string RT = "1_GENERAL TIME-BASED";
@@ -67,18 +68,12 @@ namespace TeldaRex.Tests
         [Fact]
         public void StackV10StacksTheCurvesOfEachLayerInOneBarDeepestFirst()
         {
-            var chart = Host.Create<BELNEZAStackV10>();
-            var unit = Selected<StackUnit>(chart);
-            string[] curves = { "GR", "AC", "CNL" };
-            foreach (string curve in curves)
-                unit.XAxisIndexList.Add(Index(LOG, curve));
-            unit.RepValueMode = RepValMode.MaxValue;
-
-            Assert.True(chart.SetSeleteUnitLayer(LayerRows("W001")));
+            StackUnit unit;
+            MaxCurvesOfLayers<BELNEZAStackV10, StackUnit>(out unit);
 
             List<BaseLayer> deepestFirst = LayerRows("W001").OrderByDescending(l => l.TopDepth).ToList();
-            Assert.Equal(curves, unit.AttachChart.GetAllSeries().Select(s => s.Name));
-            foreach (string curve in curves)
+            Assert.Equal(CURVES, unit.AttachChart.GetAllSeries().Select(s => s.Name));
+            foreach (string curve in CURVES)
                 Assert.Equal(deepestFirst.Select((l, i) => Pair(i, Max(LOG, l, curve))), Points(unit.AttachChart.GetSeries(curve)));
         }
 
@@ -119,33 +114,22 @@ namespace TeldaRex.Tests
         [Fact]
         public void TrendV10DrawsOneLineALayerThroughItsCurveMaxima()
         {
-            var chart = Host.Create<BELNEZATrendV10>();
-            var unit = Selected<TrendUnit>(chart);
-            string[] curves = { "GR", "AC", "CNL" };
-            foreach (string curve in curves)
-                unit.XAxisIndexList.Add(Index(LOG, curve));
-            unit.RepValueMode = RepValMode.MaxValue;
+            TrendUnit unit;
+            MaxCurvesOfLayers<BELNEZATrendV10, TrendUnit>(out unit);
 
-            Assert.True(chart.SetSeleteUnitLayer(LayerRows("W001")));
-
-            var expected = LayerRows("W001").Select(l => curves.Select((c, i) => Pair(i, Max(LOG, l, c))));
+            var expected = LayerRows("W001").Select(l => CURVES.Select((c, i) => Pair(i, Max(LOG, l, c))));
             Assert.Equal(expected, LayerLines(unit));
         }
 
         [Fact]
         public void TrendPercentModeTurnsEachLineIntoPercentagesOfItsSum()
         {
-            var chart = Host.Create<BELNEZATrendV10>();
-            var unit = Selected<TrendUnit>(chart);
-            string[] curves = { "GR", "AC", "CNL" };
-            foreach (string curve in curves)
-                unit.XAxisIndexList.Add(Index(LOG, curve));
-            unit.RepValueMode = RepValMode.MaxValue;
-            Assert.True(chart.SetSeleteUnitLayer(LayerRows("W001")));
+            TrendUnit unit;
+            var chart = MaxCurvesOfLayers<BELNEZATrendV10, TrendUnit>(out unit);
 
             Assert.True(chart.PercentMode());
 
-            var expected = LayerRows("W001").Select(l => curves.Select((c, i) => Pair(i, Percent(Max(LOG, l, c), curves.Sum(k => Max(LOG, l, k))))));
+            var expected = LayerRows("W001").Select(l => CURVES.Select((c, i) => Pair(i, Percent(Max(LOG, l, c), CURVES.Sum(k => Max(LOG, l, k))))));
             Assert.Equal(expected, LayerLines(unit));
         }
 
@@ -479,6 +463,18 @@ namespace TeldaRex.Tests
         }
 
         /// <summary>The lines of a trend unit other than its standard lines.</summary>
+        /// <summary>A chart whose unit shows the maximum GR, AC and CNL of each layer of W001, as its panel would set it.</summary>
+        private static TChart MaxCurvesOfLayers<TChart, TUnit>(out TUnit unit) where TChart : TGSBaseChart where TUnit : XYUnit
+        {
+            var chart = Host.Create<TChart>();
+            unit = Selected<TUnit>(chart);
+            foreach (string curve in CURVES)
+                unit.XAxisIndexList.Add(Index(LOG, curve));
+            unit.RepValueMode = RepValMode.MaxValue;
+            Assert.True(chart.SetSeleteUnitLayer(LayerRows("W001")));
+            return chart;
+        }
+
         private static IEnumerable<List<double[]>> LayerLines(TrendUnit unit)
         {
             return unit.AttachChart.GetAllSeries().Where(s => !unit.StandardLine.ContainsKey(s.Name)).Select(Points);
