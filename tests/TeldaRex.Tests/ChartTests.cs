@@ -430,13 +430,15 @@ namespace TeldaRex.Tests
 
         /// <summary>
         /// A live curve shows the end of the feed: as many of the last samples as its window of some six hours holds,
-        /// in order, five minutes apart.
+        /// in order, five minutes apart, and is drawn in time order.
         /// </summary>
         private static void AssertLiveTail(List<double> column, TimeUnit unit)
         {
-            List<AxisValue> drawn = unit.AttachChart.GetAllSeries().Single().Data;
+            BaseSeries series = unit.AttachChart.GetAllSeries().Single();
+            List<AxisValue> drawn = series.Data;
             Assert.InRange(drawn.Count, 5 * 12, column.Count);
             Assert.Equal(column.Skip(column.Count - drawn.Count).Select(Round), drawn.Select(v => Round(v.y)));
+            Assert.Equal(Enumerable.Range(0, drawn.Count), (List<int>)Call(series.View, "SortedIndexes", series));
             Assert.All(drawn.Skip(1).Select((v, i) => (v.x - drawn[i].x) * 24 * 60), step => Assert.Equal(5, step, 3));
         }
 

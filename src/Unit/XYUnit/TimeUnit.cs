@@ -208,7 +208,7 @@ namespace TeldaRex.Unit.XYUnit
             view.CanDrag = false;
             view.CanFocus = true;
             if (view is BaseLineView) //不是散点
-                view.autoSortMode = IsXAxisValue ? BELNEZAChart.AutoSortAxis.X : BELNEZAChart.AutoSortAxis.Y;
+                view.autoSortMode = IsXAxisValue ? BELNEZAChart.AutoSortAxis.Y : BELNEZAChart.AutoSortAxis.X;
             else
                 view.autoSortMode = BELNEZAChart.AutoSortAxis.None;  //散点
             return view;
