@@ -226,6 +226,10 @@ namespace TeldaRex.Tests
             Assert.True(chart.SetSeleteUnitWell(new List<string> { "W001" }));
 
             AssertLiveTail(Rows(RT, "W001").Select(r => r["ROPA"]).ToList(), unit);
+            unit.EndTime = DateTime.Now.AddHours(-1); // the window as it stood an hour ago; the monitor's tick moves it on
+            chart.CreateControl();
+            Call(Attach(chart), "Updater_Elapsed", null, null);
+            AssertLiveTail(Rows(RT, "W001").Select(r => r["ROPA"]).ToList(), unit);
         }
 
         [Fact]

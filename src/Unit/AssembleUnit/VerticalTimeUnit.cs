@@ -250,7 +250,7 @@ namespace TeldaRex.Unit.AssembleUnit
         {
             if (IsRealTime )
             {
-                this.Invoke(new Func<bool>(this.RefreshData));
+                this.Invoke(new Func<bool, bool>(this.InitAllXAxis), true);
                 if (OnDrawedChartEvent != null)
                 {
                     OnDrawedChartEvent();
