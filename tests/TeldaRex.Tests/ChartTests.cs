@@ -278,6 +278,7 @@ namespace TeldaRex.Tests
             var expected = PumpStarts(rows).Select(s => rows.Where(r => r["TIME"] >= rows[s]["TIME"] && r["TIME"] <= rows[s]["TIME"] + 300)
                 .Select(r => Pair(r["TIME"] - rows[s]["TIME"], r["GASA"])));
             Assert.Equal(expected, sed.UnitList[0].AttachChart.GetAllSeries().Select(Points));
+            Assert.Equal(PumpStarts(rows).Select(s => rows[s]["DMEA"]), sed.UnitList[0].AttachChart.GetAllSeries().Select(x => Num(x.Name.Split('-').Last())));
         }
 
         [Fact]
@@ -289,12 +290,14 @@ namespace TeldaRex.Tests
 
             Assert.True(chart.SetSeleteUnitWell(new List<string> { "W001" }));
             Click(panel, "btnAutoCal");
+            Field<TextEdit>(panel, "txtStrokeCount").Text = "10000";
             Click(panel, "btnDraw");
 
             List<Dictionary<string, double>> rows = Rows(RT, "W001");
-            var expected = PumpStarts(rows).Select(s => rows.Skip(s).TakeWhile(r => r["STKC"] <= rows[s]["STKC"] + 5000)
+            var expected = PumpStarts(rows).Select(s => rows.Skip(s).TakeWhile(r => r["STKC"] <= rows[s]["STKC"] + 10000)
                 .Select(r => Pair(r["STKC"] - rows[s]["STKC"], r["GASA"])));
             Assert.Equal(expected, sed.UnitList[0].AttachChart.GetAllSeries().Select(Points));
+            Assert.Equal(PumpStarts(rows).Select(s => rows[s]["DMEA"]), sed.UnitList[0].AttachChart.GetAllSeries().Select(x => Num(x.Name.Split('-').Last())));
         }
 
         [Fact]

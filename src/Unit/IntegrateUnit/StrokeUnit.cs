@@ -119,6 +119,7 @@ namespace TeldaRex.Unit.IntegrateUnit
             AxisRange range = baseAxis.wholeRange;
             baseAxis.visualRange.minValue = range.minValue = 0;
             baseAxis.visualRange.maxValue = range.maxValue = StrokeCount;
+            m_dataFetcher.StrokeRange = StrokeCount;
 
             m_curViewIndex = -1;
             m_chart.ClearAllSeries();
@@ -144,6 +145,7 @@ namespace TeldaRex.Unit.IntegrateUnit
                     }
                     else
                     {
+                        LegendColumnIndex.WellName = m_dataFetcher.StrokeIndex.WellName;
                         foreach (BasDatSet dataSet in divideDS.DataSource)
                         {
                             m_legendTimeList.Clear();

@@ -187,6 +187,7 @@ namespace TeldaRex.Unit.XYUnit
                     }
                     else
                     {
+                        LegendColumnIndex.WellName = (IsXAxisValue ? src.XIndex : src.YIndex).WellName;
                         foreach (var s in src.DataSource)
                         {
                             m_legendTimeList.Clear();
