@@ -22,15 +22,16 @@ namespace DevExpress.XtraTab
 
     public class XtraTabControl : TabControl, ISupportInitialize
     {
-        XtraTabPage pendingPage;
+        XtraTabPage pendingPage, changingFrom;
         DefaultBoolean showTabHeader = DefaultBoolean.Default;
 
         public event TabPageChangingEventHandler SelectedPageChanging;
 
-        /// <summary>The selected page; a page set before it is added is selected when it is added.</summary>
+        /// <summary>The selected page (the old one while SelectedPageChanging runs); a page set before it is added is
+        /// selected when it is added.</summary>
         public XtraTabPage SelectedTabPage
         {
-            get { return SelectedTab as XtraTabPage; }
+            get { return changingFrom ?? SelectedTab as XtraTabPage; }
             set
             {
                 if (value != null && !TabPages.Contains(value)) pendingPage = value;
@@ -63,10 +64,17 @@ namespace DevExpress.XtraTab
             }
         }
 
+        protected override void OnDeselecting(TabControlCancelEventArgs e)
+        {
+            changingFrom = e.TabPage as XtraTabPage;
+            base.OnDeselecting(e);
+        }
+
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
             TabPageChangingEventArgs args = new TabPageChangingEventArgs(e.TabPage as XtraTabPage);
             SelectedPageChanging?.Invoke(this, args);
+            changingFrom = null;
             e.Cancel = args.Cancel;
             base.OnSelecting(e);
         }
