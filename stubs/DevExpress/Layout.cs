@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress WinForms controls: the layout control (DevExpress.XtraLayout). Each item of the
 // root group places its control in the item's rectangle after its caption; the layout stretches to the
-// control's width, and items that reach the bottom take up the height.
+// control's width, and where a control is more than one line high, the tallest item that is not one line
+// high takes up the height.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -122,7 +123,7 @@ namespace DevExpress.XtraLayout
         }
 
         /// <summary>Puts the caption label and the control in the item's rectangle (less a 2-pixel padding); a
-        /// one-line control keeps its height, centred in the designed height.</summary>
+        /// one-line editor or label keeps its height, centred in the designed height; a button fills the item.</summary>
         internal override void Arrange(Rectangle bounds, LayoutControl owner)
         {
             Label caption = owner.CaptionOf(this);
@@ -149,14 +150,16 @@ namespace DevExpress.XtraLayout
             if (control == null) return;
             if (control.Parent != owner) owner.Controls.Add(control);
             if (hidden) control.Visible = false;
-            if (control is BaseEdit || control is ButtonBase || control is Label)
+            if (IsOneLine(control))
             {
-                int height = Math.Min(control.Height, inner.Height);
+                int height = control is ButtonBase ? inner.Height : Math.Min(control.Height, inner.Height);
                 int designed = Math.Min(inner.Height, Size.Height - 4 - (inner.Y - bounds.Y - 2));
                 inner = new Rectangle(inner.X, inner.Y + Math.Max(0, (designed - height) / 2), inner.Width, height);
             }
             control.Bounds = new Rectangle(inner.X, inner.Y, Math.Max(0, inner.Width), Math.Max(0, inner.Height));
         }
+
+        internal static bool IsOneLine(Control control) { return control is BaseEdit || control is ButtonBase || control is Label; }
     }
 
     public class EmptySpaceItem : BaseLayoutItem
@@ -228,8 +231,9 @@ namespace DevExpress.XtraLayout
             return label;
         }
 
-        /// <summary>Scales the designed x positions to the width; an item reaching the designed bottom takes the
-        /// height that is more (or less) than designed.</summary>
+        /// <summary>Scales the designed x positions to the width; where a control is more than one line high, the
+        /// tallest item that is not one line high (and any item reaching its bottom) takes the height that is more
+        /// (or less) than designed, and the items below it move.</summary>
         internal void ArrangeItems()
         {
             if (initializing || root == null || root.Items.Count == 0) return;
@@ -238,14 +242,19 @@ namespace DevExpress.XtraLayout
                 design = new Size(root.Items.Max(i => i.Location.X + i.Size.Width), root.Items.Max(i => i.Location.Y + i.Size.Height));
             Size client = ClientSize;
             int extraHeight = client.Height - design.Height;
+            Func<BaseLayoutItem, bool> oneLine = i => i is LayoutControlItem li && LayoutControlItem.IsOneLine(li.Control);
+            BaseLayoutItem flexible = root.Items.Any(i => i is LayoutControlItem li && li.Control != null && !oneLine(i))
+                ? root.Items.Where(i => !oneLine(i)).OrderByDescending(i => i.Size.Height).First() : null;
+            int line = flexible == null ? int.MaxValue : flexible.Location.Y + flexible.Size.Height;
             SuspendLayout();
             foreach (BaseLayoutItem item in root.Items)
             {
                 int left = item.Location.X * client.Width / Math.Max(1, design.Width);
                 int right = (item.Location.X + item.Size.Width) * client.Width / Math.Max(1, design.Width);
-                int bottom = item.Location.Y + item.Size.Height;
-                if (bottom >= design.Height) bottom = Math.Max(item.Location.Y + 1, bottom + extraHeight);
-                item.Arrange(Rectangle.FromLTRB(left, item.Location.Y, right, bottom), this);
+                int top = item.Location.Y, bottom = top + item.Size.Height;
+                if (top >= line) top += extraHeight;
+                if (bottom >= line) bottom = Math.Max(top + 1, bottom + extraHeight);
+                item.Arrange(Rectangle.FromLTRB(left, top, right, bottom), this);
             }
             ResumeLayout();
         }
