@@ -168,7 +168,7 @@ namespace TeldaRex.Tests
         }
 
         [Fact]
-        public void DepthV10DrawsTheCurveAgainstDepthInsideTheRange()
+        public void DepthV10DrawsTheCurveAgainstDepthInsideTheRangeAndFitsItsAxesToIt()
         {
             var chart = Host.Create<BELNEZADepthV10>();
             var unit = Selected<DepthUnit>(chart);
@@ -178,6 +178,10 @@ namespace TeldaRex.Tests
             Assert.True(chart.SetSeleteUnitRange(new List<BaseLayer> { range }));
 
             Assert.Equal(In(LOG, range).Select(r => Pair(r["DEPTH"], r["AC"])), Points(unit));
+            // the first draw fits both axes to the curve
+            var diagram = (DiagramXY)unit.AttachChart.GetDiagram();
+            var x = diagram.GetAxisX(-1); var y = diagram.GetAxisY(-1);
+            Assert.All(Points(unit), p => Assert.True(x.MinVal <= p[0] && p[0] <= x.MaxVal && y.MinVal <= p[1] && p[1] <= y.MaxVal));
         }
 
         [Fact]

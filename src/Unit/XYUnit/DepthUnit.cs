@@ -174,6 +174,7 @@ namespace TeldaRex.Unit.XYUnit
                     serItem.AttachLegend.LegendSymbolType = view.SymbolType;
                 m_chart.AddSeries(serItem, false);
             }
+            AutoXYRange(true, true);
             AutoXYRange();
             return true;
         }
