@@ -185,17 +185,17 @@ namespace TeldaRex.Tests
         }
 
         [Fact]
-        public void IdxValNumbersTheCorePointsAndLabelsThemWithTheirLithology()
+        public void IdxValNumbersTheCorePointsOfEachWellAndLabelsThemWithTheirLithology()
         {
             var chart = Host.Create<BELNEZAIdxValV10>();
             var unit = Selected<IdxValUnit>(chart);
             unit.XAxisIndexList.Add(Index(CORE, "LITH"));
             unit.YAxisIndexList.Add(Index(CORE, "POR"));
-            var range = new BaseLayer { WellCode = "W002", TopDepth = 2040, BottomDepth = 2080 };
+            var ranges = new[] { "W002", "W001" }.Select(w => new BaseLayer { WellCode = w, TopDepth = 2040, BottomDepth = 2080 }).ToList();
 
-            Assert.True(chart.SetSeleteUnitRange(new List<BaseLayer> { range }));
+            Assert.True(chart.SetSeleteUnitRange(ranges));
 
-            List<Dictionary<string, string>> rows = TextRows(CORE, "W002").Where(r => Inside(Num(r["DEPTH"]), range)).ToList();
+            var rows = ranges.SelectMany(l => TextRows(CORE, l.WellCode).Where(r => Inside(Num(r["DEPTH"]), l))).ToList();
             Assert.Equal(rows.Select((r, i) => Pair(i + 1, Num(r["POR"]))), Points(unit));
             var ticks = ((DiagramXY)unit.AttachChart.GetDiagram()).GetMainAxisByIndex(0).GetCustomTicks();
             Assert.Equal(rows.Select(r => r["LITH"]), ticks.Select(t => t.Value));

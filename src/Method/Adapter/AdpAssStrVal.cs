@@ -162,6 +162,7 @@ namespace TeldaRex.Method.Adapter
 					if (curve == null) continue;
 
 					for (var i = 0; i < DepthList.Count; i++)
+						if (LayerList[i].WellCode == wl.Key)
 						newSet.Values.Add(new DataValue(
 							depth: DepthList[i],
 							radius: DepRadList[i],
@@ -179,7 +180,7 @@ namespace TeldaRex.Method.Adapter
 
 					for (var i = 0; i < DepthList.Count; i++)
 					{
-						if (!pointList.tryGetValueByDepth(DepthList[i], MatchRange, valIndex.Name, ref val))
+						if (LayerList[i].WellCode != wl.Key || !pointList.tryGetValueByDepth(DepthList[i], MatchRange, valIndex.Name, ref val))
 							continue;
 						newSet.Values.Add(new DataValue(
 							depth: DepthList[i],
@@ -221,6 +222,7 @@ namespace TeldaRex.Method.Adapter
 					if (curve == null) continue;
 
 					for (var i = 0; i < DepthList.Count; i++)
+						if (LayerList[i].WellCode == wl.Key)
 						newSet.Values.Add(new DataValue(
 							depth: DepthList[i],
 							radius: DepRadList[i],
@@ -237,7 +239,7 @@ namespace TeldaRex.Method.Adapter
 					double val = 0;
 					for (var i = 0; i < DepthList.Count; i++)
 					{
-						if (!pointList.tryGetValueByDepth(DepthList[i], MatchRange, valIndex.Name, ref val))
+						if (LayerList[i].WellCode != wl.Key || !pointList.tryGetValueByDepth(DepthList[i], MatchRange, valIndex.Name, ref val))
 							continue;
 						newSet.Values.Add(new DataValue(
 							depth: DepthList[i],
