@@ -449,7 +449,7 @@ namespace TeldaRex.Mod
                 if (cbxTableName.SelectedItem.ToString().Equals(WELL_LIST))
                 {
                     // 先清空layerList表，保证井列表刷新后，没有数据残留
-                    m_attachUnit.DataSource.Clear();
+                    if (!m_isRefreshList) m_attachUnit.DataSource.Clear();
 
                     // 重建列表
                     chkListWell.DataSource = m_proxy.GetAllWellCodeList();
@@ -487,7 +487,7 @@ namespace TeldaRex.Mod
             }
 
             // 判断是否需要清空unit中的layer：若上次是井列表，此次是分层数据，清空一下防止井列表残留 
-            if (m_isSelWellMode) m_attachUnit.DataSource.Clear();
+            if (m_isSelWellMode && !m_isRefreshGriding) m_attachUnit.DataSource.Clear();
 
             // 设置聚合为此次模式
             m_isSelWellMode = false;                

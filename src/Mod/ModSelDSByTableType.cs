@@ -290,7 +290,7 @@ namespace TeldaRex.Mod
             {
                 if (cbxTableName.SelectedItem.ToString().Equals(WELL_LIST))
                 {
-                    m_attachUnit.DataSource.Clear();
+                    if (!m_isRefreshList) m_attachUnit.DataSource.Clear();
                     chkListWell.DataSource = m_proxy.GetAllWellCodeList();
                     m_isSelWellMode = true;
                     chkListWell.Visible = true;
@@ -310,7 +310,7 @@ namespace TeldaRex.Mod
             }
             else
             {
-                if (m_isSelWellMode)
+                if (m_isSelWellMode && !m_isRefreshGriding)
                     m_attachUnit.DataSource.Clear();
                 m_isSelWellMode = false;
                 chkListWell.Visible = false;

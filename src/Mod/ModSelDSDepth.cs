@@ -413,7 +413,7 @@ namespace TeldaRex.Mod
             {
                 if (cbxTableName.SelectedItem.ToString().Equals(WELL_LIST))
                 {
-                    m_attachUnit.DataSource.Clear();
+                    if (!m_isRefreshList) m_attachUnit.DataSource.Clear();
                     chkListWell.DataSource = m_proxy.GetAllWellCodeList();
                     m_isSelWellMode = true;
                     chkListWell.Visible = true;
@@ -435,7 +435,7 @@ namespace TeldaRex.Mod
             }
             else
             {
-                if (m_isSelWellMode) m_attachUnit.DataSource.Clear();
+                if (m_isSelWellMode && !m_isRefreshGriding) m_attachUnit.DataSource.Clear();
                 m_isSelWellMode = false;
 
                 chkListWell.Visible = false;

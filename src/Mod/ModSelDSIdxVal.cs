@@ -376,7 +376,7 @@ namespace TeldaRex.Mod {
 			LayerItem layerItem = cbxTableName.SelectedItem as LayerItem;
 			if (layerItem == null) {
 				if (cbxTableName.SelectedItem.ToString().Equals(WELL_LIST)) {
-					m_attachUnit.DataSource.Clear();
+					if (!m_isRefreshList) m_attachUnit.DataSource.Clear();
 					chkListWell.DataSource = m_proxy.GetAllWellCodeList();
 					m_isSelWellMode = true;
 					chkListWell.Visible = true;
@@ -393,7 +393,7 @@ namespace TeldaRex.Mod {
 				}
 				return;
 			}
-			if (m_isSelWellMode) m_attachUnit.DataSource.Clear();
+			if (m_isSelWellMode && !m_isRefreshGriding) m_attachUnit.DataSource.Clear();
 			m_isSelWellMode = false;
 			chkListWell.Visible = false;
 			gridCtrlLayer.Visible = true;

@@ -257,6 +257,20 @@ namespace TeldaRex.Tests
         }
 
         [Fact]
+        public void DataSourcePanelsKeepTheLayersAndWellsTheHostSets()
+        {
+            foreach (TGSBaseChart chart in new TGSBaseChart[] { Host.Create<BELNEZABarStepV10>(), Host.Create<BELNEZADepthV10>(), Host.Create<BELNEZAIdxValV10>(), Host.Create<BELNEZAPumpOff>() })
+            {
+                BaseUnit unit = Drive.Selected<BaseUnit>(chart);
+                Assert.True(chart.SetSeleteUnitLayer(new List<BaseLayer> { L1, L3 }));
+                Assert.Equal(new BaseLayer[] { L1, L3 }, unit.DataSource);
+                Assert.True(chart.SetSeleteUnitWell(new List<string> { "W001", "W002" }));
+                Assert.Equal(new[] { "W001", "W002" }, unit.DataSource.Select(l => l.WellCode));
+                chart.Dispose();
+            }
+        }
+
+        [Fact]
         public void EachJobPassesOverAHarmlessMistake()
         {
             // drawing with an axis left unbound, or with no layer, draws nothing
