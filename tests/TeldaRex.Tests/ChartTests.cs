@@ -8,6 +8,8 @@ using BELNEZAChart;
 using BELNEZAChart.Diagram;
 using BELNEZAChart.Series;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 using DotNetBaseUI;
 using TeldaRex.Chart;
 using TeldaRex.Chart.AssembelChart;
@@ -19,6 +21,7 @@ using TeldaRex.Unit;
 using TeldaRex.Unit.AssembleUnit;
 using TeldaRex.Unit.RadarUnit;
 using TeldaRex.Unit.XYUnit;
+using WellData;
 using Xunit;
 using static TeldaRex.Tests.Drive;
 
@@ -146,6 +149,26 @@ namespace TeldaRex.Tests
             Click(panel, "btnOK");
 
             var expected = Rows(LOG, "W002").Where(r => r["GR"] != -9999).Select(r => Pair(r["GR"], r["DEPTH"]));
+            Assert.Equal(expected, Points(unit));
+        }
+
+        [Fact]
+        public void BarStepRedrawsALayerWithTheBottomEditedInItsGrid()
+        {
+            var chart = Host.Create<BELNEZABarStepV10>(new WellDataProxy()); // the edit is saved to a proxy of its own
+            var unit = Selected<BarStepUnit>(chart);
+            unit.XAxisIndexList.Add(Index(LOG, "GR"));
+            var panel = Field<Control>(chart, "m_ucDSInfo");
+            var tables = Field<ComboBoxEdit>(panel, "cbxTableName");
+            tables.SelectedItem = tables.Properties.Items.OfType<LayerItem>().First(i => i.LayerTableName == "T_D_Layer");
+            var grid = Field<GridView>(panel, "gridViewLayer");
+            grid.SelectRow(grid.GetRowHandle(0));
+
+            grid.SetRowCellValue(grid.GetRowHandle(0), Field<GridColumn>(panel, "gridColBottomDepth"), 2030.0);
+            Click(panel, "btnOK");
+
+            BaseLayer layer = LayerRows("W001")[0];
+            var expected = Rows(LOG, "W001").Where(r => r["GR"] != -9999 && r["DEPTH"] >= layer.TopDepth && r["DEPTH"] <= 2030).Select(r => Pair(r["GR"], r["DEPTH"]));
             Assert.Equal(expected, Points(unit));
         }
 

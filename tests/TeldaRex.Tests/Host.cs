@@ -28,9 +28,9 @@ namespace TeldaRex.Tests
             Proxy = new WellDataProxy();
         }
 
-        public static T Create<T>() where T : TGSBaseChart
+        public static T Create<T>(WellDataProxy proxy = null) where T : TGSBaseChart
         {
-            return (T)Activator.CreateInstance(typeof(T), Proxy, new BELNEZAMsgBox(), null);
+            return (T)Activator.CreateInstance(typeof(T), proxy ?? Proxy, new BELNEZAMsgBox(), null);
         }
 
         public static string TempFile(string ext)

@@ -324,6 +324,7 @@ namespace TeldaRex.Chart.XYChart
             m_ucDSInfo.Dock = DockStyle.Fill;
             // Lets the data-source panel report a finished drawing back to this chart.
             m_ucDSInfo.OnDrawedChartEvent += OnRefreshChartCallBack;
+            m_ucDSInfo.OnLayerValueChangedEvent += ((OneToOneAssUnit)m_attachUnit).EditDSValue;
 
             // Lists only templates with the step-bar extension under the module path.
             m_ucSelTemplate = new ModSelTemplate(Constant.Environment.MODULE_PATH, Constant.Environment.EXT_STEP_BAR, "", "直方图");
