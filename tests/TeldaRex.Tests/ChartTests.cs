@@ -180,6 +180,7 @@ namespace TeldaRex.Tests
             unit.XAxisIndexList.Add(Index(LOG, "GR"));
             Assert.True(chart.SetSeleteUnitWell(new List<string> { "W002" }));
             List<double[]> upright = Points(unit);
+            Assert.NotEmpty(upright);
 
             Assert.True(chart.Rotated());
             Assert.Equal(upright.Select(p => Pair(p[1], p[0])), Points(unit));
