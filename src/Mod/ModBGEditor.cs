@@ -147,6 +147,9 @@ namespace TeldaRex.Mod
 
         private AxisValue ToAxisValue(Point point)
         {
+            DiagramRadar radar = m_chart.GetDiagram() as DiagramRadar;
+            if (radar != null)
+                return radar.PointToAxisValue(point);
             DiagramXY diagram = m_chart.GetDiagram() as DiagramXY;
             object x = 0;
             object y = 0;
@@ -324,8 +327,7 @@ namespace TeldaRex.Mod
 
         private void chart_MouseDown(object sender, MouseEventArgs e)
         {
-            // 只能在直角坐标图版上绘制
-            if (m_chart == null || m_tool == ShapeTool.None || !(m_chart.GetDiagram() is DiagramXY))
+            if (m_chart == null || m_tool == ShapeTool.None)
                 return;
 
             if (e.Button == MouseButtons.Right)

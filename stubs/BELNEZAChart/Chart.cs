@@ -468,8 +468,10 @@ namespace BELNEZAChart.Chart
             GraphicsState state = g.Save();
             if (m_diagram is DiagramXY)
                 g.SetClip(RectangleF.Inflate(plot, 6, 6));
+            ctx.IsShape = true;
             foreach (BaseSeries s in m_masterShapes)
                 DrawSeries(s, ctx);
+            ctx.IsShape = false;
             foreach (BaseSeries s in m_series)
                 DrawSeries(s, ctx);
             foreach (BaseFittingLine line in m_fittingLines)

@@ -95,9 +95,9 @@ namespace BELNEZAChart.Diagram
         }
 
         /// <summary>
-        /// 值转屏幕点
+        /// 值转屏幕点；isShape 为背景（母版）图形的点
         /// </summary>
-        internal abstract PointF MapPoint(BaseElemView view, double x, double y);
+        internal abstract PointF MapPoint(BaseElemView view, double x, double y, bool isShape);
 
         /// <summary>
         /// 按绘图空间计算绘图区
@@ -254,7 +254,7 @@ namespace BELNEZAChart.Diagram
             SetRange(m_axisY, range);
         }
 
-        internal override PointF MapPoint(BaseElemView view, double x, double y)
+        internal override PointF MapPoint(BaseElemView view, double x, double y, bool isShape)
         {
             BaseAxis ax = GetAxisX(view.XAxisIndex) ?? m_axisX;
             BaseAxis ay = GetAxisY(view.YAxisIndex) ?? m_axisY;
@@ -452,25 +452,53 @@ namespace BELNEZAChart.Diagram
             return spokes;
         }
 
-        private PointF Direction(int spoke, int count)
+        private PointF Direction(double spoke, int count)
         {
             double step = 2 * Math.PI / Math.Max(1, count);
             double angle = -Math.PI / 2 + transformAngle * Math.PI / 180 + (isDeasil ? 1 : -1) * spoke * step;
             return new PointF((float)Math.Cos(angle), (float)Math.Sin(angle));
         }
 
-        internal override PointF MapPoint(BaseElemView view, double x, double y)
+        /// <summary>
+        /// 值在第 y 条辐射轴上的比例；Y 带小数时（背景图形）在相邻两轴的比例之间按角度插值
+        /// </summary>
+        private static double SpokeFraction(List<BaseAxis> spokes, double x, double y)
+        {
+            int spoke = (int)Math.Floor(y);
+            if (spoke < 0 || spoke >= spokes.Count)
+                return double.NaN;
+            double t = y - spoke;
+            double f = spokes[spoke].ValueToFraction(x);
+            return t > 0 ? (1 - t) * f + t * spokes[(spoke + 1) % spokes.Count].ValueToFraction(x) : f;
+        }
+
+        internal override PointF MapPoint(BaseElemView view, double x, double y, bool isShape)
         {
             List<BaseAxis> spokes = Spokes();
-            int spoke = (int)Math.Round(y);
-            if (spoke < 0 || spoke >= spokes.Count)
-                return new PointF(float.NaN, float.NaN);
-            double f = spokes[spoke].ValueToFraction(x);
+            double f = SpokeFraction(spokes, x, y);
             if (double.IsNaN(f))
                 return new PointF(float.NaN, float.NaN);
-            f = Math.Max(0, Math.Min(1.05, f));
-            PointF d = Direction(spoke, spokes.Count);
+            // 系列的点不超出辐射轴末端，背景图形画在绘制处
+            if (!isShape)
+                f = Math.Max(0, Math.Min(1.05, f));
+            PointF d = Direction(y, spokes.Count);
             return new PointF(m_center.X + (float)(d.X * m_radius * f), m_center.Y + (float)(d.Y * m_radius * f));
+        }
+
+        /// <summary>
+        /// 屏幕点转换为雷达图坐标（按最近一次绘制的位置）：Y 为按角度计的辐射轴序号（可带小数），X 为该处的值
+        /// </summary>
+        public AxisValue PointToAxisValue(Point point)
+        {
+            List<BaseAxis> spokes = Spokes();
+            int n = spokes.Count;
+            double angle = Math.Atan2(point.Y - m_center.Y, point.X - m_center.X) + Math.PI / 2 - transformAngle * Math.PI / 180;
+            double y = (isDeasil ? angle : -angle) * n / (2 * Math.PI);
+            y = (y % n + n) % n;
+            double f = Math.Sqrt(Math.Pow(point.X - m_center.X, 2) + Math.Pow(point.Y - m_center.Y, 2)) / m_radius;
+            // 比例随值线性变化，由两个值处的比例解出该处的值
+            double f0 = SpokeFraction(spokes, 0, y), f1 = SpokeFraction(spokes, 1, y);
+            return new AxisValue((f - f0) / (f1 - f0), y, 0.0);
         }
 
         internal override RectangleF Layout(Graphics g, RectangleF area)

@@ -21,6 +21,10 @@ namespace BELNEZAChart.Series
         public RectangleF Plot;
         public BaseDiagram Diagram;
         public List<BaseSeries> AllSeries = new List<BaseSeries>();
+        /// <summary>
+        /// 正在画背景（母版）图形：雷达图中也不分段、不画顶点、不收在辐射轴末端内
+        /// </summary>
+        public bool IsShape;
         public static readonly Font LabelFont = new Font(FontFamily.GenericSansSerif, 8f);
 
         /// <summary>
@@ -28,7 +32,7 @@ namespace BELNEZAChart.Series
         /// </summary>
         public bool Map(BaseElemView view, double x, double y, out PointF p)
         {
-            p = Diagram.MapPoint(view, x, y);
+            p = Diagram.MapPoint(view, x, y, IsShape);
             return !float.IsNaN(p.X) && !float.IsNaN(p.Y);
         }
     }
@@ -808,11 +812,11 @@ namespace BELNEZAChart.Series
         public HitTestMode hitMode = HitTestMode.BOTH;
 
         /// <summary>
-        /// 雷达图中按Y（轴序号）回落分段；其余图中全部点为一个多边形
+        /// 雷达图的系列按Y（轴序号）回落分段；其余图中和背景图形的全部点为一个多边形
         /// </summary>
         private List<List<int>> Rings(BaseSeries series, DrawContext ctx)
         {
-            bool isRadar = ctx.Diagram is DiagramRadar;
+            bool isRadar = ctx.Diagram is DiagramRadar && !ctx.IsShape;
             List<List<int>> rings = new List<List<int>>();
             List<int> ring = null;
             double last = double.MaxValue;
@@ -860,7 +864,7 @@ namespace BELNEZAChart.Series
                     }
                     else if (pts.Length == 2)
                         ctx.G.DrawLines(pen, pts);
-                    if (ctx.Diagram is DiagramRadar)
+                    if (ctx.Diagram is DiagramRadar && !ctx.IsShape)
                     {
                         using (SolidBrush b = new SolidBrush(PenColor))
                         {

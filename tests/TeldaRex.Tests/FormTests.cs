@@ -343,11 +343,13 @@ namespace TeldaRex.Tests
             }
         }
 
-        [Fact]
-        public void BackgroundFormOkBringsTheDrawnShapeToTheUnit()
+        [Theory]
+        [InlineData(typeof(BELNEZAPointV10))]
+        [InlineData(typeof(BELNEZARadarV10))]
+        public void BackgroundFormOkBringsTheDrawnShapeToTheUnit(Type chartType)
         {
-            var chart = Host.Create<BELNEZAPointV10>();
-            var unit = Drive.Selected<PointUnit>(chart);
+            var chart = (TGSBaseChart)Activator.CreateInstance(chartType, Host.Proxy, new DotNetUtilites.MsgBox.BELNEZAMsgBox(), null);
+            var unit = Drive.Selected<BaseUnit>(chart);
 
             // As ShowBGEditForm does it: the form edits a copy, and OK hands the copy's shapes to the unit.
             BaseUnit copy = unit.Copy();
