@@ -297,6 +297,23 @@ namespace TeldaRex.Tests
         }
 
         [Fact]
+        public void MultiChartTrigAndPixarPropertyFormOkHidesTheCentrePointAtOnce()
+        {
+            var chart = Host.Create<BELNEZAMultiChartV10>();
+            Assert.True(chart.AddSubUnit(UnitType.TrigAndPixar));
+            var unit = Drive.Selected<TrigAndPixarUnit>(chart);
+            chart.SetSeleteUnitLayer(new List<DotNetBaseUI.BaseLayer> { new ConclusionLayer { WellCode = "W002", LayerName = "全井", TopDepth = double.NegativeInfinity, BottomDepth = double.PositiveInfinity } });
+            var cnRatio = unit.GetCnRatioUnit();
+            Assert.NotNull(cnRatio.AttachChart.GetSeries("中心点"));
+            var form = new CnRatioAndPixarForm(cnRatio, unit.GetPixarUnit(), true, cnRatio.IsDispCrossLine);
+            Drive.Field<CheckEdit>(Drive.Field<Control>(form, "m_ucCnRatioDisp"), "chkCenterPnt").Checked = false;
+
+            PressOk(chart, form);
+
+            Assert.Null(cnRatio.AttachChart.GetSeries("中心点"));
+        }
+
+        [Fact]
         public void PixarBackgroundFormOkCarriesTheEditedBandToTheUnit()
         {
             var chart = Host.Create<BELNEZATrigAndPixar>();

@@ -95,6 +95,8 @@ namespace TeldaRex.Form.PropertyForm
             if (m_attachUnit == null) return;
             m_attachUnit.IsDispCenterPnt = chkCenterPnt.Checked;
             m_attachUnit.IsDispCrossLine = chkCrossLine.Checked;
+            // 中心点和十字线在刷新数据时画出，改后即重画
+            m_attachUnit.RefreshData();
         }
     }
 }
