@@ -252,6 +252,26 @@ namespace BELNEZAChart.Series
                 g.DrawEllipse(pen, p.X - 7, p.Y - 7, 14, 14);
         }
 
+        /// <summary>
+        /// 按给定顺序连成的折线上，离 p 不到 4 像素的线段终点序号；无则 -1
+        /// </summary>
+        internal int HitPath(BaseSeries series, DrawContext ctx, PointF p, IEnumerable<int> order)
+        {
+            PointF prev = PointF.Empty;
+            bool hasPrev = false;
+            foreach (int i in order)
+            {
+                PointF q;
+                if (!ctx.Map(this, series.Data[i].x, series.Data[i].y, out q))
+                    continue;
+                if (hasPrev && DistanceToSegment(p, prev, q) <= 4)
+                    return i;
+                prev = q;
+                hasPrev = true;
+            }
+            return -1;
+        }
+
         internal static double DistanceToSegment(PointF p, PointF a, PointF b)
         {
             double dx = b.X - a.X, dy = b.Y - a.Y;
@@ -370,20 +390,7 @@ namespace BELNEZAChart.Series
             int hit = base.HitTest(series, ctx, p);
             if (hit >= 0)
                 return hit;
-            List<int> idx = SortedIndexes(series);
-            PointF prev = PointF.Empty;
-            bool hasPrev = false;
-            foreach (int i in idx)
-            {
-                PointF q;
-                if (!ctx.Map(this, series.Data[i].x, series.Data[i].y, out q))
-                    continue;
-                if (hasPrev && DistanceToSegment(p, prev, q) <= 4)
-                    return i;
-                prev = q;
-                hasPrev = true;
-            }
-            return -1;
+            return HitPath(series, ctx, p, SortedIndexes(series));
         }
     }
 
@@ -940,19 +947,7 @@ namespace BELNEZAChart.Series
 
         internal override int HitTest(BaseSeries series, DrawContext ctx, PointF p)
         {
-            PointF prev = PointF.Empty;
-            bool hasPrev = false;
-            for (int i = 0; i < series.Data.Count; i++)
-            {
-                PointF q;
-                if (!ctx.Map(this, series.Data[i].x, series.Data[i].y, out q))
-                    continue;
-                if (hasPrev && DistanceToSegment(p, prev, q) <= 4)
-                    return i;
-                prev = q;
-                hasPrev = true;
-            }
-            return -1;
+            return HitPath(series, ctx, p, Enumerable.Range(0, series.Data.Count));
         }
     }
 }
