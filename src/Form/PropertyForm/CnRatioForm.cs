@@ -93,10 +93,11 @@ namespace TeldaRex.Form.PropertyForm
         public void SaveValues()
         {
             if (m_attachUnit == null) return;
+            bool changed = m_attachUnit.IsDispCenterPnt != chkCenterPnt.Checked || m_attachUnit.IsDispCrossLine != chkCrossLine.Checked;
             m_attachUnit.IsDispCenterPnt = chkCenterPnt.Checked;
             m_attachUnit.IsDispCrossLine = chkCrossLine.Checked;
             // 中心点和十字线在刷新数据时画出，改后即重画
-            m_attachUnit.RefreshData();
+            if (changed) m_attachUnit.RefreshData();
         }
     }
 }
