@@ -258,6 +258,12 @@ namespace TeldaRex.Tests
             chart.CreateControl();
             Call(Attach(chart), "Updater_Elapsed", null, null);
             AssertLiveTail(Rows(RT, "W001").Select(r => r["ROPA"]).ToList(), unit);
+            // a well chosen in the panel while monitoring: the next tick names and draws it
+            Attach(chart).DataSource = new List<BaseLayer> { new BaseLayer { WellCode = "W002" } };
+            unit.DataSource = new List<BaseLayer> { new BaseLayer { WellCode = "W002" } };
+            Call(Attach(chart), "Updater_Elapsed", null, null);
+            Assert.Equal("示例2井", Attach(chart).TitleCaption);
+            AssertLiveTail(Rows(RT, "W002").Select(r => r["ROPA"]).ToList(), unit);
         }
 
         [Fact]

@@ -250,7 +250,8 @@ namespace TeldaRex.Unit.AssembleUnit
         {
             if (IsRealTime )
             {
-                this.Invoke(new Func<bool, bool>(this.InitAllXAxis), true);
+                this.Invoke(new Func<bool, bool>(this.InitAllXAxis), false);
+                this.Invoke(new Func<bool>(this.RefreshData));
                 if (OnDrawedChartEvent != null)
                 {
                     OnDrawedChartEvent();
