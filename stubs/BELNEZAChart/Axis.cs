@@ -396,11 +396,12 @@ namespace BELNEZAChart.Axis
                 return ticks;
             }
             double step = GetLinearStep();
-            double first = Math.Ceiling(min / step - 1e-9) * step;
+            // a step typed as a float is off by its rounding, times the tick count, at the axis ends
+            double first = Math.Ceiling(min / step - 1e-4) * step;
             for (int i = 0; i < 500; i++)
             {
                 double v = first + i * step;
-                if (v > max + step * 1e-9)
+                if (v > max + step * 1e-4)
                     break;
                 if (Math.Abs(v) < step * 1e-9)
                     v = 0;

@@ -294,6 +294,9 @@ namespace TeldaRex.Tests
 
             Assert.Equal("储能比", ((BaseTitle2D)cnRatio.AttachChart.GetTitle()).title);
             Assert.Equal("皮克斯", ((BaseTitle2D)pixar.AttachChart.GetTitle()).title);
+            // the step written back as a float still ends the 储能比 axis at its tick "1"
+            var ticks = (List<KeyValuePair<double, string>>)Drive.Call(((DiagramXY)cnRatio.AttachChart.GetDiagram()).GetAxisX(-1), "GetMajorTicks");
+            Assert.Equal("1", ticks.Last().Value);
         }
 
         [Fact]
