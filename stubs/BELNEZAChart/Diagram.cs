@@ -359,8 +359,8 @@ namespace BELNEZAChart.Diagram
         {
             if (!m_plot.Contains(mouse))
                 return;
-            xCrossLine.Draw(g, m_plot, m_axisX, true, mouse);
-            yCrossLine.Draw(g, m_plot, m_axisY, false, mouse);
+            yCrossLine.Draw(g, m_plot, m_axisX, true, mouse);
+            xCrossLine.Draw(g, m_plot, m_axisY, false, mouse);
         }
     }
 
