@@ -487,14 +487,30 @@ namespace BELNEZAChart.Series
         // 柱宽占相邻柱间距的比例
         private const float BarScale = 0.6f;
 
-        private float BarWidth(BaseSeries series, DrawContext ctx)
+        /// <summary>
+        /// 柱宽与柱心相对序号的偏移：图中各可见柱视图依次并排在每个序号的槽内
+        /// </summary>
+        private float BarWidth(BaseSeries series, DrawContext ctx, out float offset)
         {
-            List<float> xs = new List<float>();
-            foreach (AxisValue av in series.Data)
+            List<BaseElemView> views = new List<BaseElemView>();
+            List<BaseSeries> barSeries = new List<BaseSeries> { series };
+            foreach (BaseSeries s in ctx.AllSeries)
             {
-                PointF p;
-                if (av != null && av.Enable && ctx.Map(this, av.x, av.y, out p))
-                    xs.Add(p.X);
+                if (!(s.View is ElemViewBar) || !s.View.Visible)
+                    continue;
+                barSeries.Add(s);
+                if (!views.Contains(s.View))
+                    views.Add(s.View);
+            }
+            List<float> xs = new List<float>();
+            foreach (BaseSeries s in barSeries)
+            {
+                foreach (AxisValue av in s.Data)
+                {
+                    PointF p;
+                    if (av != null && av.Enable && ctx.Map(s.View, av.x, av.y, out p))
+                        xs.Add(p.X);
+                }
             }
             xs.Sort();
             float gap = float.MaxValue;
@@ -505,10 +521,14 @@ namespace BELNEZAChart.Series
             }
             if (gap == float.MaxValue)
                 gap = 20;
-            return Math.Max(1f, gap * BarScale);
+            float slot = Math.Max(1f, gap * BarScale);
+            int count = Math.Max(1, views.Count);
+            int k = Math.Max(0, views.IndexOf(this));
+            offset = -slot / 2 + slot * (k + 0.5f) / count;
+            return slot / count;
         }
 
-        private bool GetBar(BaseSeries series, DrawContext ctx, int i, float width, out RectangleF rect)
+        private bool GetBar(BaseSeries series, DrawContext ctx, int i, float width, float offset, out RectangleF rect)
         {
             rect = RectangleF.Empty;
             AxisValue av = series.Data[i];
@@ -517,19 +537,21 @@ namespace BELNEZAChart.Series
                 return false;
             if (!ctx.Map(this, av.x, BarHelper.BaseLine(this, ctx, false), out bottom))
                 return false;
-            rect = RectangleF.FromLTRB(top.X - width / 2, Math.Min(top.Y, bottom.Y), top.X + width / 2, Math.Max(top.Y, bottom.Y));
+            float x = top.X + offset;
+            rect = RectangleF.FromLTRB(x - width / 2, Math.Min(top.Y, bottom.Y), x + width / 2, Math.Max(top.Y, bottom.Y));
             return true;
         }
 
         internal override void Draw(BaseSeries series, DrawContext ctx)
         {
-            float width = BarWidth(series, ctx);
+            float offset;
+            float width = BarWidth(series, ctx, out offset);
             using (Pen pen = CreatePen())
             {
                 for (int i = 0; i < series.Data.Count; i++)
                 {
                     RectangleF r;
-                    if (!GetBar(series, ctx, i, width, out r))
+                    if (!GetBar(series, ctx, i, width, offset, out r))
                         continue;
                     ctx.G.FillRectangle(Focus.Contains(i) ? FocusBrush : ElemBrush, r);
                     ctx.G.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
@@ -540,11 +562,12 @@ namespace BELNEZAChart.Series
 
         internal override int HitTest(BaseSeries series, DrawContext ctx, PointF p)
         {
-            float width = BarWidth(series, ctx);
+            float offset;
+            float width = BarWidth(series, ctx, out offset);
             for (int i = 0; i < series.Data.Count; i++)
             {
                 RectangleF r;
-                if (GetBar(series, ctx, i, width, out r) && r.Contains(p))
+                if (GetBar(series, ctx, i, width, offset, out r) && r.Contains(p))
                     return i;
             }
             return -1;
