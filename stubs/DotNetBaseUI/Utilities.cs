@@ -56,7 +56,10 @@ namespace DotNetUtilites.MsgBox
                 AutoSizeMode = AutoSizeMode.GrowAndShrink,
                 Padding = new Padding(16),
             };
-            box.Controls.Add(new Label { Text = msg, AutoSize = true, MaximumSize = new Size(400, 0) });
+            Label label = new Label { Text = msg, Location = new Point(16, 16) };
+            using (Graphics g = label.CreateGraphics())
+                label.Size = Size.Ceiling(g.MeasureString(msg, label.Font, 400)) + new Size(4, 4);
+            box.Controls.Add(label);
             Timer timer = new Timer { Interval = Math.Max(1, hideTick) };
             timer.Tick += (s, e) => box.Close();
             box.FormClosed += (s, e) => timer.Dispose();
