@@ -127,9 +127,9 @@ namespace TeldaRex.Chart.AssembelChart
                 return false;
 
             BaseUnit unit = TeldaRex.Unit.UnitManager.CreateUnit(m_dataProxy, unitType, m_msgBox);
-            unit.ApplyEmptyTemplate(m_dataProxy);
             if (unit == null)
                 return false;
+            unit.ApplyEmptyTemplate(m_dataProxy);
             bool ret = bau.InsertAfterFocused(unit);
             // Only when the new unit is the sole entry is it focused explicitly, so the first
             // sub-unit added becomes focused and later additions leave focus where it was.
@@ -159,7 +159,9 @@ namespace TeldaRex.Chart.AssembelChart
             // The dialog works on the live unit rather than a copy. The result is true only when
             // the user confirms with OK and the unit's RefreshData then succeeds.
             SetColorBarForm cbForm = new SetColorBarForm(xyUnit, m_dataProxy);
-            if (cbForm.ShowDialog() != DialogResult.OK)
+            DialogResult cbResult = cbForm.ShowDialog();
+            cbForm.Dispose();
+            if (cbResult != DialogResult.OK)
                 return false;
 
             return xyUnit.RefreshData();
@@ -303,7 +305,10 @@ namespace TeldaRex.Chart.AssembelChart
                 PixarUnit unitCopy = pixarUnit.Copy() as PixarUnit;
                 TPChartBGEditForm bgForm = new TPChartBGEditForm(unitCopy);
                 if (bgForm.ShowDialog() != DialogResult.OK)
+                {
+                    bgForm.Dispose();
                     return false;
+                }
 
                 bgForm.Dispose();
  
@@ -330,7 +335,10 @@ namespace TeldaRex.Chart.AssembelChart
                 BaseUnit unitCopy = unit.Clone();
                 BaseBGEditForm bgForm = new BaseBGEditForm(unitCopy);
                 if (bgForm.ShowDialog() != DialogResult.OK)
+                {
+                    bgForm.Dispose();
                     return false;
+                }
 
                 bgForm.Dispose();
                 unit.AttachChart.SetAllMasterShape(unitCopy.AttachChart.GetAllMasterPageShape());
@@ -530,7 +538,7 @@ namespace TeldaRex.Chart.AssembelChart
                 // no dot clears the name and returns false without refreshing the panel.
                 int dotIdx = m_templatePath.LastIndexOf('.');
                 int lineIdx = m_templatePath.LastIndexOf('\\');
-                if (dotIdx < 0)
+                if (dotIdx < 0 || dotIdx < lineIdx)
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
@@ -750,7 +758,9 @@ namespace TeldaRex.Chart.AssembelChart
             // dialog closes with OK.
             XYChartFormEx prop = new XYChartFormEx(unit, axisListX, axisListY , axisBEnableX , axisBEnableY, axisBEnableX, axisBEnableY);
             prop.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
-            if (prop.ShowDialog() != DialogResult.OK)
+            DialogResult propResult = prop.ShowDialog();
+            prop.Dispose();
+            if (propResult != DialogResult.OK)
                 return false;
             return true;
         }
@@ -763,7 +773,9 @@ namespace TeldaRex.Chart.AssembelChart
         {
             BarStepV10Form prop = new BarStepV10Form(unit);
             prop.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
-            if (prop.ShowDialog() != DialogResult.OK)
+            DialogResult propResult = prop.ShowDialog();
+            prop.Dispose();
+            if (propResult != DialogResult.OK)
                 return false;
             return true;
         }
@@ -772,7 +784,9 @@ namespace TeldaRex.Chart.AssembelChart
         {
             RadarV10Form prop = new RadarV10Form(unit);
             prop.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
-            if (prop.ShowDialog() != DialogResult.OK)
+            DialogResult propResult = prop.ShowDialog();
+            prop.Dispose();
+            if (propResult != DialogResult.OK)
                 return false;
             return true;
         }
@@ -791,9 +805,10 @@ namespace TeldaRex.Chart.AssembelChart
 
             CnRatioAndPixarForm prop = new CnRatioAndPixarForm(cnRatioUnit,pixUnit , cnRatioUnit.IsDispCenterPnt , cnRatioUnit.IsDispCrossLine);
             prop.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
-            if (prop.ShowDialog() != DialogResult.OK)
-                return false;
+            DialogResult propResult = prop.ShowDialog();
             prop.Dispose();
+            if (propResult != DialogResult.OK)
+                return false;
             return true;
         }
 
@@ -801,7 +816,9 @@ namespace TeldaRex.Chart.AssembelChart
         {
             TrendV10Form prop = new TrendV10Form(unit);
             prop.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
-            if (prop.ShowDialog() != DialogResult.OK)
+            DialogResult propResult = prop.ShowDialog();
+            prop.Dispose();
+            if (propResult != DialogResult.OK)
                 return false;
             return true;
         }
@@ -814,7 +831,9 @@ namespace TeldaRex.Chart.AssembelChart
         {
             XYChartForm prop = new XYChartForm(unit , unit.IsXAxisValue , !unit.IsXAxisValue , false);
             prop.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
-            if (prop.ShowDialog() != DialogResult.OK)
+            DialogResult propResult = prop.ShowDialog();
+            prop.Dispose();
+            if (propResult != DialogResult.OK)
                 return false;
             return true;
         }
