@@ -131,9 +131,10 @@ namespace TeldaRex.Chart.AssembelChart
             // The dialog works on a copy, so cancelling leaves the real Pixar unit unchanged.
             PixarUnit copyUnit = pixarUnit.Copy() as PixarUnit;
             TPChartBGEditForm frm = new TPChartBGEditForm(copyUnit);
-            if (frm.ShowDialog() != DialogResult.OK)
-                return false;
+            DialogResult bgResult = frm.ShowDialog();
             frm.Dispose();
+            if (bgResult != DialogResult.OK)
+                return false;
 
             XmlDocument doc = new XmlDocument();
             // The edited copy is turned into one XML node, which serves as the template for the
@@ -194,9 +195,11 @@ namespace TeldaRex.Chart.AssembelChart
                 return false;
             CnRatioAndPixarForm frm = new CnRatioAndPixarForm(cnRatioUnit, pixarUnit, cnRatioUnit.IsDispCenterPnt, cnRatioUnit.IsDispCrossLine);
             frm.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
-            if (frm.ShowDialog() != DialogResult.OK)
-                return false;
+            DialogResult propResult = frm.ShowDialog();
+            frm.ApplyParamEvent -= new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
             frm.Dispose();
+            if (propResult != DialogResult.OK)
+                return false;
             return true;
         }
 
@@ -355,7 +358,7 @@ namespace TeldaRex.Chart.AssembelChart
                 // layer panel.
                 int index = m_templatePath.LastIndexOf('.');
                 int preIndex = m_templatePath.LastIndexOf('\\');
-                if (index < 0)
+                if (index < 0 || index < preIndex)
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
