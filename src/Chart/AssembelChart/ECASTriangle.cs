@@ -118,6 +118,7 @@ namespace TeldaRex.Chart.AssembelChart
             // Any result other than OK makes the method return false; only OK returns true.
             if (propForm.ShowDialog() != DialogResult.OK)
             {
+                propForm.Dispose();
                 return false;
             }
             propForm.Dispose();
@@ -259,9 +260,9 @@ namespace TeldaRex.Chart.AssembelChart
                 // "Rock"; with no backslash, pos2 is -1 and the name starts at index 0.
                 int pos = m_templatePath.LastIndexOf('.');
                 int pos2 = m_templatePath.LastIndexOf('\\');
-                // For a path with no dot, the shown name is cleared and the method returns false
+                // For a file name with no dot, the shown name is cleared and the method returns false
                 // without refreshing the layer picker.
-                if (pos < 0)
+                if (pos < 0 || pos < pos2)
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
