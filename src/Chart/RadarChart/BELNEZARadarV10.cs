@@ -119,9 +119,10 @@ namespace TeldaRex.Chart.RadarChart
             // edited master shapes copied back.
             BaseUnit cloneUnit = unit.Copy();
             BaseBGEditForm frm = new BaseBGEditForm(cloneUnit);
-            if (frm.ShowDialog() != DialogResult.OK)
-                return false;
+            DialogResult bgResult = frm.ShowDialog();
             frm.Dispose();
+            if (bgResult != DialogResult.OK)
+                return false;
 
             // Moves the clone's master page shapes onto the real chart, then redraws it with its
             // data.
@@ -170,7 +171,10 @@ namespace TeldaRex.Chart.RadarChart
             // the chart through PropForm_ApplyParamEvent.
             RadarV10Form  frm = new RadarV10Form(unit);
             frm.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
-            if (frm.ShowDialog() != DialogResult.OK)
+            DialogResult propResult = frm.ShowDialog();
+            frm.ApplyParamEvent -= new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
+            frm.Dispose();
+            if (propResult != DialogResult.OK)
                 return false;
 
             return true;
@@ -294,7 +298,7 @@ namespace TeldaRex.Chart.RadarChart
 
                 // With no dot, the name is cleared and the method returns before the data panel is
                 // refreshed.
-                if (i < 0)
+                if (i < 0 || i < j)
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
