@@ -192,7 +192,10 @@ namespace TeldaRex.Chart.XYChart
 
             BaseBGEditForm bgForm = new BaseBGEditForm(cloneUnit);
             if (((System.Windows.Forms.Form)bgForm).ShowDialog() != DialogResult.OK)
+            {
+                ((Component)bgForm).Dispose();
                 return false;
+            }
 
 
             ((Component)bgForm).Dispose();
@@ -231,7 +234,9 @@ namespace TeldaRex.Chart.XYChart
             // through ApplyParamEvent, whose handler reloads the selected unit.
             BarStepV10Form propForm = new BarStepV10Form(selUnit);
             propForm.ApplyParamEvent += PropForm_ApplyParamEvent;
-            if (((System.Windows.Forms.Form)propForm).ShowDialog() != DialogResult.OK)
+            DialogResult propResult = ((System.Windows.Forms.Form)propForm).ShowDialog();
+            ((Component)propForm).Dispose();
+            if (propResult != DialogResult.OK)
                 return false;
 
             return true;
@@ -363,9 +368,9 @@ namespace TeldaRex.Chart.XYChart
             {
                 int start = m_templatePath.LastIndexOf('.');
                 int end = m_templatePath.LastIndexOf('\\');
-                // A path without a dot clears the name and returns false, which also skips the
+                // A file name without a dot clears the name and returns false, which also skips the
                 // data-source refresh below.
-                if (start < 0)
+                if (start < 0 || start < end)
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
