@@ -99,9 +99,10 @@ namespace TeldaRex.Chart.XYChart
             //打开属性配置窗体
             CnRectBGForm bgForm = new CnRectBGForm(sampleCopy);
             // Any result other than OK returns false with no change to the sample or sub-units.
-            if (bgForm.ShowDialog() != DialogResult.OK)
-                return false;
+            DialogResult bgResult = bgForm.ShowDialog();
             bgForm.Dispose();
+            if (bgResult != DialogResult.OK)
+                return false;
 
             // The copy is serialized once, and the same node is applied to the sample and then to
             // every CnRect unit, so all of them end with identical settings.
@@ -156,9 +157,10 @@ namespace TeldaRex.Chart.XYChart
             propForm.ApplyParamEvent += PropForm_ApplyParamEvent;
 
             // Returns true on OK whether or not ApplyParamEvent was ever raised.
-            if (propForm.ShowDialog() != DialogResult.OK)
-                return false;
+            DialogResult propResult = propForm.ShowDialog();
             propForm.Dispose();
+            if (propResult != DialogResult.OK)
+                return false;
 
             #endregion
 
@@ -320,9 +322,9 @@ namespace TeldaRex.Chart.XYChart
                 int idx = m_templatePath.LastIndexOf('.');
                 int idx2 = m_templatePath.LastIndexOf('\\');
 
-                // A path with no dot clears the name and returns false without refreshing the
+                // A file name with no dot clears the name and returns false without refreshing the
                 // layer selector.
-                if (idx < 0)
+                if (idx < 0 || idx < idx2)
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
