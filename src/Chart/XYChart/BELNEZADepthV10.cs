@@ -160,10 +160,11 @@ namespace TeldaRex.Chart.XYChart
             BaseUnit tempUnit = unit.Copy();
 
             BaseBGEditForm form = new BaseBGEditForm(tempUnit);
-            if (form.ShowDialog() != DialogResult.OK)
+            DialogResult result = form.ShowDialog();
+            form.Dispose();
+            if (result != DialogResult.OK)
                 return false;
 
-            form.Dispose();
             unit.AttachChart.SetAllMasterShape(tempUnit.AttachChart.GetAllMasterPageShape());
             unit.AttachChart.RefreshChartData();
 
@@ -209,7 +210,10 @@ namespace TeldaRex.Chart.XYChart
             // chart, and the method returns true only when the dialog ends with OK.
             DepthV10Form form = new DepthV10Form(depthUnit as DepthUnit);
             form.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
-            if (form.ShowDialog() != DialogResult.OK)
+            DialogResult result = form.ShowDialog();
+            form.ApplyParamEvent -= new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
+            form.Dispose();
+            if (result != DialogResult.OK)
                 return false;
 
             return true;
@@ -383,9 +387,9 @@ namespace TeldaRex.Chart.XYChart
                 // name starts at index 0.
                 int lastPointIndex = m_templatePath.LastIndexOf('.');
                 int lastSlashIndex = m_templatePath.LastIndexOf('\\');
-                // A path without any dot clears the name and returns false before the data-source
+                // A file name without any dot clears the name and returns false before the data-source
                 // panel is refreshed.
-                if (lastPointIndex < 0)
+                if (lastPointIndex < 0 || lastPointIndex < lastSlashIndex)
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
