@@ -103,10 +103,10 @@ namespace TeldaRex.Chart.XYChart
 
             BaseUnit copy = selUnit.Copy();
             BaseBGEditForm editForm = new BaseBGEditForm(copy);
-            if (editForm.ShowDialog() != DialogResult.OK)
-                return false;
-
+            DialogResult result = editForm.ShowDialog();
             editForm.Dispose();
+            if (result != DialogResult.OK)
+                return false;
 
             // On OK only the master page shapes are copied back from the edited copy, and then the
             // real chart is redrawn.
@@ -135,7 +135,9 @@ namespace TeldaRex.Chart.XYChart
                 return false;
             TeldaRex.Form.PropertyForm.RepTimeV10Form repTimeForm = new TeldaRex.Form.PropertyForm.RepTimeV10Form(unit, selUnit);
             repTimeForm.ApplyParamEvent += PropForm_ApplyParamEvent;
-            if (repTimeForm.ShowDialog() != DialogResult.OK)
+            DialogResult result = repTimeForm.ShowDialog();
+            repTimeForm.Dispose();
+            if (result != DialogResult.OK)
                 return false;
             return true;
         }
@@ -309,9 +311,9 @@ namespace TeldaRex.Chart.XYChart
                 // the name starts at index 0.
                 int start = m_templatePath.LastIndexOf('.');
                 int end = m_templatePath.LastIndexOf('\\');
-                // A path with no dot counts as having no active template, so the name is cleared
+                // A file name with no dot counts as having no active template, so the name is cleared
                 // and the data-source refresh is skipped.
-                if (start < 0)
+                if (start < 0 || start < end)
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
