@@ -82,8 +82,8 @@ namespace TeldaRex.Chart.XYChart
                 return false;
             }
 
-            SetColorBarForm form = new SetColorBarForm(selUnit, m_dataProxy);
-            if (form.ShowDialog() != DialogResult.OK) return false;
+            using (SetColorBarForm form = new SetColorBarForm(selUnit, m_dataProxy))
+                if (form.ShowDialog() != DialogResult.OK) return false;
 
             return selUnit.RefreshData();
         }
@@ -108,7 +108,7 @@ namespace TeldaRex.Chart.XYChart
             if (selUnit.AttachChart == null) return false;
             BaseUnit tmpUnit = selUnit.Copy();
             BaseBGEditForm bgForm = new BaseBGEditForm(tmpUnit);
-            if (bgForm.ShowDialog() != DialogResult.OK) return false;
+            if (bgForm.ShowDialog() != DialogResult.OK) { bgForm.Dispose(); return false; }
 
             bgForm.Dispose();
             selUnit.AttachChart.SetAllMasterShape(tmpUnit.AttachChart.GetAllMasterPageShape());
@@ -202,7 +202,10 @@ namespace TeldaRex.Chart.XYChart
             // Apply inside the dialog refreshes the chart while the dialog is still open, and OK
             // returns true with no further refresh here.
             form.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
-            if (form.ShowDialog() != DialogResult.OK) return false;
+            DialogResult dlgResult = form.ShowDialog();
+            form.ApplyParamEvent -= new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
+            form.Dispose();
+            if (dlgResult != DialogResult.OK) return false;
 
             return true;
         }
@@ -321,7 +324,7 @@ namespace TeldaRex.Chart.XYChart
             {
                 int idxPoint = m_templatePath.LastIndexOf('.');
                 int idxFlash = m_templatePath.LastIndexOf('\\');
-                if (idxPoint < 0)
+                if (idxPoint < 0 || idxPoint < idxFlash)
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
