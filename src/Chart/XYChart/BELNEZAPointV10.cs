@@ -122,7 +122,9 @@ namespace TeldaRex.Chart.XYChart
             }
 
             SetColorBarForm form = new SetColorBarForm(eponit, m_dataProxy);
-            if (form.ShowDialog() != DialogResult.OK)
+            DialogResult result = form.ShowDialog();
+            form.Dispose();
+            if (result != DialogResult.OK)
                 return false;
 
             return eponit.RefreshData();
@@ -157,7 +159,10 @@ namespace TeldaRex.Chart.XYChart
             BaseBGEditForm bgEditForm = new BaseBGEditForm(copyUnit);
 
             if (bgEditForm.ShowDialog() != DialogResult.OK)
+            {
+                bgEditForm.Dispose();
                 return false;
+            }
 
             bgEditForm.Dispose();
 
@@ -252,7 +257,10 @@ namespace TeldaRex.Chart.XYChart
             // While the dialog is open, every apply from the form re-renders the chart through
             // PropForm_ApplyParamEvent.
             form.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
-            if (form.ShowDialog() != DialogResult.OK)
+            DialogResult result = form.ShowDialog();
+            form.ApplyParamEvent -= new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
+            form.Dispose();
+            if (result != DialogResult.OK)
                 return false;
 
             return true;
@@ -386,7 +394,7 @@ namespace TeldaRex.Chart.XYChart
             {
                 int dotIndex = m_templatePath.LastIndexOf('.');
                 int slashIndex = m_templatePath.LastIndexOf('\\');
-                if (dotIndex < 0)
+                if (dotIndex < 0 || dotIndex < slashIndex)
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
