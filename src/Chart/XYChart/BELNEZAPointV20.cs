@@ -61,7 +61,10 @@ namespace TeldaRex.Chart.XYChart
             // The dialog edits the copy, so pressing Cancel leaves the selected plot unchanged.
             Form.BaseBGEditForm bgEditForm = new Form.BaseBGEditForm(copiedUint);
             if (bgEditForm.ShowDialog() != DialogResult.OK)
+            {
+                bgEditForm.Dispose();
                 return false;
+            }
 
             bgEditForm.Dispose();
 
@@ -112,8 +115,12 @@ namespace TeldaRex.Chart.XYChart
             PropForm.ApplyParamEvent += new Form.PropertyForm.BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
 
             if (PropForm.ShowDialog() != DialogResult.OK)
+            {
+                PropForm.Dispose();
                 return false;
+            }
 
+            PropForm.Dispose();
             return true;
         }
 
@@ -248,8 +255,8 @@ namespace TeldaRex.Chart.XYChart
                 // 0.
                 int dotIndex = m_templatePath.LastIndexOf('.');
                 int slashIndex = m_templatePath.LastIndexOf('\\');
-                // A path without a dot clears the name and returns before the picker is refreshed.
-                if (dotIndex < 0)    //非模板情况；
+                // A file name without a dot clears the name and returns before the picker is refreshed.
+                if (dotIndex < 0 || dotIndex < slashIndex)    //非模板情况；
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
