@@ -97,9 +97,10 @@ namespace TeldaRex.Chart.XYChart
             BaseUnit cloneUnit = unit.Copy();
 
             BaseBGEditForm editForm = new BaseBGEditForm(cloneUnit);
-            if (editForm.ShowDialog() == DialogResult.OK)
+            DialogResult editResult = editForm.ShowDialog();
+            editForm.Dispose();
+            if (editResult == DialogResult.OK)
             {
-                editForm.Dispose();
                 // Only the master-page shapes are carried back from the edited copy, and the live
                 // chart is then redrawn; the copy and its other changes are dropped.
                 unit.AttachChart.SetAllMasterShape(cloneUnit.AttachChart.GetAllMasterPageShape());
@@ -192,7 +193,10 @@ namespace TeldaRex.Chart.XYChart
             // selected chart, so OK needs no further work here.
             propForm.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
 
-            if (propForm.ShowDialog() == DialogResult.OK)
+            DialogResult propResult = propForm.ShowDialog();
+            propForm.ApplyParamEvent -= new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
+            propForm.Dispose();
+            if (propResult == DialogResult.OK)
             {
 
                 return true;
@@ -338,9 +342,9 @@ namespace TeldaRex.Chart.XYChart
                 int index1 = m_templatePath.LastIndexOf('.');
                 int index2 = m_templatePath.LastIndexOf('\\');
 
-                // A path with no dot clears the title and returns false without refreshing the
+                // A file name with no dot clears the title and returns false without refreshing the
                 // data source.
-                if (index1 < 0)
+                if (index1 < 0 || index1 < index2)
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
