@@ -224,10 +224,12 @@ namespace TeldaRex.Chart.XYChart
 			// The last two arguments are always opposite: IsXAxisValue and its negation. The
 			// handler is attached before ShowDialog so that applying inside the dialog refreshes
 			// the plot. The return value reflects only whether the dialog closed with OK.
-			StackBarForm frm = new StackBarForm(sUnit, sUnit.IsXAxisValue, !sUnit.IsXAxisValue);
-			frm.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
-			if (frm.ShowDialog() != DialogResult.OK)
-				return false;
+			using (StackBarForm frm = new StackBarForm(sUnit, sUnit.IsXAxisValue, !sUnit.IsXAxisValue))
+			{
+				frm.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
+				if (frm.ShowDialog() != DialogResult.OK)
+					return false;
+			}
 			return true;
 		}
 
