@@ -69,11 +69,13 @@ namespace TeldaRex.Chart.XYChart
 
 
             // The two axis flags are always opposite, driven by the unit's IsXAxisValue.
-            XYChartForm fm = new XYChartForm(unit, unit.IsXAxisValue, !unit.IsXAxisValue, false);
+            using (XYChartForm fm = new XYChartForm(unit, unit.IsXAxisValue, !unit.IsXAxisValue, false))
+            {
             // Edits from the form are applied through PropForm_ApplyParamEvent, not through the
             // dialog result.
             fm.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
             if (DialogResult.OK != fm.ShowDialog()) return false;
+            }
             return true;
         }
 
