@@ -139,7 +139,9 @@ namespace TeldaRex.Chart.XYChart
             frm.ApplyParamEvent += new Form.PropertyForm.BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
             // The result reflects only whether the dialog closed with OK, not whether any apply
             // happened while it was open.
-            if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            System.Windows.Forms.DialogResult result = frm.ShowDialog();
+            frm.Dispose();
+            if (result != System.Windows.Forms.DialogResult.OK)
                 return false;
 
             return true;
