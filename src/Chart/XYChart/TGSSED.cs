@@ -75,9 +75,10 @@ namespace TeldaRex.Chart.XYChart
             // The dialog edits a copy, so cancelling leaves the live plot untouched.
             BaseUnit cloneUnit = unit.Copy();
             BaseBGEditForm frm = new BaseBGEditForm(cloneUnit);
-            if (frm.ShowDialog() != DialogResult.OK)
-                return false;
+            DialogResult bgResult = frm.ShowDialog();
             frm.Dispose();
+            if (bgResult != DialogResult.OK)
+                return false;
 
             //apply modify
             unit.AttachChart.SetAllMasterShape(cloneUnit.AttachChart.GetAllMasterPageShape());
@@ -109,7 +110,9 @@ namespace TeldaRex.Chart.XYChart
             // PropForm_ApplyParamEvent, which refreshes every plot in the chain.
             RepTimeV10FormEx repFrm = new RepTimeV10FormEx(vUnit, unit);
             repFrm.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
-            if (repFrm.ShowDialog() != DialogResult.OK)
+            DialogResult repResult = repFrm.ShowDialog();
+            repFrm.Dispose();
+            if (repResult != DialogResult.OK)
                 return false;
             return true;
         }
@@ -240,9 +243,9 @@ namespace TeldaRex.Chart.XYChart
                 // the name starts at 0.
                 int ind1 = m_templatePath.LastIndexOf('.');
                 int ind2 = m_templatePath.LastIndexOf('\\');
-                // A path with no dot clears the shown name and returns early, so the data-source
+                // A file name with no dot clears the shown name and returns early, so the data-source
                 // picker is not refreshed.
-                if (ind1 < 0)
+                if (ind1 < 0 || ind1 < ind2)
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
