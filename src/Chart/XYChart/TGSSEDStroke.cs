@@ -85,9 +85,10 @@ namespace TeldaRex.Chart.XYChart
             // are the copy's master shapes moved back and the chart redrawn.
             BaseUnit copyUnit = activeUnit.Copy();
             Form.BaseBGEditForm bgForm = new Form.BaseBGEditForm(copyUnit);
-            if (DialogResult.OK != bgForm.ShowDialog())
-                return false;
+            DialogResult bgResult = bgForm.ShowDialog();
             bgForm.Dispose();
+            if (DialogResult.OK != bgResult)
+                return false;
             activeUnit.AttachChart.SetAllMasterShape(copyUnit.AttachChart.GetAllMasterPageShape());
             activeUnit.AttachChart.RefreshChartData();
             return true;
@@ -114,7 +115,10 @@ namespace TeldaRex.Chart.XYChart
             Form.PropertyForm.SEDStrokeV10Form vForm = new Form.PropertyForm.SEDStrokeV10Form(sedStrokeUnit, activeUnit);
             vForm.ApplyParamEvent += PropForm_ApplyParamEvent;
 
-            if (DialogResult.OK != vForm.ShowDialog())
+            DialogResult vResult = vForm.ShowDialog();
+            vForm.ApplyParamEvent -= PropForm_ApplyParamEvent;
+            vForm.Dispose();
+            if (DialogResult.OK != vResult)
                 return false;
             return true;
         }
@@ -225,9 +229,9 @@ namespace TeldaRex.Chart.XYChart
                 // With no backslash, split is -1 and the name starts at index 0.
                 int dot = m_templatePath.LastIndexOf('.');
                 int split = m_templatePath.LastIndexOf('\\');
-                // A path without an extension clears the shown name and returns before the
+                // A file name without an extension clears the shown name and returns before the
                 // data-source panel is refreshed.
-                if (dot < 0)
+                if (dot < 0 || dot < split)
                 {
                     m_ucSelTemplate.UpdateActiveTemplateName("");
                     return false;
