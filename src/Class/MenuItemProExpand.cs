@@ -38,6 +38,7 @@ namespace TeldaRex.Class
             xmlDoc.XmlResolver = null;
             if (!File.Exists(filePath))
             {
+                xmlDoc = null;
                 return false;
             }
             try
