@@ -64,7 +64,7 @@ namespace TeldaRex.Class
         public override BaseLayer Clone()
         {
             ConclusionLayer nSample = new ConclusionLayer();
-
+            nSample.CopyValue(this);
             return nSample;
         }
 
@@ -212,6 +212,9 @@ namespace TeldaRex.Class
                 var.Copy(v.Value);
                 this.VariableList.Add(v.Key, var);
             }
+            this.LabelList.Clear();
+            foreach (Label srcLabel in source.LabelList)
+                this.LabelList.Add(new Label { Caption = srcLabel.Caption, X = srcLabel.X, Y = srcLabel.Y });
             return true;
         }
 
