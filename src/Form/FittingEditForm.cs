@@ -124,12 +124,14 @@ namespace TeldaRex.Form
 
             float deltaX = 0;
             float deltaY = 0;
-            Font font = new Font("微软雅黑",10,FontStyle.Bold);
-            Brush brush = new SolidBrush(Color.Black);
-            SizeF textSize = e.Graphics.MeasureString(text, font);
-            float x = (panelControlView.Width - textSize.Width) / 2 + deltaX;
-            float y = (panelControlView.Height - textSize.Height) / 2 + deltaY;
-            e.Graphics.DrawString(text, font, brush, x, y);
+            using (Font font = new Font("微软雅黑",10,FontStyle.Bold))
+            using (Brush brush = new SolidBrush(Color.Black))
+            {
+                SizeF textSize = e.Graphics.MeasureString(text, font);
+                float x = (panelControlView.Width - textSize.Width) / 2 + deltaX;
+                float y = (panelControlView.Height - textSize.Height) / 2 + deltaY;
+                e.Graphics.DrawString(text, font, brush, x, y);
+            }
         }
 
         public string GetFittingText(string fittingName, string formula, string R2)
