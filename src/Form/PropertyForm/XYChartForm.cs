@@ -427,21 +427,21 @@ namespace TeldaRex.Form.PropertyForm
             {
                 if (xAxisIsValList[i])
                 {
-                    ModSetBasAxsNum axsNum = new ModSetBasAxsNum(true, -1);
+                    ModSetBasAxsNum axsNum = new ModSetBasAxsNum(true, i - 1);
                     axsNum.SetAutoVisible(xAxisIsAutoRangeList[i]);
                     m_ucXAxisList.Add(axsNum);
                 }
-                else m_ucXAxisList.Add(new ModSetBasAxsTxt(true, -1));
+                else m_ucXAxisList.Add(new ModSetBasAxsTxt(true, i - 1));
             }
             for (int i = 0; i < yAxisIsValList.Count && i < yAxisIsAutoRangeList.Count; i++)
             {
                 if (yAxisIsValList[i])
                 {
-                    ModSetBasAxsNum axsNum = new ModSetBasAxsNum(false, -1);
+                    ModSetBasAxsNum axsNum = new ModSetBasAxsNum(false, i - 1);
                     axsNum.SetAutoVisible(yAxisIsAutoRangeList[i]);
                     m_ucYAxisList.Add(axsNum);
                 }
-                else m_ucYAxisList.Add(new ModSetBasAxsTxt(false, -1));
+                else m_ucYAxisList.Add(new ModSetBasAxsTxt(false, i - 1));
             }
 
             SetAttachChart(baseChart);
