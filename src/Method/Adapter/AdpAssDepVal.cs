@@ -144,6 +144,10 @@ namespace TeldaRex.Method.Adapter
 			var newAdp = new AdpAssDepVal(this.IsXValueAxis);
 			newAdp.OutMaxValue = this.OutMaxValue;
 			newAdp.OutMinValue = this.OutMinValue;
+			newAdp.OutMaxDepth = this.OutMaxDepth;
+			newAdp.OutMinDepth = this.OutMinDepth;
+			newAdp.LimitMaxDepth = this.LimitMaxDepth;
+			newAdp.LimitMinDepth = this.LimitMinDepth;
 			return newAdp;
 		}
 
