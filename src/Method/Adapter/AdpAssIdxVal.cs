@@ -67,7 +67,7 @@ namespace TeldaRex.Method.Adapter
                 {
                     jItem.WellName = jItem.WellName = item.WellCode;
                     double val = proxy.GetRapValueByIndex(item.TopDepth, item.BottomDepth, jItem, readMode);
-                    if (double.IsNaN(val) || unVaildList.Contains(val)) continue;
+                    if (double.IsNaN(val) || unVaildList.Contains(val)) { indexVal += this.IndexInterval; continue; }
                     if (this.IsValXAxis) resultSet.Values.Add(new DataValue((item.TopDepth + item.BottomDepth) / 2,
                         (item.BottomDepth - item.TopDepth) / 2, val, indexVal, item, jItem, null));
                     else resultSet.Values.Add(new DataValue((item.TopDepth + item.BottomDepth) / 2,
@@ -170,7 +170,7 @@ namespace TeldaRex.Method.Adapter
                 {
                     item.WellName = item.WellName = jItem.WellCode;
                     double val = proxy.GetRapValueByIndex(jItem.TopDepth, jItem.BottomDepth, item, readMode);
-                    if (double.IsNaN(val) || unVaildList.Contains(val)) continue;
+                    if (double.IsNaN(val) || unVaildList.Contains(val)) { indexVal += this.IndexInterval; continue; }
                     if (this.IsValXAxis) set.Values.Add(new DataValue((jItem.TopDepth + jItem.BottomDepth) / 2,
                         (jItem.BottomDepth - jItem.TopDepth) / 2, val, indexVal, jItem, item, null));
                     else set.Values.Add(new DataValue((jItem.TopDepth + jItem.BottomDepth) / 2,
