@@ -116,6 +116,7 @@ namespace TeldaRex.Method.Adapter
 								yIndex: null));
 						}
 					}
+					break;//数据按井获取，每口井只装配一次
 				}
 			}
 			return true;
