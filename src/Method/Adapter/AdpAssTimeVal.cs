@@ -125,6 +125,7 @@ namespace TeldaRex.Method.Adapter
 								yIndex: null));
 						}
 					}
+					break;
 				}
 			}
 			return true;
