@@ -60,6 +60,7 @@ namespace TeldaRex.Method.Adapter
                     }
                     if (!NewGrpNameMap.ContainsKey(txtVal))
                     {
+                        while (this.NewGrpNameMap.ContainsValue("组" + index)) index++;
                         this.NewGrpNameMap.Add(txtVal, "组" + index);
                         index++;
                     }
@@ -91,7 +92,7 @@ namespace TeldaRex.Method.Adapter
         #endregion
         public override Interface.IAdapter Copy()
         {
-            AdpDivAxs adapter = new AdpDivAxs(this.NewGrpNameMap, this.IsTranXAxis, this.StartIndex,
+            AdpDivAxs adapter = new AdpDivAxs(this.NewGrpNameMap == null ? null : new Dictionary<double, string>(this.NewGrpNameMap), this.IsTranXAxis, this.StartIndex,
                 this.IndexInterval);
             return adapter;
         } 
