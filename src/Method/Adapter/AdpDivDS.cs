@@ -52,6 +52,7 @@ namespace TeldaRex.Method.Adapter
        public override IAdapter Copy()
         {
       AdpDivDS divider=new AdpDivDS ();
+      divider.IsAutoName = IsAutoName;
             return divider;
         }
     }
