@@ -72,6 +72,8 @@ namespace TeldaRex.Mod
         public bool RefreshAxisIndexTree(List<string> selWellCodeList)
         {
             this.treeAxisIndex.BeginUpdate();
+            try
+            {
             this.treeAxisIndex.ClearNodes();
 
             Dictionary<string, string> aliasAndNameDict =
@@ -124,7 +126,11 @@ namespace TeldaRex.Mod
             }
 
             this.treeAxisIndex.ExpandAll();
-            this.treeAxisIndex.EndUpdate();
+            }
+            finally
+            {
+                this.treeAxisIndex.EndUpdate();
+            }
 
             return true;
         }
@@ -307,7 +313,9 @@ namespace TeldaRex.Mod
             // 无目标节点,更新
             if (e.DestinationNode == null)
             {
+                this.treeListIdxAxis.SetNodeIndex(e.SourceNode, this.treeListIdxAxis.Nodes.Count - 1);
                 UpdateXAxisFromUI();
+                e.Cancel = true;
             }
             // 若存在目标节点,则交换目标节点和源节点
             else
@@ -372,7 +380,9 @@ namespace TeldaRex.Mod
             // 无目标节点,更新
             if (e.DestinationNode == null)
             {
+                this.treeListValAxis.SetNodeIndex(e.SourceNode, this.treeListValAxis.Nodes.Count - 1);
                 UpdateYAxisFromUI();
+                e.Cancel = true;
             }
             // 若存在目标节点,则交换目标节点和源节点
             else
