@@ -124,6 +124,8 @@ namespace TeldaRex.Mod
 
             //-->0,清空树控件
             treeAxisIndex.BeginUpdate();
+            try
+            {
             treeAxisIndex.ClearNodes();
 
             Dictionary<string, string> tableKeyValue = new Dictionary<string, string>();
@@ -181,7 +183,11 @@ namespace TeldaRex.Mod
                 }
             }
             treeAxisIndex.ExpandAll();
-            treeAxisIndex.EndUpdate();
+            }
+            finally
+            {
+                treeAxisIndex.EndUpdate();
+            }
             return true;
 
         }
@@ -206,10 +212,8 @@ namespace TeldaRex.Mod
                 int i = 0;
                 foreach (KeyValuePair<string, List<double>> pair in m_attachUnit.StandardLine)
                 {
-                    if (pair.Value.Count <= count)
-                        continue;
-
-                    point[4 + i] = pair.Value[count];
+                    if (pair.Value.Count > count)
+                        point[4 + i] = pair.Value[count];
                     i++;
                 }
                 count += 1;
