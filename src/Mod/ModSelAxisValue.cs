@@ -54,6 +54,8 @@ namespace TeldaRex.Mod
         public bool RefreshAxisIndexTree(List<string> selWellCodeList)
         {
             treeAxisIndex.BeginUpdate();
+            try
+            {
             treeAxisIndex.ClearNodes();
 
             //曲线表别名、名称对应字典
@@ -93,7 +95,11 @@ namespace TeldaRex.Mod
                 }
             }
             treeAxisIndex.ExpandAll();
-            treeAxisIndex.EndUpdate();
+            }
+            finally
+            {
+                treeAxisIndex.EndUpdate();
+            }
             return true;
         }
 
