@@ -121,6 +121,8 @@ namespace TeldaRex.Mod
         public bool RefreshAxisIndexTree(List<string> selWellCodeList)
         {
             treeAxisIndex.BeginUpdate();
+            try
+            {
             treeAxisIndex.ClearNodes();
 
             Dictionary<string, string> dicTableAlias = new Dictionary<string, string>();
@@ -173,7 +175,11 @@ namespace TeldaRex.Mod
             }
 
             treeAxisIndex.ExpandAll();
-            treeAxisIndex.EndUpdate();
+            }
+            finally
+            {
+                treeAxisIndex.EndUpdate();
+            }
             return true;
         }
         
@@ -396,7 +402,9 @@ namespace TeldaRex.Mod
             if (e.DestinationNode == null)
             {
                 //可能有换行符，此时DstNode是null
+                treeListXAxis.SetNodeIndex(e.SourceNode, treeListXAxis.Nodes.Count - 1);
                 UpdateXAxisFromUI();
+                e.Cancel = true;
             }
             else
             {                
@@ -471,7 +479,9 @@ namespace TeldaRex.Mod
             if (e.DestinationNode == null)
             {
                 //可能有换行符，此时DstNode是null
+                treeListYAxis.SetNodeIndex(e.SourceNode, treeListYAxis.Nodes.Count - 1);
                 UpdateYAxisFromUI();
+                e.Cancel = true;
             }
             else
             {
