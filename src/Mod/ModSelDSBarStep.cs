@@ -74,7 +74,9 @@ namespace TeldaRex.Mod
             // 添加任意数据模式到cbxTableName
             cbxTableName.Properties.Items.Add(Environment.RANGE_TABLE_NAME);
             cbxTableName.Properties.Items.AddRange(layerList);
+            m_isRefreshList = true;
             if (cbxTableName.Properties.Items.Count > 0) cbxTableName.SelectedIndex = 0;
+            m_isRefreshList = false;
 
             m_layerClrLib.Open(AppDomain.CurrentDomain.BaseDirectory + @"\Config" + @"\ChartAnalyseModule" + @"\ChartColorLibrary" + @"\LayerClrLib.xml");
 
@@ -249,7 +251,8 @@ namespace TeldaRex.Mod
             {
                 Color color = Environment.EmptyColor;
                 if ((e.CellValue != null) && (e.CellValue != DBNull.Value)) color = Color.FromArgb((Int32)e.CellValue);
-                e.Graphics.FillRectangle(new SolidBrush(color), e.Bounds);
+                using (SolidBrush brush = new SolidBrush(color))
+                    e.Graphics.FillRectangle(brush, e.Bounds);
                 e.Handled = true;
             }
         }
@@ -351,10 +354,10 @@ namespace TeldaRex.Mod
 
             if (OnLayerValueChangedEvent != null)
                 OnLayerValueChangedEvent(guidID
-                              , Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth))
-                              , Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth))
+                              , Convert.IsDBNull(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth)) ? 0 : Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth))
+                              , Convert.IsDBNull(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth)) ? 0 : Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth))
                               , gridViewLayer.GetRowCellValue(e.RowHandle, gridColConclution).ToString()
-                              , Color.FromArgb(Convert.ToInt32(gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor))));
+                              , Convert.IsDBNull(gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor)) ? Environment.EmptyColor : Color.FromArgb(Convert.ToInt32(gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor))));
 
             int sourceIdx = gridViewLayer.GetDataSourceRowIndex(e.RowHandle);
 
@@ -378,13 +381,17 @@ namespace TeldaRex.Mod
             if (gridViewEditor.Column == gridColTopDepth)
             {
                 double newTopDepth = Convert.ToDouble(e.Value);
-                double bottomDepth = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth));
+                object bottomValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth);
+                if (bottomValue == DBNull.Value) return;
+                double bottomDepth = Convert.ToDouble(bottomValue);
 
                 if (newTopDepth < bottomDepth) return;
             }
             else if (gridViewEditor.Column == gridColBottomDepth)
             {
-                double topDepth = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth));
+                object topValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth);
+                if (topValue == DBNull.Value) return;
+                double topDepth = Convert.ToDouble(topValue);
                 double newBottomDepth = Convert.ToDouble(e.Value);
 
                 if (topDepth < newBottomDepth) return;
@@ -595,6 +602,7 @@ namespace TeldaRex.Mod
             // 临时修改相关列名，取数据
             if (cbxTableName.SelectedItem == null) return;
             LayerItem layerItem = cbxTableName.SelectedItem as LayerItem;
+            if (layerItem == null) return;
 
             Dictionary<string, DataTable> allLayerCol = GetAllLayerData(layerItem.LayerTableName);
 
@@ -616,6 +624,23 @@ namespace TeldaRex.Mod
             // 重新修正列名
             gridColColor.FieldName = layerItem.ColorCol;
             gridColConclution.FieldName = layerItem.LayerNameCol;
+
+            if (m_attachTable != null)
+            {
+                if (!m_attachTable.Columns.Contains(gridColColor.FieldName))
+                {
+                    m_attachTable.Columns.Add(gridColColor.FieldName, typeof(Int32));
+                    for (int i = 0; i < m_attachTable.Rows.Count; i++) // 颜色
+                        m_attachTable.Rows[i][gridColColor.FieldName] = (Int32)m_layerClrLib.GetColorByIndex(i).ToArgb();
+                }
+
+                if (!m_attachTable.Columns.Contains(gridColConclution.FieldName))
+                {
+                    m_attachTable.Columns.Add(gridColConclution.FieldName, typeof(String));
+                    for (int i = 0; i < m_attachTable.Rows.Count; i++) // 层名
+                        m_attachTable.Rows[i][gridColConclution.FieldName] = "无结论";
+                }
+            }
 
             this.gridCtrlLayer.DataSource = m_attachTable;
             this.gridCtrlLayer.RefreshDataSource();
