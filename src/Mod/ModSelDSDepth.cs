@@ -61,8 +61,10 @@ namespace TeldaRex.Mod
             cbxTableName.Properties.Items.Add(WELL_LIST);
             cbxTableName.Properties.Items.Add(Constant.Environment.RANGE_TABLE_NAME);
             cbxTableName.Properties.Items.AddRange(layerList);
+            m_isRefreshList = true;
             if (cbxTableName.Properties.Items.Count > 0)
                 cbxTableName.SelectedIndex = 0;
+            m_isRefreshList = false;
 
             m_layerClrLib.Open(AppDomain.CurrentDomain.BaseDirectory + System.IO.Path.DirectorySeparatorChar + "Config"
                 + System.IO.Path.DirectorySeparatorChar + "ChartAnalyseModule"
@@ -148,6 +150,7 @@ namespace TeldaRex.Mod
                 List<DotNetBaseUI.BaseLayer> layers = new List<DotNetBaseUI.BaseLayer>(layerList);
                 cbxTableName.SelectedItem = Constant.Environment.RANGE_TABLE_NAME;
                 m_ucRange.UpdateUnitToUI(layers);
+                m_isRefreshGriding = false;
                 return true;
             }
             else
@@ -228,7 +231,8 @@ namespace TeldaRex.Mod
                 Color drawColor = Constant.Environment.EmptyColor;
                 if (e.CellValue != null && !e.CellValue.Equals(DBNull.Value))
                     drawColor = Color.FromArgb((int)e.CellValue);
-                e.Graphics.FillRectangle(new SolidBrush(drawColor), e.Bounds);
+                using (SolidBrush drawBrush = new SolidBrush(drawColor))
+                    e.Graphics.FillRectangle(drawBrush, e.Bounds);
                 e.Handled = true;                
             }
         }
@@ -338,10 +342,13 @@ namespace TeldaRex.Mod
             rangeList.updateData(guid, obj);
 
             if (OnLayerValueChangedEvent != null)
-                OnLayerValueChangedEvent(guid, Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth)),
-                    Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth)),
+            {
+                object clrVal = gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor);
+                OnLayerValueChangedEvent(guid, Convert.IsDBNull(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth)) ? 0 : Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth)),
+                    Convert.IsDBNull(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth)) ? 0 : Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth)),
                     gridViewLayer.GetRowCellValue(e.RowHandle, gridColConclution).ToString(),
-                    Color.FromArgb(Convert.ToInt32(gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor))));
+                    (clrVal == null || Convert.IsDBNull(clrVal)) ? Constant.Environment.EmptyColor : Color.FromArgb(Convert.ToInt32(clrVal)));
+            }
 
             int cnt = gridViewLayer.GetDataSourceRowIndex(e.RowHandle);
             if (e.Column == gridColColor && !isColorExist)
@@ -368,8 +375,10 @@ namespace TeldaRex.Mod
                 double topDep;
                 double botDep;
                 topDep = Convert.ToDouble(e.Value);
-                botDep = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle,
-                    gridColBottomDepth));
+                object botVal = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle,
+                    gridColBottomDepth);
+                if (botVal == DBNull.Value) return;
+                botDep = Convert.ToDouble(botVal);
                 if (topDep < botDep) return;
             }
             else if (val.Column == gridColBottomDepth)
@@ -377,8 +386,10 @@ namespace TeldaRex.Mod
                 double topDep;
                 double botDep;
                 botDep = Convert.ToDouble(e.Value);
-                topDep = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle,
-                    gridColTopDepth));
+                object topVal = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle,
+                    gridColTopDepth);
+                if (topVal == DBNull.Value) return;
+                topDep = Convert.ToDouble(topVal);
                 if (topDep < botDep) return;
             }
             else return;
@@ -565,6 +576,23 @@ namespace TeldaRex.Mod
 
             gridColColor.FieldName = layerItem.ColorCol;
             gridColConclution.FieldName = layerItem.LayerNameCol;
+
+            if (m_attachTable != null)
+            {
+                if (!m_attachTable.Columns.Contains(gridColColor.FieldName))
+                {
+                    m_attachTable.Columns.Add(gridColColor.FieldName, typeof(int));
+                    for (int i = 0; i < m_attachTable.Rows.Count; i++)
+                        m_attachTable.Rows[i][gridColColor.FieldName] = m_layerClrLib.GetColorByIndex(i).ToArgb();
+                }
+
+                if (!m_attachTable.Columns.Contains(gridColConclution.FieldName))
+                {
+                    m_attachTable.Columns.Add(gridColConclution.FieldName, typeof(string));
+                    for (int i = 0; i < m_attachTable.Rows.Count; i++)
+                        m_attachTable.Rows[i][gridColConclution.FieldName] = "无结论";
+                }
+            }
 
             gridCtrlLayer.DataSource = m_attachTable;
             gridCtrlLayer.RefreshDataSource();
