@@ -70,6 +70,9 @@ namespace TeldaRex.Mod {
 			cbxTableName.Properties.Items.Add(WELL_LIST);	
 			cbxTableName.Properties.Items.Add(Environment.RANGE_TABLE_NAME);
 			cbxTableName.Properties.Items.AddRange(layerList);
+			if (m_attachUnit.DataSource == null)
+				m_attachUnit.DataSource = new List<BaseLayer>();
+			List<BaseLayer> initLayers = new List<BaseLayer>(m_attachUnit.DataSource);
 			if (cbxTableName.Properties.Items.Count > 0)
 				cbxTableName.SelectedIndex = 0;
 			//读入颜色库
@@ -85,7 +88,9 @@ namespace TeldaRex.Mod {
 			else
 				cbxIndexAxis.SelectedIndex = 0;
 			//该语句约束了这个函数必须最后调用
-			SetLayerCheckState(m_attachUnit.DataSource);
+			SetLayerCheckState(initLayers);
+			m_attachUnit.DataSource.Clear();
+			m_attachUnit.DataSource.AddRange(initLayers);
 		}
 		/// <summary>
 		/// 通过附加单元刷新界面
@@ -227,7 +232,8 @@ namespace TeldaRex.Mod {
 				Color clr = Environment.EmptyColor;
 				if (e.CellValue != null && e.CellValue != DBNull.Value)
 					clr = Color.FromArgb((int)e.CellValue);
-				e.Graphics.FillRectangle(new System.Drawing.SolidBrush(clr), e.Bounds);
+				using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(clr))
+					e.Graphics.FillRectangle(brush, e.Bounds);
 				e.Handled = true;
 			}
 		}
@@ -319,10 +325,10 @@ namespace TeldaRex.Mod {
 			//传出更新事件
 			if (OnLayerValueChangedEvent != null)
 				OnLayerValueChangedEvent(guid,
-										  Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth)),
-										  Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth)),
+										  ToDoubleOrZero(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth)),
+										  ToDoubleOrZero(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth)),
 										  gridViewLayer.GetRowCellValue(e.RowHandle, gridColConclution).ToString(),
-										  Color.FromArgb(Convert.ToInt32(gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor))));
+										  ToColorOrEmpty(gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor)));
 			//同步backtableColor
 			int iDataRowIndex = gridViewLayer.GetDataSourceRowIndex(e.RowHandle);
 			if (e.Column == gridColColor && !bIsHaveClr && e.Value != null)
@@ -330,6 +336,16 @@ namespace TeldaRex.Mod {
 			if (e.Column == gridColConclution && !bIsHaveConlution && e.Value != null)
 				m_attachTable.Rows[iDataRowIndex][gridColConclution.FieldName] = e.Value;
 			m_proxy.SaveRangeList(strWell, layerItem.LayerTableName); //立即保存
+		}
+		private static double ToDoubleOrZero(object value) {
+			if (value == null || value == DBNull.Value)
+				return 0.0;
+			return Convert.ToDouble(value);
+		}
+		private static Color ToColorOrEmpty(object value) {
+			if (value == null || value == DBNull.Value)
+				return Environment.EmptyColor;
+			return Color.FromArgb(Convert.ToInt32(value));
 		}
 		/// <summary>
 		/// 顶深/底深编辑验证
@@ -340,11 +356,17 @@ namespace TeldaRex.Mod {
 				return;
 			if (eff.Column == gridColTopDepth) {
 				double value = Convert.ToDouble(e.Value);
-				double dLastValue = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth));
+				object lastValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth);
+				if (lastValue == DBNull.Value)
+					return;
+				double dLastValue = Convert.ToDouble(lastValue);
 				if (value < dLastValue)
 					return;				
 			} else if (eff.Column == gridColBottomDepth){
-				double dLastValue = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth));
+				object lastValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth);
+				if (lastValue == DBNull.Value)
+					return;
+				double dLastValue = Convert.ToDouble(lastValue);
 				double value = Convert.ToDouble(e.Value);			
 				if (dLastValue < value)
 					return;
@@ -494,6 +516,18 @@ namespace TeldaRex.Mod {
 			//确定颜色表名和结论表名
 			gridColColor.FieldName = layerItem.ColorCol;
 			gridColConclution.FieldName = layerItem.LayerNameCol;
+			if (m_attachTable != null) {
+				bool bIsHaveClr = m_attachTable.Columns.Contains(gridColColor.FieldName);
+				bool bIsHaveConclution = m_attachTable.Columns.Contains(gridColConclution.FieldName);
+				if (!bIsHaveClr)	//原始层数据没有颜色信息，额外添加backTableClr列
+					m_attachTable.Columns.Add(gridColColor.FieldName, typeof(int));
+				if (!bIsHaveConclution)//原始层数据没有结论信息，额外添加backTableConclution列
+					m_attachTable.Columns.Add(gridColConclution.FieldName, typeof(string));
+				for (int i = 0; i < m_attachTable.Rows.Count && !bIsHaveClr; i++)
+					m_attachTable.Rows[i][gridColColor.FieldName] = m_layerClrLib.GetColorByIndex(i).ToArgb();
+				for (int i = 0; i < m_attachTable.Rows.Count && !bIsHaveConclution; i++)
+					m_attachTable.Rows[i][gridColConclution.FieldName] = "无结论";
+			}
 			gridCtrlLayer.DataSource = m_attachTable;
 			gridCtrlLayer.RefreshDataSource();
 			m_isRefreshGriding = false;
