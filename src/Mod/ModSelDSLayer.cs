@@ -43,8 +43,14 @@ namespace TeldaRex.Mod
 
             this.cbxTableName.Properties.Items.Add(Environment.RANGE_TABLE_NAME);
             this.cbxTableName.Properties.Items.AddRange(layerList);
+            List<BaseLayer> prevLayers = attachUnit.DataSource == null ? null : new List<BaseLayer>(attachUnit.DataSource);
             if (this.cbxTableName.Properties.Items.Count > 0)
                 this.cbxTableName.SelectedIndex = 0;
+            if (prevLayers != null && this.m_attachUnit.DataSource != null)
+            {
+                this.m_attachUnit.DataSource.Clear();
+                this.m_attachUnit.DataSource.AddRange(prevLayers);
+            }
 
             this.m_layerClrLib.Open(AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar + "Config" + Path.DirectorySeparatorChar + "ChartAnalyseModule" + Path.DirectorySeparatorChar + "ChartColorLibrary" + Path.DirectorySeparatorChar + "LayerClrLib.xml");
             if (this.m_layerClrLib.ColorGroup.Count > 1)
@@ -218,7 +224,8 @@ namespace TeldaRex.Mod
                 Color clr = Environment.EmptyColor;
                 if (e.CellValue != null && e.CellValue != DBNull.Value)
                     clr = Color.FromArgb((int)e.CellValue);
-                e.Graphics.FillRectangle(new SolidBrush(clr), e.Bounds);
+                using (SolidBrush brush = new SolidBrush(clr))
+                    e.Graphics.FillRectangle(brush, e.Bounds);
                 e.Handled = true;
             }
         }
@@ -338,7 +345,12 @@ namespace TeldaRex.Mod
             range.updateData(id, colVal);
 
             if (OnLayerValueChangedEvent != null)
-                OnLayerValueChangedEvent(id, Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, this.gridColTopDepth)), Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, this.gridColBottomDepth)), gridViewLayer.GetRowCellValue(e.RowHandle, this.gridColConclution).ToString(), Color.FromArgb(Convert.ToInt32(gridViewLayer.GetRowCellValue(e.RowHandle, this.gridColColor))));
+            {
+                object topVal = gridViewLayer.GetRowCellValue(e.RowHandle, this.gridColTopDepth);
+                object bottomVal = gridViewLayer.GetRowCellValue(e.RowHandle, this.gridColBottomDepth);
+                object clrVal = gridViewLayer.GetRowCellValue(e.RowHandle, this.gridColColor);
+                OnLayerValueChangedEvent(id, topVal == DBNull.Value ? 0 : Convert.ToDouble(topVal), bottomVal == DBNull.Value ? 0 : Convert.ToDouble(bottomVal), gridViewLayer.GetRowCellValue(e.RowHandle, this.gridColConclution).ToString(), Color.FromArgb(clrVal == DBNull.Value ? Environment.EmptyColor.ToArgb() : Convert.ToInt32(clrVal)));
+            }
 
             int row = gridViewLayer.GetDataSourceRowIndex(e.RowHandle);
             if (e.Column == gridColColor && !existColor && e.Value != null)
@@ -359,13 +371,19 @@ namespace TeldaRex.Mod
             if (eventArgs.Column == this.gridColTopDepth)
             {
                 double topD = Convert.ToDouble(e.Value);
-                double bottomD = Convert.ToDouble(gridViewLayer.GetRowCellValue(this.gridViewLayer.FocusedRowHandle, this.gridColBottomDepth));
+                object bottomVal = gridViewLayer.GetRowCellValue(this.gridViewLayer.FocusedRowHandle, this.gridColBottomDepth);
+                if (bottomVal == DBNull.Value)
+                    return;
+                double bottomD = Convert.ToDouble(bottomVal);
                 if (topD < bottomD)
                     return;
             }
             else if (eventArgs.Column == this.gridColBottomDepth)
             {
-                double topD = Convert.ToDouble(gridViewLayer.GetRowCellValue(this.gridViewLayer.FocusedRowHandle, this.gridColTopDepth));
+                object topVal = gridViewLayer.GetRowCellValue(this.gridViewLayer.FocusedRowHandle, this.gridColTopDepth);
+                if (topVal == DBNull.Value)
+                    return;
+                double topD = Convert.ToDouble(topVal);
                 double bottomD = Convert.ToDouble(e.Value);
                 if (topD < bottomD)
                     return;
@@ -430,7 +448,10 @@ namespace TeldaRex.Mod
             LayerItem layerItem = this.cbxTableName.SelectedItem as LayerItem;
             if (layerItem == null && this.cbxTableName.SelectedItem.ToString().Equals(Environment.RANGE_TABLE_NAME))
             {
-                this.m_attachUnit.DataSource.Clear();
+                if (this.m_attachUnit.DataSource == null)
+                    this.m_attachUnit.DataSource = new List<BaseLayer>();
+                else
+                    this.m_attachUnit.DataSource.Clear();
                 this.m_ucRange.UpdateUnitToUI();
                 this.m_ucRange.Visible = true;
                 this.gridCtrlLayer.Visible = false;
@@ -536,6 +557,19 @@ namespace TeldaRex.Mod
             }
             gridColColor.FieldName = layerItem.ColorCol;
             gridColConclution.FieldName = layerItem.LayerNameCol;
+            if (this.m_attachTable != null)
+            {
+                bool existColor = this.m_attachTable.Columns.Contains(gridColColor.FieldName);
+                bool exsitConc = this.m_attachTable.Columns.Contains(gridColConclution.FieldName);
+                if (!existColor)
+                    this.m_attachTable.Columns.Add(this.gridColColor.FieldName, typeof(int));
+                if (!exsitConc)
+                    this.m_attachTable.Columns.Add(this.gridColConclution.FieldName, typeof(string));
+                for (int i = 0; i < this.m_attachTable.Rows.Count && !existColor; i++)
+                    this.m_attachTable.Rows[i][this.gridColColor.FieldName] = m_layerClrLib.GetColorByIndex(i).ToArgb();
+                for (int i = 0; i < this.m_attachTable.Rows.Count && !exsitConc; i++)
+                    this.m_attachTable.Rows[i][this.gridColConclution.FieldName] = "无结论";
+            }
             gridCtrlLayer.DataSource = this.m_attachTable;
             gridCtrlLayer.RefreshDataSource();
             this.m_isRefreshGriding = false;
