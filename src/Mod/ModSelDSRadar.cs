@@ -62,7 +62,9 @@ namespace TeldaRex.Mod
 
             cbxTableName.Properties.Items.Add(Environment.RANGE_TABLE_NAME);
             cbxTableName.Properties.Items.AddRange(layerList);
+            List<BaseLayer> prevLayers = attachUnit.DataSource == null ? null : new List<BaseLayer>(attachUnit.DataSource);
             if (cbxTableName.Properties.Items.Count > 0) cbxTableName.SelectedIndex = 0;
+            if (prevLayers != null) m_attachUnit.DataSource.AddRange(prevLayers);
 
             this.m_layerClrLib.Open(AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar
                 + "Config" + Path.DirectorySeparatorChar + "ChartAnalyseModule" + Path.DirectorySeparatorChar
@@ -204,7 +206,8 @@ namespace TeldaRex.Mod
                 if (e.CellValue != null && !e.CellValue.Equals(DBNull.Value))
                     cellColor = Color.FromArgb((int)e.CellValue);
 
-                e.Graphics.FillRectangle(new SolidBrush(cellColor), e.Bounds);
+                using (SolidBrush cellBrush = new SolidBrush(cellColor))
+                    e.Graphics.FillRectangle(cellBrush, e.Bounds);
                 e.Handled = true;
             }
         }
@@ -308,10 +311,11 @@ namespace TeldaRex.Mod
             lrl.updateData(id, upDateData);
 
             if (OnLayerValueChangedEvent != null)
-                OnLayerValueChangedEvent(id, Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth)),
-                    Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth)),
+                OnLayerValueChangedEvent(id, gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth) is DBNull ? 0 : Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth)),
+                    gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth) is DBNull ? 0 : Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth)),
                     gridViewLayer.GetRowCellValue(e.RowHandle, gridColConclution).ToString(),
-                    Color.FromArgb(Convert.ToInt32(gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor))));
+                    gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor) is DBNull ? Environment.EmptyColor
+                        : Color.FromArgb(Convert.ToInt32(gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor))));
 
             int sourceRowIndex = gridViewLayer.GetDataSourceRowIndex(e.RowHandle);
             if (e.Column == gridColColor && !hasColorCol && e.Value != null)
@@ -332,12 +336,16 @@ namespace TeldaRex.Mod
             if (e1.Column == gridColTopDepth)
             {
                 double topDepth = Convert.ToDouble(e.Value);
-                double bottomDepth = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth));
+                object bottomValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth);
+                if (bottomValue == DBNull.Value) return;
+                double bottomDepth = Convert.ToDouble(bottomValue);
                 if (topDepth < bottomDepth) return;
             }
             else if (e1.Column == gridColBottomDepth)
             {
-                double topDepth = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth));
+                object topValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth);
+                if (topValue == DBNull.Value) return;
+                double topDepth = Convert.ToDouble(topValue);
                 double bottomDepth = Convert.ToDouble(e.Value);
                 if (topDepth < bottomDepth) return;
             }
@@ -404,7 +412,10 @@ namespace TeldaRex.Mod
 
             if (li == null && cbxTableName.SelectedItem.ToString().Equals(Environment.RANGE_TABLE_NAME))
             {
-                m_attachUnit.DataSource.Clear();
+                if (m_attachUnit.DataSource == null)
+                    m_attachUnit.DataSource = new List<BaseLayer>();
+                else
+                    m_attachUnit.DataSource.Clear();
                 m_ucRange.UpdateUnitToUI();
                 m_ucRange.Visible = true;
                 gridCtrlLayer.Visible = false;
@@ -521,6 +532,22 @@ namespace TeldaRex.Mod
 
             this.gridColColor.FieldName = li.ColorCol;
             this.gridColConclution.FieldName = li.LayerNameCol;
+
+            if (m_attachTable != null)
+            {
+                bool hasColorCol = m_attachTable.Columns.Contains(gridColColor.FieldName);
+                bool hasConclusionCol = m_attachTable.Columns.Contains(gridColConclution.FieldName);
+
+                if (!hasColorCol)
+                    m_attachTable.Columns.Add(gridColColor.FieldName, typeof(Int32));
+                if (!hasConclusionCol)
+                    m_attachTable.Columns.Add(gridColConclution.FieldName, typeof(String));
+
+                for (int itRow = 0; itRow < m_attachTable.Rows.Count && !hasColorCol; itRow++)
+                    m_attachTable.Rows[itRow][gridColColor.FieldName] = m_layerClrLib.GetColorByIndex(itRow).ToArgb();
+                for (int itRow = 0; itRow < m_attachTable.Rows.Count && !hasConclusionCol; itRow++)
+                    m_attachTable.Rows[itRow][gridColConclution.FieldName] = "无结论";
+            }
 
             gridCtrlLayer.DataSource = m_attachTable;
             gridCtrlLayer.RefreshDataSource();
