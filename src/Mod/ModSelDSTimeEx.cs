@@ -311,6 +311,7 @@ namespace TeldaRex.Mod
         private void gridViewStartTime_InitNewRow(object sender, DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs e)
         {
             if (m_startList != null) m_startList.Add(DateTime.Now);
+            gridViewStartTime.SetRowCellValue(e.RowHandle, gridColStartTime, DateTime.Now);
         }
 
         /// <summary>
