@@ -42,7 +42,8 @@ namespace TeldaRex.Mod
                 Color cellColor =Environment.EmptyColor;
                 if (e.CellValue != null && !DBNull.Value.Equals(e.CellValue))
                     cellColor = Color.FromArgb((int)e.CellValue);
-                e.Graphics.FillRectangle(new SolidBrush(cellColor), e.Bounds);
+                using (var brush = new SolidBrush(cellColor))
+                    e.Graphics.FillRectangle(brush, e.Bounds);
                 e.Handled = true;
             }
         }
@@ -135,11 +136,13 @@ namespace TeldaRex.Mod
             rangeList.updateData(id, colValueList);
             if (OnLayerValueChangedEvent != null)
                 OnLayerValueChangedEvent(id,
-                                         Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth)),
-                                         Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth)),
+                                         DBNull.Value.Equals(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth)) ? 0 : Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth)),
+                                         DBNull.Value.Equals(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth)) ? 0 : Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth)),
                                          gridViewLayer.GetRowCellValue(e.RowHandle, gridColConclution).ToString(),
                                          Color.FromArgb(
-                                             Convert.ToInt32(
+                                             DBNull.Value.Equals(gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor))
+                                                 ? Environment.EmptyColor.ToArgb()
+                                                 : Convert.ToInt32(
                                                  gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor))));
             int sourceRowIndex = gridViewLayer.GetDataSourceRowIndex(e.RowHandle);
             if (e.Column == gridColColor && !haveColorCol && e.Value != null)
@@ -157,15 +160,19 @@ namespace TeldaRex.Mod
             if (a.Column == gridColTopDepth)
             {
                 var topDepth = Convert.ToDouble(e.Value);
-                var bottomDepth =
-                    Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth));
+                var bottomValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth);
+                if (bottomValue == DBNull.Value)
+                    return;
+                var bottomDepth = Convert.ToDouble(bottomValue);
                 if (topDepth < bottomDepth)
                     return;
             }
             else if (a.Column == gridColBottomDepth)
             {
-                var topDepth =
-                    Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth));
+                var topValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth);
+                if (topValue == DBNull.Value)
+                    return;
+                var topDepth = Convert.ToDouble(topValue);
                 var bottomDepth = Convert.ToDouble(e.Value);
                 if (topDepth < bottomDepth)
                     return;
@@ -382,6 +389,8 @@ namespace TeldaRex.Mod
             if (cbxTableName.SelectedItem == null)
                 return;
             LayerItem layerItem = cbxTableName.SelectedItem as LayerItem;
+            if (layerItem == null)
+                return;
 
             Dictionary<string, DataTable> tableList = GetAllLayerData(layerItem.LayerTableName);
 
@@ -401,6 +410,19 @@ namespace TeldaRex.Mod
             }
             gridColColor.FieldName = layerItem.ColorCol;
             gridColConclution.FieldName = layerItem.LayerNameCol;
+            if (m_attachTable != null)
+            {
+                bool haveColorCol = m_attachTable.Columns.Contains(gridColColor.FieldName);
+                bool haveConclutionCol = m_attachTable.Columns.Contains(gridColConclution.FieldName);
+                if (!haveColorCol)
+                    m_attachTable.Columns.Add(gridColColor.FieldName, typeof (int));
+                if (!haveConclutionCol)
+                    m_attachTable.Columns.Add(gridColConclution.FieldName, typeof (string));
+                for (int i = 0; i < m_attachTable.Rows.Count && !haveColorCol; i++)
+                    m_attachTable.Rows[i][gridColColor.FieldName] = m_layerClrLib.GetColorByIndex(i).ToArgb();
+                for (int i = 0; i < m_attachTable.Rows.Count && !haveConclutionCol; i++)
+                    m_attachTable.Rows[i][gridColConclution.FieldName] = "无结论";
+            }
             gridCtrlLayer.DataSource = m_attachTable;
             gridCtrlLayer.RefreshDataSource();
             m_isRefreshGriding = false;
