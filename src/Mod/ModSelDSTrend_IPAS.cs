@@ -132,7 +132,16 @@ namespace TeldaRex.Mod
                 if (layerItem == null || m_attachTable == null)
                     continue;
 
-                DataRow foundRow = m_attachTable.Rows.Find(layerItem.ID);
+                DataRow foundRow = null;
+                foreach (DataRow row in m_attachTable.Rows)
+                {
+                    Guid rowGuid;
+                    if (Guid.TryParse(row[gridColGuid.FieldName].ToString(), out rowGuid) && rowGuid == layerItem.ID)
+                    {
+                        foundRow = row;
+                        break;
+                    }
+                }
                 if (foundRow == null)
                 {
                     continue;
@@ -254,7 +263,8 @@ namespace TeldaRex.Mod
                 Color color = Environment.EmptyColor;
                 if (e.CellValue != null && e.CellValue != DBNull.Value)
                     color = Color.FromArgb(Convert.ToInt32(e.CellValue));
-                e.Graphics.FillRectangle(new SolidBrush(color), e.Bounds);
+                using (SolidBrush brush = new SolidBrush(color))
+                    e.Graphics.FillRectangle(brush, e.Bounds);
                 e.Handled = true;
             }
         }
@@ -360,13 +370,19 @@ namespace TeldaRex.Mod
             if (editFormEventArgs.Column == gridColTopDepth)
             {
                 double topDepth = Convert.ToDouble(e.Value);
-                double bottomDepth = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth));
+                object bottomValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth);
+                if (bottomValue == DBNull.Value)
+                    return;
+                double bottomDepth = Convert.ToDouble(bottomValue);
                 if (topDepth < bottomDepth)
                     return;
             }
             else if (editFormEventArgs.Column == gridColBottomDepth)
             {
-                double topDepth = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth));
+                object topValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth);
+                if (topValue == DBNull.Value)
+                    return;
+                double topDepth = Convert.ToDouble(topValue);
                 double bottomDepth = Convert.ToDouble(e.Value);
                 if (topDepth < bottomDepth)
                     return;
@@ -478,7 +494,8 @@ namespace TeldaRex.Mod
             if (m_attachUnit == null)
                 return;
             Environment.CopyLayerList.Clear();
-            Environment.CopyLayerList.AddRange(m_attachUnit.DataSource);
+            if (m_attachUnit.DataSource != null)
+                Environment.CopyLayerList.AddRange(m_attachUnit.DataSource);
         }
 
         private void ParseSelMenu_Click(object sender, EventArgs e)
