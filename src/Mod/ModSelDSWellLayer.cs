@@ -80,7 +80,11 @@ namespace TeldaRex.Mod
             cbxTableName.Properties.Items.Add(Environment.RANGE_TABLE_NAME);
             cbxTableName.Properties.Items.AddRange(layerList);
             if (cbxTableName.Properties.Items.Count > 0)
+            {
+                m_isRefreshGriding = true;
                 cbxTableName.SelectedIndex = 0;
+                m_isRefreshGriding = false;
+            }
             m_layerClrLib.Open(AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar + "Config" + Path.DirectorySeparatorChar + "ChartAnalyseModule" + Path.DirectorySeparatorChar + "ChartColorLibrary" + Path.DirectorySeparatorChar + "LayerClrLib.xml");
             if (m_layerClrLib.ColorGroup.Count > 1)
                 m_layerClrLib.ActiveColorGroup(1);
@@ -138,6 +142,7 @@ namespace TeldaRex.Mod
                 List<BaseLayer> allRangeList = new List<BaseLayer>(layerList);
                 cbxTableName.SelectedItem = Environment.RANGE_TABLE_NAME;
                 m_ucRange.UpdateUnitToUI(allRangeList);
+                m_isRefreshGriding = false;
                 return true;
             }
             SetSelLayerTableByName(layerList[0].LayerTable);
@@ -210,7 +215,8 @@ namespace TeldaRex.Mod
                 Color color = Environment.EmptyColor;
                 if (e.CellValue != null && e.CellValue != DBNull.Value)
                     color = Color.FromArgb((int)e.CellValue);
-                e.Graphics.FillRectangle(new SolidBrush(color), e.Bounds);
+                using (SolidBrush brush = new SolidBrush(color))
+                    e.Graphics.FillRectangle(brush, e.Bounds);
                 e.Handled = true;
             }
         }
@@ -322,13 +328,19 @@ namespace TeldaRex.Mod
             if (args.Column == gridColTopDepth)//对顶深判断
             {
                 double topDepthValue = Convert.ToDouble(e.Value);
-                double bottomDepthValue = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth));
+                object bottomCellValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth);
+                if (bottomCellValue == DBNull.Value)
+                    return;
+                double bottomDepthValue = Convert.ToDouble(bottomCellValue);
                 if (topDepthValue < bottomDepthValue)
                     return;
             }
             else if (args.Column == gridColBottomDepth)//对底深判断
             {
-                double topDepthValue = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth));
+                object topCellValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth);
+                if (topCellValue == DBNull.Value)
+                    return;
+                double topDepthValue = Convert.ToDouble(topCellValue);
                 double bottomDepthValue = Convert.ToDouble(e.Value);
                 if (topDepthValue < bottomDepthValue)
                     return;
@@ -366,7 +378,8 @@ namespace TeldaRex.Mod
             {
                 if (cbxTableName.SelectedItem.ToString().Equals(WELL_LIST))//以井为数据源
                 {
-                    m_attachUnit.DataSource.Clear();
+                    if (!m_isRefreshGriding)
+                        m_attachUnit.DataSource.Clear();
                     chkListWell.DataSource = m_proxy.GetAllWellCodeList();
                     m_isSelWellMode = true;
                     chkListWell.Visible = true;
@@ -376,7 +389,8 @@ namespace TeldaRex.Mod
                 }
                 else//以井段为数据源
                 {
-                    m_attachUnit.DataSource.Clear();
+                    if (!m_isRefreshGriding)
+                        m_attachUnit.DataSource.Clear();
                     m_ucRange.UpdateUnitToUI();
                     m_ucRange.Visible = true;
                     chkListWell.Visible = false;
@@ -385,7 +399,7 @@ namespace TeldaRex.Mod
                 }
                 return;
             }
-            if (m_isSelWellMode)
+            if (m_isSelWellMode && !m_isRefreshGriding)
                 m_attachUnit.DataSource.Clear();
             m_isSelWellMode = false;
             chkListWell.Visible = false;
@@ -475,6 +489,19 @@ namespace TeldaRex.Mod
             }
             gridColColor.FieldName = layerItem.ColorCol;
             gridColConclution.FieldName = layerItem.LayerNameCol;
+            if (m_attachTable != null)
+            {
+                bool isHashColorCloumn = m_attachTable.Columns.Contains(gridColColor.FieldName);
+                bool isHashCloumn = m_attachTable.Columns.Contains(gridColConclution.FieldName);
+                if(!isHashColorCloumn)
+                    m_attachTable.Columns.Add(gridColColor.FieldName, typeof(int));
+                if(!isHashCloumn)
+                    m_attachTable.Columns.Add(gridColConclution.FieldName, typeof(string));
+                for (int i = 0; i < m_attachTable.Rows.Count && !isHashColorCloumn; i++)
+                    m_attachTable.Rows[i][gridColColor.FieldName] = m_layerClrLib.GetColorByIndex(i).ToArgb();
+                for (int i = 0; i < m_attachTable.Rows.Count && !isHashCloumn; i++)
+                    m_attachTable.Rows[i][gridColConclution.FieldName] = "无结论";
+            }
             gridCtrlLayer.DataSource = m_attachTable;
             gridCtrlLayer.RefreshDataSource();
             m_isRefreshGriding = false;
