@@ -58,7 +58,9 @@ namespace TeldaRex.Mod {
             cbxTableName.Properties.Items.Add(WELL_LIST);
             cbxTableName.Properties.Items.Add(Constant.Environment.RANGE_TABLE_NAME);
             cbxTableName.Properties.Items.AddRange(layerList);
+            m_isRefreshList = true;
             if(cbxTableName.Properties.Items.Count > 0) cbxTableName.SelectedIndex = 0;
+            m_isRefreshList = false;
             cbxGroup.Properties.Items.Add(TABLE_SPACE);
             cbxGroup.SelectedIndex = 0;
             #endregion // 绑定源数据
@@ -260,7 +262,7 @@ namespace TeldaRex.Mod {
             } else if(e.Column == gridColColor) {
                 Color cell = Constant.Environment.EmptyColor;
                 if(e.CellValue != null && e.CellValue != DBNull.Value) cell = Color.FromArgb((int)e.CellValue);
-                e.Graphics.FillRectangle(new SolidBrush(cell), e.Bounds);
+                using (SolidBrush brush = new SolidBrush(cell)) e.Graphics.FillRectangle(brush, e.Bounds);
                 e.Handled = true;
             }
         }
@@ -327,11 +329,13 @@ namespace TeldaRex.Mod {
             valueMap.Add(rangeList.getBottomDepthCol(), gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth));
             if(isExistConCol)valueMap.Add(layerItem.LayerNameCol, gridViewLayer.GetRowCellValue(e.RowHandle, gridColConclution));
             rangeList.updateData(id,valueMap);
+            object clrObj = gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor);
+            Color layerClr = (clrObj == null || clrObj == DBNull.Value) ? Constant.Environment.EmptyColor : Color.FromArgb(Convert.ToInt32(clrObj));
             if(OnLayerValueChangedEvent != null)
-                OnLayerValueChangedEvent(id,  Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth))
-                    , Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth))
+                OnLayerValueChangedEvent(id,  gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth) == DBNull.Value ? 0 : Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColTopDepth))
+                    , gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth) == DBNull.Value ? 0 : Convert.ToDouble(gridViewLayer.GetRowCellValue(e.RowHandle, gridColBottomDepth))
                     , gridViewLayer.GetRowCellValue(e.RowHandle, gridColConclution).ToString()
-                    , Color.FromArgb(Convert.ToInt32(gridViewLayer.GetRowCellValue(e.RowHandle, gridColColor))));
+                    , layerClr);
             int rowIdx = gridViewLayer.GetDataSourceRowIndex(e.RowHandle);
             if(e.Column == gridColColor && !isExistClrCol && e.Value != null)
                 m_attachTable.Rows[rowIdx][gridColColor.FieldName] = e.Value;
@@ -345,10 +349,14 @@ namespace TeldaRex.Mod {
             if(reason == null) return;
             if(reason.Column == gridColTopDepth) {
                 double top = Convert.ToDouble(e.Value);
-                double bottom = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle,gridColBottomDepth));
+                object bottomVal = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle,gridColBottomDepth);
+                if(bottomVal == DBNull.Value) return;
+                double bottom = Convert.ToDouble(bottomVal);
                 if(top < bottom) return;
             } else if(reason.Column == gridColBottomDepth) {
-                double top = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle,gridColTopDepth));
+                object topVal = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle,gridColTopDepth);
+                if(topVal == DBNull.Value) return;
+                double top = Convert.ToDouble(topVal);
                 double bottom = Convert.ToDouble(e.Value);
                 if(top < bottom) return;
             }else return;
@@ -523,8 +531,8 @@ namespace TeldaRex.Mod {
                 pUnit.IsColorBar = true;
                 pUnit.IsScaleColorBar = false;
                 pUnit.ZIdxDSMode = Class.AssZIdxMode.Depth;
+                pUnit.RefreshData();
             }
-            pUnit.RefreshData();
         }
 
         private void RefreshMenu_Click(object sender,EventArgs e) {
@@ -545,6 +553,16 @@ namespace TeldaRex.Mod {
             }
             gridColColor.FieldName = layerItem.ColorCol;
             gridColConclution.FieldName = layerItem.LayerNameCol;
+            if(m_attachTable != null) {
+                bool isHaveColor = m_attachTable.Columns.Contains(gridColColor.FieldName);
+                bool isHaveConclution = m_attachTable.Columns.Contains(gridColConclution.FieldName);
+                if(!isHaveColor) m_attachTable.Columns.Add(gridColColor.FieldName, typeof(int));
+                if(!isHaveConclution) m_attachTable.Columns.Add(gridColConclution.FieldName, typeof(string));
+                for(int idx = 0; idx < m_attachTable.Rows.Count && !isHaveColor; idx++)
+                    m_attachTable.Rows[idx][gridColColor.FieldName] = m_layerClrLib.GetColorByIndex(idx).ToArgb();
+                for(int idx = 0; idx < m_attachTable.Rows.Count && !isHaveConclution; idx++)
+                    m_attachTable.Rows[idx][gridColConclution.FieldName] = "无结论";
+            }
             gridCtrlLayer.DataSource = m_attachTable;
             gridCtrlLayer.RefreshDataSource();
             m_isRefreshGriding = false;
