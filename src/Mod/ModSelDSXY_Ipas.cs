@@ -247,7 +247,8 @@ namespace TeldaRex.Mod
                 Color c = Constant.Environment.EmptyColor;
                 if (e.CellValue != null && e.CellValue != DBNull.Value)
                     c = Color.FromArgb((int)e.CellValue);
-                e.Graphics.FillRectangle(new SolidBrush(c), e.Bounds);
+                using (SolidBrush brush = new SolidBrush(c))
+                    e.Graphics.FillRectangle(brush, e.Bounds);
                 e.Handled = true;
             }
         }
