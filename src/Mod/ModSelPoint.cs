@@ -116,7 +116,10 @@ namespace TeldaRex.Mod
             gridViewLayer.ClearSelection();
 
             if (layerList == null || layerList.Count < 1)
+            {
+                m_isRefreshGriding = false;
                 return false;
+            }
 
             DataRow dr = null;
 
@@ -274,7 +277,8 @@ namespace TeldaRex.Mod
                 if (e.CellValue != null && System.DBNull.Value != e.CellValue)
                     clr = Color.FromArgb((int)e.CellValue);
 
-                e.Graphics.FillRectangle(new SolidBrush(clr), e.Bounds);
+                using (SolidBrush brush = new SolidBrush(clr))
+                    e.Graphics.FillRectangle(brush, e.Bounds);
                 e.Handled = true;
             }
         }
