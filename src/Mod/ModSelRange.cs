@@ -62,7 +62,6 @@ namespace TeldaRex.Mod
         public ModSelRange(BaseUnit unit, IChartProxy dataProxy)
         {
             InitializeComponent();
-            m_attachUnit = unit;
             this.m_dataProxy = dataProxy;
 
             gridCtrlRange.DataSource = m_dataSource;
@@ -73,6 +72,7 @@ namespace TeldaRex.Mod
                 cbxSelWell.SelectedIndex = 0;
             else
                 cbxSelWell.SelectedIndex = -1;
+            m_attachUnit = unit;
         }
 
         /// <summary>
@@ -176,9 +176,10 @@ namespace TeldaRex.Mod
                 Color cellColor = Environment.EmptyColor;
                 if (e.CellValue != null && !e.CellValue.Equals(System.DBNull.Value))
                     cellColor = (Color)e.CellValue;
-                e.Graphics.FillRectangle(
-                    new SolidBrush(cellColor),
-                   e.Bounds);
+                using (SolidBrush cellBrush = new SolidBrush(cellColor))
+                    e.Graphics.FillRectangle(
+                        cellBrush,
+                       e.Bounds);
                 e.Handled = true;
             }
         }
@@ -331,7 +332,8 @@ namespace TeldaRex.Mod
         private void InitializeComponent()
         {
             this.gridCtrlRange = new DevExpress.XtraGrid.GridControl();
-            this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip();
+            this.components = new System.ComponentModel.Container();
+            this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuItemDel = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItemClean = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
