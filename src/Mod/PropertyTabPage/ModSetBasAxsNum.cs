@@ -176,6 +176,7 @@ namespace TeldaRex.Mod.PropertyTabPage
             this.btnEdit2.Properties.Appearance.ForeColor = ((SolidBrush)m_attachAxis.titleBrush).Color;
 
             this.btnEdit3.Text = m_attachAxis.unit;
+            this.btnEdit3.Font = m_attachAxis.unitFont;
             this.btnEdit3.Properties.Appearance.ForeColor = ((SolidBrush)m_attachAxis.unitBrush).Color;
             this.txtAxisTitle.Text = m_attachAxis.titleMargin.ToString();
 
@@ -304,7 +305,10 @@ namespace TeldaRex.Mod.PropertyTabPage
             m_attachAxis.unitFont = this.btnEdit3.Font;
             ((SolidBrush)m_attachAxis.unitBrush).Color = this.btnEdit3.Properties.Appearance.ForeColor;
 
-            int.TryParse(this.txtAxisTitle.Text, out m_attachAxis.titleMargin);
+            if (int.TryParse(this.txtAxisTitle.Text, out temp))
+                m_attachAxis.titleMargin = temp;
+            else
+                this.txtAxisTitle.Text = m_attachAxis.titleMargin.ToString();
 
             m_attachAxis.pen.Width = Convert.ToInt32(cbxAxis.EditValue);
             m_attachAxis.pen.Color = clrAxis.Color;
