@@ -154,7 +154,9 @@ namespace TeldaRex.Mod.PropertyTabPage {
             m_attachAxis.unitFont = btnEdit32.Font;
             m_attachAxis.unitBrush.Color = btnEdit32.Properties.Appearance.ForeColor;
             //边距
-            int.TryParse(txtAxisTitle.Text, out m_attachAxis.titleMargin);
+            int titleMargin;
+            if (int.TryParse(txtAxisTitle.Text, out titleMargin))
+                m_attachAxis.titleMargin = titleMargin;
             //线宽
             m_attachAxis.pen.Width = Convert.ToInt32(cbxAxis.EditValue);
             //颜色
