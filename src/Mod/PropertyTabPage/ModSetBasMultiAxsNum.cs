@@ -198,9 +198,12 @@ namespace TeldaRex.Mod.PropertyTabPage
 
         private void textEdit1_Properties_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            int angle = 0;
-            if (!int.TryParse(txt1.Text, out angle))
+            double angle = 0;
+            if (!double.TryParse(txt1.Text, out angle))
+            {
+                e.Cancel = true;
                 return;
+            }
 
             if (angle < 0)
                 e.Cancel = true;
