@@ -180,10 +180,14 @@ namespace TeldaRex.Mod.PropertyTabPage
             int rightPadding = 0;
             int topPadding = 0;
             int botPadding = 0;
-            int.TryParse(this.txtLeftPadding.Text, out leftPadding);
-            int.TryParse(this.txtTopPadding.Text, out topPadding);
-            int.TryParse(this.txtRightPadding.Text, out rightPadding);
-            int.TryParse(this.txtBottomPadding.Text, out botPadding);
+            if (!int.TryParse(this.txtLeftPadding.Text, out leftPadding))
+                leftPadding = diagram.padding.X;
+            if (!int.TryParse(this.txtTopPadding.Text, out topPadding))
+                topPadding = diagram.padding.Y;
+            if (!int.TryParse(this.txtRightPadding.Text, out rightPadding))
+                rightPadding = diagram.padding.Width;
+            if (!int.TryParse(this.txtBottomPadding.Text, out botPadding))
+                botPadding = diagram.padding.Height;
             diagram.padding.X = leftPadding;
             diagram.padding.Y = topPadding;
             diagram.padding.Width = rightPadding;
