@@ -121,19 +121,22 @@ namespace TeldaRex.Mod.StartTimeMethod
                 Name = @"SPPA"
             };
 
-            if (cbxTableNameMFA.SelectedItem != null)
-                tableIndexMFP.TableName = m_tableNameMap[cbxTableNameMFA.SelectedItem.ToString()];
-            if (cbxTableNameSPPA.SelectedItem != null)
-                tableIndexBP.TableName = m_tableNameMap[cbxTableNameSPPA.SelectedItem.ToString()];
-            if (cbxColumnMFA.SelectedItem != null)
-                tableIndexMFP.NameAlias = tableIndexMFP.Name = m_MFAColumnNameMap[cbxColumnMFA.SelectedItem.ToString()];
-            if (cbxColumnSPPA.SelectedItem != null)
-                tableIndexBP.NameAlias = tableIndexBP.Name = m_SPPAColumnNameMap[cbxColumnSPPA.SelectedItem.ToString()];
+            string mappedName;
+            if (cbxTableNameMFA.SelectedItem != null && m_tableNameMap != null && m_tableNameMap.TryGetValue(cbxTableNameMFA.SelectedItem.ToString(), out mappedName))
+                tableIndexMFP.TableName = mappedName;
+            if (cbxTableNameSPPA.SelectedItem != null && m_tableNameMap != null && m_tableNameMap.TryGetValue(cbxTableNameSPPA.SelectedItem.ToString(), out mappedName))
+                tableIndexBP.TableName = mappedName;
+            if (cbxColumnMFA.SelectedItem != null && m_MFAColumnNameMap != null && m_MFAColumnNameMap.TryGetValue(cbxColumnMFA.SelectedItem.ToString(), out mappedName))
+                tableIndexMFP.NameAlias = tableIndexMFP.Name = mappedName;
+            if (cbxColumnSPPA.SelectedItem != null && m_SPPAColumnNameMap != null && m_SPPAColumnNameMap.TryGetValue(cbxColumnSPPA.SelectedItem.ToString(), out mappedName))
+                tableIndexBP.NameAlias = tableIndexBP.Name = mappedName;
 
             double valueMFP = 100;
             double valueBP = 100;
-            double.TryParse(txtValueMFP.Text, out valueMFP);
-            double.TryParse(txtValueSPPA.Text, out valueBP);
+            if (!double.TryParse(txtValueMFP.Text, out valueMFP))
+                valueMFP = 100;
+            if (!double.TryParse(txtValueSPPA.Text, out valueBP))
+                valueBP = 100;
 
             var X = new List<double>();
             var Y0 = new List<double>();
