@@ -305,7 +305,10 @@ namespace TeldaRex.Unit.AssembleUnit
             else if (m_unitList.Count > tarCnt)
             {
                 int removeCnt = m_unitList.Count - tarCnt;
+                List<BaseUnit> removedUnits = m_unitList.GetRange(tarCnt, removeCnt);
                 m_unitList.RemoveRange(tarCnt, removeCnt);
+                foreach (BaseUnit removedUnit in removedUnits)
+                    removedUnit.Dispose();
             }
 
             ReLayout();
@@ -329,7 +332,10 @@ namespace TeldaRex.Unit.AssembleUnit
             else if (m_unitList.Count > maxCnt)
             {
                 int removeCnt = m_unitList.Count - maxCnt;
+                List<BaseUnit> removedUnits = m_unitList.GetRange(maxCnt, removeCnt);
                 m_unitList.RemoveRange(maxCnt, removeCnt);
+                foreach (BaseUnit removedUnit in removedUnits)
+                    removedUnit.Dispose();
             }
             m_unitCntPerHV = xCnt;
             ReLayout();
@@ -372,9 +378,12 @@ namespace TeldaRex.Unit.AssembleUnit
                     break;
             }
 
+            BaseUnit removedUnit = m_unitList[i];
             m_unitList.RemoveAt(i);
 
-            return ReLayout();
+            bool result = ReLayout();
+            removedUnit.Dispose();
+            return result;
         }
 
         /// <summary>
