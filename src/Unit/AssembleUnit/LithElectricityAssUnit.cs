@@ -85,6 +85,13 @@ namespace TeldaRex.Unit.AssembleUnit
             if (m_unitList.Count == 0)
             {
                 m_unitList.Add(m_sampleUnit.Clone());
+                for (int i = 1; i < xmlNode.ChildNodes.Count; i++)
+                {
+                    BaseUnit addUnit = m_sampleUnit.Clone();
+                    if (addUnit.ApplyTemplate(xmlNode.ChildNodes[i], dataProxy) == false)
+                        addUnit.ApplyEmptyTemplate(dataProxy);
+                    m_unitList.Add(addUnit);
+                }
                 OnSelected(m_unitList[0]);
             }
             return ReLayout();
