@@ -160,28 +160,39 @@ namespace TeldaRex.Unit.AssembleUnit
         {
             ///将气测单位和皮克斯勒图独立输出后再组合起来
             int point = exportPath.LastIndexOf('.');
+            if (point < 0) point = exportPath.Length;
             string firstName = exportPath.Substring(0, point);
             string endName = exportPath.Substring(point);
             string exportPathPixar = firstName + "_皮克斯勒" + endName;
             string exportPathTri = firstName + "_三角型图" + endName;
             XYUnit.PixarUnit pixarUnit = this.GetPixarUnit();
             TrigUnit.CnRatioUnit trkUnit = this.GetCnRatioUnit();
-            if (pixarUnit != null) pixarUnit.ExportImage(exportPathPixar, imageType);
-            if (trkUnit != null) trkUnit.ExportImage(exportPathTri, imageType);
+            if (pixarUnit != null && !pixarUnit.ExportImage(exportPathPixar, imageType)) return false;
+            if (trkUnit != null && !trkUnit.ExportImage(exportPathTri, imageType)) return false;
             if (pixarUnit == null || trkUnit == null) return false;
             ///绘制图片
-            System.Drawing.Image imgPixar = System.Drawing.Image.FromFile(exportPathPixar);
-            System.Drawing.Image imgTri = System.Drawing.Image.FromFile(exportPathTri);
-            Bitmap bitMap = new Bitmap(imgPixar.Width + imgTri.Width,
-                imgPixar.Height > imgTri.Height ? imgPixar.Height : imgTri.Height);
-            Graphics g = Graphics.FromImage(bitMap);
-            g.DrawImage(imgTri, 0, 0);
-            g.DrawImage(imgPixar, imgTri.Width, 0);
-            bitMap.Save(exportPath, imageType);
-            imgPixar.Dispose();
-            imgTri.Dispose();
-            bitMap.Dispose();
-            g.Dispose();
+            System.Drawing.Image imgPixar = null;
+            System.Drawing.Image imgTri = null;
+            Bitmap bitMap = null;
+            Graphics g = null;
+            try
+            {
+                imgPixar = System.Drawing.Image.FromFile(exportPathPixar);
+                imgTri = System.Drawing.Image.FromFile(exportPathTri);
+                bitMap = new Bitmap(imgPixar.Width + imgTri.Width,
+                    imgPixar.Height > imgTri.Height ? imgPixar.Height : imgTri.Height);
+                g = Graphics.FromImage(bitMap);
+                g.DrawImage(imgTri, 0, 0);
+                g.DrawImage(imgPixar, imgTri.Width, 0);
+                bitMap.Save(exportPath, imageType);
+            }
+            finally
+            {
+                if (imgPixar != null) imgPixar.Dispose();
+                if (imgTri != null) imgTri.Dispose();
+                if (g != null) g.Dispose();
+                if (bitMap != null) bitMap.Dispose();
+            }
             return true;
         }
         /// <summary>
@@ -192,14 +203,16 @@ namespace TeldaRex.Unit.AssembleUnit
         public override bool ExportPDF(string exportPath)
         {
             int point = exportPath.LastIndexOf('.');
+            if (point < 0) point = exportPath.Length;
             string firstName = exportPath.Substring(0, point);
             string endName = exportPath.Substring(point);
             string exportPathPixar = firstName + "_皮克斯勒" + endName;
             string exportPathTri = firstName + "_三角型图" + endName;
             XYUnit.PixarUnit pixarUnit = this.GetPixarUnit();
             TrigUnit.CnRatioUnit trkUnit = this.GetCnRatioUnit();
-            if (pixarUnit != null) pixarUnit.ExportPDF(exportPathPixar);
-            if (trkUnit != null) trkUnit.ExportPDF(exportPathTri);
+            if (pixarUnit != null && !pixarUnit.ExportPDF(exportPathPixar)) return false;
+            if (trkUnit != null && !trkUnit.ExportPDF(exportPathTri)) return false;
+            if (pixarUnit == null || trkUnit == null) return false;
 
             return true;
         }
