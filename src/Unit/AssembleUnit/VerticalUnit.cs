@@ -227,11 +227,18 @@ namespace TeldaRex.Unit.AssembleUnit
             }
             int UnitHeight = 0;
             int titleHeight = 0;
-            if(!string.IsNullOrEmpty(m_title.Text) || !m_title.Visible)
+            if(!string.IsNullOrEmpty(m_title.Text) && m_title.Visible)
             {
                 titleHeight = this.m_title.Height;
             }
             UnitHeight = this.ClientSize.Height - Padding.Top - Padding.Bottom - titleHeight - xHeight;
+            for (int c = this.Controls.Count - 1; c >= 0; c--)
+            {
+                if (this.Controls[c] is SplitterControl)
+                {
+                    this.Controls[c].Dispose();
+                }
+            }
             this.Controls.Clear();
             if (!this.CanResize && xHeight != 0) //添加多个坐标
             {
@@ -242,7 +249,7 @@ namespace TeldaRex.Unit.AssembleUnit
             if (this.IsDockFull)
             {
                 int iCnt = this.m_unitList.Count < this.MaxUnitCnt ? this.m_unitList.Count : this.MaxUnitCnt;
-                int iHei = (UnitHeight - (this.m_unitList.Count - 1)) / this.m_unitList.Count;
+                int iHei = iCnt > 0 ? (UnitHeight - (iCnt - 1)) / iCnt : 0;
 
                 for (int i = 0; i < iCnt; i++)
                 {
