@@ -864,6 +864,7 @@ namespace TeldaRex.Unit
         /// </summary>
         protected virtual bool OnInitUnit()
         {
+            List<Control> oldControls = this.Controls.Cast<Control>().ToList();
             this.Controls.Clear();
             m_chart.AttachControl(this);
             m_chart.Location = new Point(0, 0);
@@ -873,7 +874,15 @@ namespace TeldaRex.Unit
             m_chart.OnPaintEvent += new OnPaint(this.AttachChart_OnPaintEvent);
             m_chart.UpdateMenuStripEvent += new UpdateMenuStrip(this.OnShowMenuStrip);
             m_chart.SeriesSelectedEvent += new SeriesSelected(AttachChart_SeriesSelectedEvent);
-            return OnInitUnited(m_chart);
+            bool inited = OnInitUnited(m_chart);
+            foreach (Control oldCtrl in oldControls)
+            {
+                if (!this.Controls.Contains(oldCtrl))
+                {
+                    oldCtrl.Dispose();
+                }
+            }
+            return inited;
         }
         /// <summary>
         /// 图版初始化完成
@@ -1053,7 +1062,7 @@ namespace TeldaRex.Unit
                     menuItemSeriesHide.Enabled = m_selSeries.View.Visible;
                 }
                 // 隐藏点
-                if (series.View is ElemViewDot)
+                if (series != null && series.View is ElemViewDot)
                 {
                     menuItemHidePoint.Visible = true;
                 }
@@ -1203,6 +1212,7 @@ namespace TeldaRex.Unit
             FittingEditForm fittingEditForm = new FittingEditForm(fLine);
             // 打开界面
             DialogResult res = fittingEditForm.ShowDialog();
+            fittingEditForm.Dispose();
             if (res != DialogResult.OK)
             {
                 return;
@@ -1442,6 +1452,10 @@ namespace TeldaRex.Unit
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && m_selBorderPen != null)
+            {
+                m_selBorderPen.Dispose();
             }
             base.Dispose(disposing);
         }
