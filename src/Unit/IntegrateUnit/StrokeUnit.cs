@@ -128,7 +128,7 @@ namespace TeldaRex.Unit.IntegrateUnit
             if (dataSource.Count < 1) return true;
             AdpDivDS divAdap = new AdpDivDS();
             UnitDataSource divideDS = null, outputDS = new UnitDataSource(m_dataSource, null, null);
-            for (int i = 0; i < XAxisIndexList.Count || i < YAxisIndexList.Count; i++)
+            for (int i = 0; i < (IsXAxisValue ? XAxisIndexList.Count : YAxisIndexList.Count); i++)
             {
                 foreach (DateTime time in StartTimes)
                 {
