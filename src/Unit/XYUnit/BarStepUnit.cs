@@ -143,7 +143,7 @@ namespace TeldaRex.Unit.XYUnit
 
             this.m_chart.ClearAllSeries();
 
-            if ((XAxisIndexList.Count < 1 && YAxisIndexList.Count < 1) || this.m_dataProxy == null)
+            if (XAxisIndexList.Count < 1 || this.m_dataProxy == null)
                 return this.PostErrMsgAutoHide("请先给图版的轴绑定数据源!");
             else if (dataSource.Count < 1)
                 return this.PostErrMsgAutoHide("请先选择层信息!");
