@@ -114,6 +114,10 @@ namespace TeldaRex.Unit.XYUnit
         {
 
             chart.SetTitile("");
+            m_chart.MouseMove -= M_chart_MouseMove;
+            m_chart.MouseMove += M_chart_MouseMove;
+            m_chart.MouseDown -= M_chart_MouseDown;
+            m_chart.MouseDown += M_chart_MouseDown;
             SetXYAxisName("有效应力（PSI）", " 曲线值");
             DiagramXY diagram = m_chart.GetDiagram() as DiagramXY;
             if (diagram != null)
@@ -238,6 +242,7 @@ namespace TeldaRex.Unit.XYUnit
             IsColorBar = false;
             ColorBarGroup = null;
             m_repValMode = RepValMode.AllValue;
+            CleanViewBuffer();
             return true;
         }
 
