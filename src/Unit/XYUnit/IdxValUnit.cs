@@ -80,7 +80,7 @@ namespace TeldaRex.Unit.XYUnit
         {
             base.OnApplyBaseProp(templateNode);
 
-            Boolean.TryParse(templateNode.Attributes["IsXVal"].Value.ToString(), out IsXVal);
+            if (templateNode.Attributes["IsXVal"] != null) Boolean.TryParse(templateNode.Attributes["IsXVal"].Value.ToString(), out IsXVal);
             return true;
         }
         protected override bool OnSaveTemplate(XmlDocument xmlDoc, XmlNode templateNode)
@@ -179,6 +179,7 @@ namespace TeldaRex.Unit.XYUnit
             base.OnApplyEmptyTemplate();
             IsColorBar = false;
             ColorBarGroup = null;
+            CleanViewBuffer();
             m_repValMode = RepValMode.AllValue;
             return true;
         }
