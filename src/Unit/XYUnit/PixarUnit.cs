@@ -181,56 +181,57 @@ namespace TeldaRex.Unit.XYUnit
             upLineSeries.Data.Clear();
 
             double value = 0;
-            PixarVariable pixVar = applayParam.VariableList["C1/C2"];
-            if (pixVar != null) value = pixVar.ConclusionList[layerType].MinValue;
+            PixarVariable pixVar = null;
+            applayParam.VariableList.TryGetValue("C1/C2", out pixVar);
+            value = pixVar != null ? pixVar.ConclusionList[layerType].MinValue : double.NegativeInfinity;
             if (!double.IsNegativeInfinity(value))
                 downLineSeries.Data.Add(new AxisValue(1, value, 0.0));
 
-            pixVar = applayParam.VariableList["C1/C3"];
-            if (pixVar != null) value = pixVar.ConclusionList[layerType].MinValue;
+            applayParam.VariableList.TryGetValue("C1/C3", out pixVar);
+            value = pixVar != null ? pixVar.ConclusionList[layerType].MinValue : double.NegativeInfinity;
             if (!double.IsNegativeInfinity(value))
                 downLineSeries.Data.Add(new AxisValue(2, value, 0.0));
 
-            pixVar = applayParam.VariableList["C1/C4"];
-            if (pixVar != null) value = pixVar.ConclusionList[layerType].MinValue;
+            applayParam.VariableList.TryGetValue("C1/C4", out pixVar);
+            value = pixVar != null ? pixVar.ConclusionList[layerType].MinValue : double.NegativeInfinity;
             if (!double.IsNegativeInfinity(value))
                 downLineSeries.Data.Add(new AxisValue(3, value, 0.0));
 
-            pixVar = applayParam.VariableList["C1/C5"];
-            if (pixVar != null) value = pixVar.ConclusionList[layerType].MinValue;
+            applayParam.VariableList.TryGetValue("C1/C5", out pixVar);
+            value = pixVar != null ? pixVar.ConclusionList[layerType].MinValue : double.NegativeInfinity;
             if (!double.IsNegativeInfinity(value))
                 downLineSeries.Data.Add(new AxisValue(4, value, 0.0));
 
             if (type == PixarType.Flair)
             {
-                pixVar = applayParam.VariableList["C1/C6+"];
-                if (pixVar != null) value = pixVar.ConclusionList[layerType].MinValue;
+                applayParam.VariableList.TryGetValue("C1/C6+", out pixVar);
+                value = pixVar != null ? pixVar.ConclusionList[layerType].MinValue : double.NegativeInfinity;
                 if (!double.IsNegativeInfinity(value))
                     downLineSeries.Data.Add(new AxisValue(5, value, 0.0));
 
-                pixVar = applayParam.VariableList["C1/C6+"];
-                if (pixVar != null) value = pixVar.ConclusionList[layerType].MaxValue;
+                applayParam.VariableList.TryGetValue("C1/C6+", out pixVar);
+                value = pixVar != null ? pixVar.ConclusionList[layerType].MaxValue : double.PositiveInfinity;
                 if (!double.IsPositiveInfinity(value))
                     upLineSeries.Data.Add(new AxisValue(5, value, 0.0));
             }
 
-            pixVar = applayParam.VariableList["C1/C5"];
-            if (pixVar != null) value = pixVar.ConclusionList[layerType].MaxValue;
+            applayParam.VariableList.TryGetValue("C1/C5", out pixVar);
+            value = pixVar != null ? pixVar.ConclusionList[layerType].MaxValue : double.PositiveInfinity;
             if (!double.IsPositiveInfinity(value))
                 upLineSeries.Data.Add(new AxisValue(4, value, 0.0));
 
-            pixVar = applayParam.VariableList["C1/C4"];
-            if (pixVar != null) value = pixVar.ConclusionList[layerType].MaxValue;
+            applayParam.VariableList.TryGetValue("C1/C4", out pixVar);
+            value = pixVar != null ? pixVar.ConclusionList[layerType].MaxValue : double.PositiveInfinity;
             if (!double.IsPositiveInfinity(value))
                 upLineSeries.Data.Add(new AxisValue(3, value, 0.0));
 
-            pixVar = applayParam.VariableList["C1/C3"];
-            if (pixVar != null) value = pixVar.ConclusionList[layerType].MaxValue;
+            applayParam.VariableList.TryGetValue("C1/C3", out pixVar);
+            value = pixVar != null ? pixVar.ConclusionList[layerType].MaxValue : double.PositiveInfinity;
             if (!double.IsPositiveInfinity(value))
                 upLineSeries.Data.Add(new AxisValue(2, value, 0.0));
 
-            pixVar = applayParam.VariableList["C1/C2"];
-            if (pixVar != null) value = pixVar.ConclusionList[layerType].MaxValue;
+            applayParam.VariableList.TryGetValue("C1/C2", out pixVar);
+            value = pixVar != null ? pixVar.ConclusionList[layerType].MaxValue : double.PositiveInfinity;
             if (!double.IsPositiveInfinity(value))
                 upLineSeries.Data.Add(new AxisValue(1, value, 0.0));
             return true;
