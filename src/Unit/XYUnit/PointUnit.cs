@@ -164,6 +164,7 @@ namespace TeldaRex.Unit.XYUnit
             this.IsColorBar = false;
             this.ColorBarGroup = null;
             this.m_repValMode = RepValMode.AllValue;
+            CleanViewBuffer();
             return true;
         }
 
