@@ -115,7 +115,7 @@ namespace TeldaRex.Unit.XYUnit
             adpTime.LimitMaxOADate = this.EndTime.ToOADate();
             UnitDataSource sourceData = null;
             UnitDataSource attachSourceData = new UnitDataSource(m_dataSource, null, null);
-            for (int i = 0; i < XAxisIndexList.Count || i < YAxisIndexList.Count; ++i)
+            for (int i = 0; i < (IsXAxisValue ? XAxisIndexList.Count : YAxisIndexList.Count); ++i)
             {
                 if (IsXAxisValue)
                     sourceData = new UnitDataSource(m_dataSource, XAxisIndexList[i], null);
