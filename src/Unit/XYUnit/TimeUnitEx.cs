@@ -166,7 +166,7 @@ namespace TeldaRex.Unit.XYUnit
 
             UnitDataSource atSrc = new UnitDataSource(m_dataSource, null, null);
 
-            for (int a = 0; a < XAxisIndexList.Count || a < YAxisIndexList.Count; a++)    //没有数据源会跳过
+            for (int a = 0; a < (IsXAxisValue ? XAxisIndexList.Count : YAxisIndexList.Count); a++)    //没有数据源会跳过
             {
                 foreach (DateTime dt in StartTimes)
                 {
