@@ -364,7 +364,11 @@ namespace TeldaRex.Unit.XYUnit
                     node.InnerText = SerializeUtility.ClassToString(adapter);
                     adapterInfo.AppendChild(node);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    System.Diagnostics.Trace.TraceWarning("Adapter {0} could not be saved to template: {1}",
+                        adapter == null ? "null" : adapter.GetType().FullName, ex.Message);
+                }
             }
 
             XmlElement axisDSIndexNode = xmlDoc.CreateElement("AxisDSIndex");
@@ -411,7 +415,10 @@ namespace TeldaRex.Unit.XYUnit
                                 if (adapter == null) continue;
                                 m_adapterList.Add(adapter);
                             }
-                            catch { }
+                            catch (Exception ex)
+                            {
+                                System.Diagnostics.Trace.TraceWarning("Adapter could not be restored from template: {0}", ex.Message);
+                            }
                         }
                     }
                 }
