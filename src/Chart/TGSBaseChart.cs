@@ -441,7 +441,9 @@ namespace TeldaRex.Chart
             List<BaseSeries> customFit = chart.GetAllCustomShape();
 
             FittingForm form = new FittingForm(shapeFit, customFit);
-            if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            System.Windows.Forms.DialogResult result = form.ShowDialog();
+            form.Dispose();
+            if (result != System.Windows.Forms.DialogResult.OK)
                 return false;
             Guid resID = Guid.Empty;
             if (!chart.Fitting2D(form.ResParam, ref resID))
@@ -466,6 +468,7 @@ namespace TeldaRex.Chart
                 return false;
             FitMngForm form = new FitMngForm(chart.GetAllFittingLine());
             form.ShowDialog();
+            form.Dispose();
             return true;
         }
 
@@ -480,7 +483,9 @@ namespace TeldaRex.Chart
             List<IAdapter> adpFilterList = selUnit.GetAllAdapter(AdapterType.Filter);
             if (adpFilterList.Count > 0)
                 form.SetAdpFilterValue(adpFilterList);
-            if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            System.Windows.Forms.DialogResult result = form.ShowDialog();
+            form.Dispose();
+            if (result != System.Windows.Forms.DialogResult.OK)
                 return false;
             return OnFilterValue(selUnit, form.AdpFilterList);
         }
