@@ -148,7 +148,9 @@ namespace TeldaRex.Unit.XYUnit
             }
             BarSortForm barSortForm = new BarSortForm(orderNameList, 0);
 
-            if (barSortForm.ShowDialog() != DialogResult.OK)
+            DialogResult result = barSortForm.ShowDialog();
+            barSortForm.Dispose();
+            if (result != DialogResult.OK)
                 return false;
 
             List<BaseSeries> allSeries = m_chart.GetAllSeries();
