@@ -118,7 +118,7 @@ namespace TeldaRex.Method.Adapter
 								yIndex: null));
 						}
 					}
-
+					break;
 				}
 			}
 			return true;
