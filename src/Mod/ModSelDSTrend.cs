@@ -82,8 +82,10 @@ namespace TeldaRex.Mod
             cbxTableName.Properties.Items.Add(WELL_LIST);
             cbxTableName.Properties.Items.Add(Environment.RANGE_TABLE_NAME);
             cbxTableName.Properties.Items.AddRange(layerList);
+            m_isRefreshList = true;
             if (cbxTableName.Properties.Items.Count > 0)
                 cbxTableName.SelectedIndex = 0;
+            m_isRefreshList = false;
 
             //初始化颜色库对象
             m_layerClrLib.Open(AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar +
