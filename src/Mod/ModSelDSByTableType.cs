@@ -62,8 +62,10 @@ namespace TeldaRex.Mod
             cbxTableName.Properties.Items.Add(WELL_LIST);
             cbxTableName.Properties.Items.Add(Environment.RANGE_TABLE_NAME);
             cbxTableName.Properties.Items.AddRange(layerList);
+            m_isRefreshList = true;
             if (cbxTableName.Properties.Items.Count > 0)
                 cbxTableName.SelectedIndex = 0;
+            m_isRefreshList = false;
 
             m_layerClrLib.Open(AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar + "Config" + Path.DirectorySeparatorChar + "ChartAnalyseModule" + Path.DirectorySeparatorChar + "ChartColorLibrary" + Path.DirectorySeparatorChar + "LayerClrLib.xml");
             if (m_layerClrLib.ColorGroup.Count > 1)
@@ -170,7 +172,8 @@ namespace TeldaRex.Mod
                 Color cellClr = Environment.EmptyColor;
                 if (e.CellValue != null && e.CellValue != DBNull.Value)
                     cellClr = Color.FromArgb((int)e.CellValue);
-                e.Graphics.FillRectangle(new SolidBrush(cellClr), e.Bounds);
+                using (SolidBrush brush = new SolidBrush(cellClr))
+                    e.Graphics.FillRectangle(brush, e.Bounds);
                 e.Handled = true;
             }
         }
@@ -252,12 +255,16 @@ namespace TeldaRex.Mod
             if (eventArgs.Column == gridColTopDepth)
             {
                 double topDepth = Convert.ToDouble(e.Value);
-                double bottomDepth = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth));
+                object bottomValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColBottomDepth);
+                if (bottomValue == DBNull.Value) return;
+                double bottomDepth = Convert.ToDouble(bottomValue);
                 if (topDepth < bottomDepth) return;
             }
             else if (eventArgs.Column == gridColBottomDepth)
             {
-                double topDepth = Convert.ToDouble(gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth));
+                object topValue = gridViewLayer.GetRowCellValue(gridViewLayer.FocusedRowHandle, gridColTopDepth);
+                if (topValue == DBNull.Value) return;
+                double topDepth = Convert.ToDouble(topValue);
                 double bottomDepth = Convert.ToDouble(e.Value);
                 if (topDepth < bottomDepth) return;
             }
