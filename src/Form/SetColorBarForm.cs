@@ -108,7 +108,8 @@ namespace TeldaRex.Form
             if (e.Column != gridColColor || e.CellValue == null || e.CellValue == DBNull.Value)
                 return;
 
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb((int)e.CellValue)), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb((int)e.CellValue)))
+                e.Graphics.FillRectangle(brush, e.Bounds);
             e.Handled = true;
         }
 
