@@ -145,7 +145,7 @@ namespace TeldaRex.Unit.XYUnit
             AdpAssDepVal adpAssDepVal = new AdpAssDepVal(this.IsXMainAxis);
             UnitDataSource temSource = null;
             m_attachSourceData = new UnitDataSource(m_dataSource, null, null);
-            for (int i = 0; i < XAxisIndexList.Count || i < YAxisIndexList.Count; i++)
+            for (int i = 0; i < (IsXAxisValue ? XAxisIndexList.Count : YAxisIndexList.Count); i++)
             {
                 if (IsXAxisValue)
                     temSource = new UnitDataSource(m_dataSource, XAxisIndexList[i], null);
