@@ -181,10 +181,14 @@ namespace TeldaRex.Mod.PropertyTabPage
             if (baseDiagram == null) return;
             int graphX = 0, graphY = 0;
             int graphWidth = 0, graphHeight = 0;
-            int.TryParse(txtLeftPadding.Text, out graphX);
-            int.TryParse(txtTopPadding.Text, out graphY);
-            int.TryParse(txtRightPadding.Text, out graphWidth);
-            int.TryParse(txtBottomPadding.Text, out graphHeight);
+            if (!int.TryParse(txtLeftPadding.Text, out graphX))
+                graphX = baseDiagram.padding.X;
+            if (!int.TryParse(txtTopPadding.Text, out graphY))
+                graphY = baseDiagram.padding.Y;
+            if (!int.TryParse(txtRightPadding.Text, out graphWidth))
+                graphWidth = baseDiagram.padding.Width;
+            if (!int.TryParse(txtBottomPadding.Text, out graphHeight))
+                graphHeight = baseDiagram.padding.Height;
             baseDiagram.padding.X = graphX;
             baseDiagram.padding.Y = graphY;
             baseDiagram.padding.Width = graphWidth;
