@@ -66,6 +66,8 @@ namespace TeldaRex.Mod
         public bool RefreshAxisIndexTree()
         {
             treeAxisIndex.BeginUpdate();
+            try
+            {
             treeAxisIndex.ClearNodes();
 
             Dictionary<string, string> wellRepo = m_dataProxy.GetRealTimeTableInfo();
@@ -97,7 +99,11 @@ namespace TeldaRex.Mod
             }
 
             treeAxisIndex.ExpandAll();
-            treeAxisIndex.EndUpdate();
+            }
+            finally
+            {
+                treeAxisIndex.EndUpdate();
+            }
 
             return true;
         }
@@ -110,6 +116,8 @@ namespace TeldaRex.Mod
         public bool RefreshAxisIndexTreeByWell(string wellCode)
         {
             treeAxisIndex.BeginUpdate();
+            try
+            {
             treeAxisIndex.ClearNodes();
 
             Dictionary<string, string> wellRepo = m_dataProxy.GetRealTimeTableInfo(wellCode);
@@ -141,7 +149,11 @@ namespace TeldaRex.Mod
             }
 
             treeAxisIndex.ExpandAll();
-            treeAxisIndex.EndUpdate();
+            }
+            finally
+            {
+                treeAxisIndex.EndUpdate();
+            }
 
             return true;
         }
