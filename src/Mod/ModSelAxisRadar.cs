@@ -79,6 +79,8 @@ namespace TeldaRex.Mod
         public bool RefreshAxisIndexTree(List<string> selWellCodeList)
         {
             treeAxisIndex.BeginUpdate();
+            try
+            {
             treeAxisIndex.ClearNodes();
 
             Dictionary<string, string> tbLst1 = this.m_dataProxy.GetCurveTableAliasAndName(selWellCodeList.ToArray());
@@ -117,7 +119,11 @@ namespace TeldaRex.Mod
             }
             treeAxisIndex.ExpandAll();
 
-            treeAxisIndex.EndUpdate();
+            }
+            finally
+            {
+                treeAxisIndex.EndUpdate();
+            }
 
             return true;
         }
