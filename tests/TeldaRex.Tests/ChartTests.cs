@@ -250,6 +250,8 @@ namespace TeldaRex.Tests
             var chart = Host.Create<BELNEZADrillParam>();
             var unit = (TimeUnit)Attach(chart).UnitList[0];
             unit.YAxisIndexList.Add(Index(RT, "ROPA"));
+            unit.XAxisIndexList.Add(Index(RT, "DMEA")); // entries on the other axis are not drawn
+            unit.XAxisIndexList.Add(Index(RT, "BPOS"));
 
             Assert.True(chart.SetSeleteUnitWell(new List<string> { "W001" }));
 

@@ -300,6 +300,7 @@ namespace TeldaRex.Tests
             var multi = Host.Create<BELNEZAMultiChartV10>();
             Assert.False(multi.SetSeleteUnitWell(Host.Proxy.GetAllWellCodeList()));
             Assert.False(multi.AddSubUnit());
+            Assert.False(multi.AddSubUnit(UnitType.Travell)); // a kind that no unit is made for
             string image = Host.TempFile(".png");
             Assert.False(multi.ExportImage(image, ImageFormat.Png));
             Assert.False(File.Exists(image));
