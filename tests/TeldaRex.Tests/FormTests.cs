@@ -535,6 +535,18 @@ namespace TeldaRex.Tests
             Assert.Equal(new[] { Drive.LogPairs("W001", "POR", "SW"), Drive.LogPairs("W002", "POR", "SW") }, drawn);
         }
 
+        [Fact]
+        public void ADataSourcePanelBuiltForAUnitKeepsAndChecksItsWells()
+        {
+            var unit = Drive.Selected<IdxValUnit>(Host.Create<BELNEZAIdxValV10>());
+            unit.DataSource = new List<DotNetBaseUI.BaseLayer> { new DotNetBaseUI.BaseLayer { WellCode = "W001" }, new DotNetBaseUI.BaseLayer { WellCode = "W002" } };
+
+            var panel = new ModSelDSIdxVal(new List<LayerItem>(), unit, Host.Proxy);
+
+            Assert.Equal(new[] { "W001", "W002" }, unit.DataSource.Select(l => l.WellCode));
+            Assert.Equal(2, Drive.Field<CheckedListBoxControl>(panel, "chkListWell").CheckedItems.Count);
+        }
+
         /// <summary>Where the point charts' template panels look for a template of that name.</summary>
         private static string PointTemplatePath(string name)
         {
