@@ -147,8 +147,8 @@ namespace TeldaRex.Chart.XYChart
             List<string> axesXString = null;
             List<string> axesYString = null;
             List<bool> autoDisplay = new List<bool>();
-            List<bool> displayXGridLine = new List<bool>();
-            List<bool> displayYGridLine = new List<bool>();
+            List<bool> yAxisIsVal = new List<bool>();
+            List<bool> yAxisAutoDisplay = new List<bool>();
 
             // Labels cover the main axis plus each sub-axis: no sub-axes gives one label, one
             // gives bottom and top labels, and two give "X主轴", "X子轴1", "X子轴2".
@@ -179,16 +179,16 @@ namespace TeldaRex.Chart.XYChart
             foreach (BaseAxis a in axesX)
                 autoDisplay.Add(false);
 
-            // X grid lines are switched on by default and Y grid lines off, one entry per
+            // The Y axes are value axes and show no auto-range box, one entry per
             // position.
-            displayXGridLine.Add(true);
+            yAxisIsVal.Add(true);
             foreach (BaseAxis a in axesY)
-                displayXGridLine.Add(true);
+                yAxisIsVal.Add(true);
 
-            displayYGridLine.Add(false);
+            yAxisAutoDisplay.Add(false);
             foreach (BaseAxis a in axesY)
-                displayYGridLine.Add(false);
-            XYChartFormEx propForm = new XYChartFormEx(unit, axesXString, axesYString, autoDisplay, displayXGridLine, autoDisplay, displayYGridLine);
+                yAxisAutoDisplay.Add(false);
+            XYChartFormEx propForm = new XYChartFormEx(unit, axesXString, axesYString, autoDisplay, yAxisIsVal, autoDisplay, yAxisAutoDisplay);
             // When the user applies settings in the dialog, PropForm_ApplyParamEvent redraws the
             // selected chart, so OK needs no further work here.
             propForm.ApplyParamEvent += new BasePropertyForm.ApplyParam(PropForm_ApplyParamEvent);
