@@ -191,14 +191,14 @@ namespace TeldaRex.Chart.XYChart
             BaseUnit cloneUnit = selUnit.Copy();
 
             BaseBGEditForm bgForm = new BaseBGEditForm(cloneUnit);
-            if (((System.Windows.Forms.Form)bgForm).ShowDialog() != DialogResult.OK)
+            if (bgForm.ShowDialog() != DialogResult.OK)
             {
-                ((Component)bgForm).Dispose();
+                bgForm.Dispose();
                 return false;
             }
 
 
-            ((Component)bgForm).Dispose();
+            bgForm.Dispose();
 
             // Only the master page shapes are carried from the edited copy back to the live chart,
             // and the chart is then redrawn.
@@ -234,8 +234,8 @@ namespace TeldaRex.Chart.XYChart
             // through ApplyParamEvent, whose handler reloads the selected unit.
             BarStepV10Form propForm = new BarStepV10Form(selUnit);
             propForm.ApplyParamEvent += PropForm_ApplyParamEvent;
-            DialogResult propResult = ((System.Windows.Forms.Form)propForm).ShowDialog();
-            ((Component)propForm).Dispose();
+            DialogResult propResult = propForm.ShowDialog();
+            propForm.Dispose();
             if (propResult != DialogResult.OK)
                 return false;
 
