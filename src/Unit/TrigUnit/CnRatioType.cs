@@ -172,7 +172,7 @@ namespace TeldaRex.Unit.TrigUnit
             double a = sums[1] / total, b = sums[2] / total, c = sums[4] / total;
             m_ratios = new double[] { a, b, c };
 
-            Color color = Color.FromArgb(79, 129, 189);
+            Color color = Constant.Environment.EmptyColor;
             ConclusionLayer layer = dataSource[0] as ConclusionLayer;
             if (layer != null) color = layer.RepColor;
 

@@ -107,7 +107,7 @@ namespace TeldaRex.Unit.XYUnit
             if (total <= 0) return false;
             double c1 = sums[0] / total, c2 = sums[1] / total, c3 = sums[2] / total, c4 = (sums[3] + sums[4]) / total;
 
-            Color color = Color.FromArgb(79, 129, 189);
+            Color color = Constant.Environment.EmptyColor;
             ConclusionLayer layer = dataSource[0] as ConclusionLayer;
             if (layer != null) color = layer.RepColor;
 
