@@ -75,7 +75,13 @@ namespace TeldaRex.Chart
             xmlDoc.XmlResolver = null;
             if (File.Exists(filePath))
             {
-                xmlDoc.Load(filePath);
+                try
+                {
+                    xmlDoc.Load(filePath);
+                }
+                catch (XmlException)
+                {
+                }
                 //初始化文件
                 xmlDoc.RemoveAll();
             }
@@ -114,6 +120,10 @@ namespace TeldaRex.Chart
             {
                 return ReturnErr(e.Message);
             }
+            catch (XmlException e)
+            {
+                return ReturnErr(e.Message);
+            }
             foreach (XmlNode cNode in xmlRoot.ChildNodes)
             {
                 if (m_attachUnit.Open(cNode, m_dataProxy))
@@ -133,7 +143,13 @@ namespace TeldaRex.Chart
             xmlDoc.XmlResolver = null;
             if (File.Exists(filePath))
             {
-                xmlDoc.Load(filePath);
+                try
+                {
+                    xmlDoc.Load(filePath);
+                }
+                catch (XmlException)
+                {
+                }
                 //初始化文件
                 xmlDoc.RemoveAll();
             }
@@ -173,6 +189,10 @@ namespace TeldaRex.Chart
                 xmlRoot = xmlDoc.DocumentElement;
             }
             catch (IOException e)
+            {
+                return ReturnErr(e.Message);
+            }
+            catch (XmlException e)
             {
                 return ReturnErr(e.Message);
             }

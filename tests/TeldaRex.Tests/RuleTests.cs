@@ -293,6 +293,14 @@ namespace TeldaRex.Tests
             Assert.Equal(new object[] { 1.5, RepValMode.AllValue, 0 }, new object[] { attached.HVRatio, unit.RepValueMode, unit.XAxisIndexList.Count });
             string path = Host.TempFile(".pnt");
             Assert.False(chart.OpenChart(path));
+            // nor does a file that is not XML, as a chart or a template, while saving over it replaces it
+            File.WriteAllText(path, "<root>");
+            Assert.False(chart.OpenChart(path));
+            Assert.False(chart.ApplyTemplate(path));
+            Assert.True(chart.SaveTemplate(path));
+            File.WriteAllText(path, "<root>");
+            Assert.True(chart.SaveChart(path));
+            Assert.True(chart.OpenChart(path));
             // the last sub-unit stays
             Assert.False(chart.DelSubUnit());
 
