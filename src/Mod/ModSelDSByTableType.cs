@@ -481,15 +481,15 @@ namespace TeldaRex.Mod
                 foreach (var item in curXYUnit.XAxisIndexList)
                 {
                     item.TableName = chkListTable.GetItem(e.Index).ToString();
-                    if (!m_layerAliasAndName.ContainsKey(item.TableName)) continue;
-                    item.TableAlias = m_layerAliasAndName[item.TableName];
+                    if (!m_tableNameAndAlias.ContainsKey(item.TableName)) continue;
+                    item.TableAlias = m_tableNameAndAlias[item.TableName];
                 }
             if (curXYUnit.YAxisIndexList != null)
                 foreach (var item in curXYUnit.YAxisIndexList)
                 {
                     item.TableName = chkListTable.GetItem(e.Index).ToString();
-                    if (!m_layerAliasAndName.ContainsKey(item.TableName)) continue;
-                    item.TableAlias = m_layerAliasAndName[item.TableName];
+                    if (!m_tableNameAndAlias.ContainsKey(item.TableName)) continue;
+                    item.TableAlias = m_tableNameAndAlias[item.TableName];
                 }
         }
     }

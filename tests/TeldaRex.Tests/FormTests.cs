@@ -545,6 +545,11 @@ namespace TeldaRex.Tests
 
             Assert.Equal(new[] { "W001", "W002" }, unit.DataSource.Select(l => l.WellCode));
             Assert.Equal(2, Drive.Field<CheckedListBoxControl>(panel, "chkListWell").CheckedItems.Count);
+
+            // the panel by table type gives the unit's axes the table it checks, under that table's alias
+            var point = Drive.Selected<PointUnit>(Drive.PointChart("W001"));
+            new ModSelDSByTableType(new List<LayerItem>(), new Dictionary<string, string> { { "T_D_Log", "测井" } }, point, Host.Proxy);
+            Assert.Equal("测井", point.XAxisIndexList[0].TableAlias);
         }
 
         /// <summary>Where the point charts' template panels look for a template of that name.</summary>
