@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BELNEZA.DataInterface.DataModel;
@@ -17,6 +18,7 @@ using TeldaRex.Chart.IntegrateChart;
 using TeldaRex.Chart.RadarChart;
 using TeldaRex.Chart.XYChart;
 using TeldaRex.Class;
+using TeldaRex.Mod.StartTimeMethod;
 using TeldaRex.Unit;
 using TeldaRex.Unit.AssembleUnit;
 using TeldaRex.Unit.RadarUnit;
@@ -315,6 +317,15 @@ namespace TeldaRex.Tests
                 .Select(r => Pair(r["TIME"] - rows[s]["TIME"], r["GASA"])));
             Assert.Equal(expected, sed.UnitList[0].AttachChart.GetAllSeries().Select(Points));
             Assert.Equal(PumpStarts(rows).Select(s => rows[s]["DMEA"]), sed.UnitList[0].AttachChart.GetAllSeries().Select(x => Num(x.Name.Split('-').Last())));
+
+            // with a flow sample missing, each flow sample still meets the pressure of its own time
+            string data = Host.TempFile(".xml");
+            File.WriteAllText(data, "<Data><Table name=\"1_GENERAL TIME-BASED\" kind=\"realtime\"><Column name=\"TIME\" role=\"time\" /><Column name=\"SPPA\" /><Column name=\"MFIA\" />"
+                + "<Rows well=\"W001\">0,200,200\n1,0,\n2,0,0\n3,200,200</Rows></Table></Data>");
+            var proxy = new WellDataProxy(data);
+            var flowTimes = new List<double>();
+            proxy.AskRealTimeDataByIndex(double.MinValue, double.MaxValue, new BELNEZACurveIndex { WellName = "W001", TableName = "1_GENERAL TIME-BASED", Name = "MFIA" }, flowTimes, new List<double>());
+            Assert.Equal(new[] { DateTime.FromOADate(flowTimes.Last()) }, new ModMFAndPP(proxy).Analy("W001"));
         }
 
         [Fact]

@@ -139,24 +139,28 @@ namespace TeldaRex.Mod.StartTimeMethod
                 valueBP = 100;
 
             var X = new List<double>();
+            var X1 = new List<double>();
             var Y0 = new List<double>();
             var Y1 = new List<double>();
             if (!m_dataProxy.AskRealTimeDataByIndex(double.MinValue, double.MaxValue, tableIndexMFP, X, Y0))
                 return res;
-            if (!m_dataProxy.AskRealTimeDataByIndex(double.MinValue, double.MaxValue, tableIndexBP, X, Y1))
+            if (!m_dataProxy.AskRealTimeDataByIndex(double.MinValue, double.MaxValue, tableIndexBP, X1, Y1))
                 return res;
 
             bool flag = true;
-            for (int i = 0; i < X.Count && i < Y0.Count && i < Y1.Count; i++)
+            for (int i = 0, j = 0; i < X.Count && i < Y0.Count && Y1.Count > 0; i++)
             {
+                // 泵压取排量时刻及其之前的最后一个值
+                while (j + 1 < X1.Count && X1[j + 1] <= X[i]) j++;
+                if (X1[j] > X[i]) continue;
                 if (flag)
                 {
-                    if (Y0[i] < valueMFP && Y1[i] < valueBP)
+                    if (Y0[i] < valueMFP && Y1[j] < valueBP)
                         flag = false;
                 }
                 else
                 {
-                    if (Y0[i] >= valueMFP && Y1[i] >= valueBP)
+                    if (Y0[i] >= valueMFP && Y1[j] >= valueBP)
                     {
                         flag = true;
                         res.Add(DateTime.FromOADate(X[i]));
